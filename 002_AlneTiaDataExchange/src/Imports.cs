@@ -1,0 +1,2 @@
+using System.Xml.Serialization;
+using System.Collections;

@@ -1,0 +1,16 @@
+namespace AlneTia.Data.Exchange.ResponseVehiclePackageDataList
+{
+    using System.Xml.Serialization;
+    using System.Xml.Schema;
+
+    /// <summary>
+    /// A const is compiled into every assembly that reads it, so a change needs those assemblies
+    /// rebuilt.
+    /// </summary>
+    public struct Declarations
+    {
+        public const string SchemaVersion = "";
+    }
+
+
+}

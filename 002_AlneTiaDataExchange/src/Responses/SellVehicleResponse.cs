@@ -1,0 +1,31 @@
+using System.Xml.Serialization;
+using AlneTia.Data.Exchange.EasyOnline;
+
+namespace AlneTia.Data.Exchange.Responses
+{
+	/// <summary>
+	/// The response from selling a vehicle.
+	/// </summary>
+	public class SellVehicleResponse : Response
+	{
+		#region Class Variables
+
+		/// <summary>
+		/// Version 1.0.0, passed to the base Response; a sale reply carries nothing past the base
+		/// fields.
+		/// </summary>
+		private const int VERSION_MAJOR = 1;
+		private const int VERSION_MINOR = 0;
+		private const int VERSION_REVISION = 0;
+		#endregion
+
+		#region Constructors
+		/// <summary>
+		/// Default constructor. Seperate default constructors are defined as the XmlSerializer class requires a non-parameterized constructor to work!
+		/// </summary>
+		public SellVehicleResponse()
+            : base(VERSION_MAJOR, VERSION_MINOR, VERSION_REVISION)
+		{}
+		#endregion
+	}
+}

@@ -1,0 +1,10 @@
+using System.Xml.Serialization;
+
+namespace AlneTia.Data.Exchange.VALUEcontrol.VALUEpilot.External.v02
+{
+    // ReSharper disable once InconsistentNaming
+    [XmlRoot(ElementName = nameof(ValuePilotForOfferResponse))]
+    public class ValuePilotForOfferResponse : ValuePilotResponse
+    {
+    }
+}

@@ -1,0 +1,73 @@
+using System;
+using System.Diagnostics;
+using System.Xml;
+using AlneTia.Data.Processing.Interfaces;
+
+namespace AlneTia.Data.Processing.Text
+{
+	/// <summary>
+	/// Defines what happens when a value already exists: replace by default, or append or prepend
+	/// with an optional delimiter.
+	/// </summary>
+	[DebuggerDisplay("{Behavior}")]
+	public class DuplicateBehavior
+	{
+		/// <summary>
+		/// Shared default instance: Replace with an empty delimiter.
+		/// </summary>
+		public static DuplicateBehavior Empty = new DuplicateBehavior();
+
+		public IfDuplicateFoundBehavior Value
+		{
+			get;
+			private set;
+		}
+
+		public string Delimiter
+		{
+			get;
+			private set;
+		}
+
+		public DuplicateBehavior(XmlNode xml) : this()
+		{
+			XmlAttribute xmlAttribute = xml.Attributes["behavior"];
+			if (xmlAttribute == null)
+			{
+				throw new XmlConfigException("The mandatory attribute 'behavior' is missing.");
+			}
+			// The name must match an enum member exactly; IsDefined is case-sensitive.
+			if (!Enum.IsDefined(typeof(IfDuplicateFoundBehavior), xmlAttribute.Value))
+			{
+				throw new XmlConfigException(string.Format("The value '{0}' of 'behavior' attribute is invalid.", xmlAttribute.Value));
+			}
+			this.Value = (IfDuplicateFoundBehavior)Enum.Parse(typeof(IfDuplicateFoundBehavior), xmlAttribute.Value);
+			IfDuplicateFoundBehavior value = this.Value;
+			// The delimiter is read only for Append and Prepend; in other modes it stays empty.
+			if (value == IfDuplicateFoundBehavior.Append || value == IfDuplicateFoundBehavior.Prepend)
+			{
+				XmlAttribute xmlAttribute2 = xml.Attributes["delimiter"];
+				if (xmlAttribute2 != null)
+				{
+					this.Delimiter = xmlAttribute2.Value;
+				}
+			}
+		}
+
+		private DuplicateBehavior()
+		{
+			this.Value = IfDuplicateFoundBehavior.Replace;
+			this.Delimiter = string.Empty;
+		}
+
+		internal DuplicateBehavior(IfDuplicateFoundBehavior behavior, string delimiter)
+		{
+			this.Value = behavior;
+			this.Delimiter = delimiter;
+		}
+
+		internal DuplicateBehavior(IfDuplicateFoundBehavior behavior) : this(behavior, string.Empty)
+		{
+		}
+	}
+}

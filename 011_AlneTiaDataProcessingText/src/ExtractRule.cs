@@ -1,0 +1,91 @@
+using AlneTia.Data.Processing.Common.Utils;
+using AlneTia.Data.Processing.Interfaces;
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.Xml;
+
+namespace AlneTia.Data.Processing.Text
+{
+	[DebuggerDisplay("Split by {string.Join(\",\", Separators.ToArray())} and take token #{Token}")]
+	internal class ExtractRule : RuleBase
+	{
+		private List<string> Separators
+		{
+			get;
+			set;
+		}
+
+		private int Token
+		{
+			get;
+			set;
+		}
+
+		protected ExtractRule()
+		{
+		}
+
+		public ExtractRule(XmlNode node, ParserContext context) : base(node, context)
+		{
+			this.Separators = new List<string>();
+			XmlNode xmlNode = node.Attributes["separators"];
+			XmlNode xmlNode2 = node.Attributes["separator"];
+			// Exactly one of the two attributes is allowed; both or neither is an error.
+			if (!((xmlNode != null) ^ (xmlNode2 != null)))
+			{
+				throw new XmlException("Either 'separators' or 'separator' must be specified");
+			}
+			if (xmlNode != null)
+			{
+				if (string.IsNullOrEmpty(xmlNode.Value))
+				{
+					throw new XmlException("The array of separators is empty");
+				}
+				// Each character of the unescaped 'separators' value is its own separator, while
+				// 'separator' is one whole string.
+				char[] array = Common.Utils.Text.Unescape(xmlNode.Value).ToCharArray();
+				for (int i = 0; i < array.Length; i++)
+				{
+					char value = array[i];
+					this.Separators.Add(char.ToString(value));
+				}
+			}
+			if (xmlNode2 != null)
+			{
+				if (string.IsNullOrEmpty(xmlNode2.Value))
+				{
+					throw new XmlException("The separator value cannot be an empty string");
+				}
+				this.Separators.Add(xmlNode2.Value);
+			}
+			// 'token' is required and must be an integer; negative values count from the end.
+			this.Token = int.Parse(node.Attributes["token"].Value);
+		}
+
+		public override ITextProvider DoAction(ITextProvider input)
+		{
+			string[] array = input.Text.Split(this.Separators.ToArray(), StringSplitOptions.RemoveEmptyEntries);
+			if (array.Length < this.Token)
+			{
+				return FreeText.Empty;
+			}
+			// Example: 5 tokens and token -1 give index 4; token -6 gives -1, which is rejected
+			// below.
+			int num = (0 <= this.Token) ? this.Token : (array.Length + this.Token);
+			if (num >= 0 && array.Length > num)
+			{
+				return base.Context.Propagate(this, array[num]);
+			}
+			return FreeText.Empty;
+		}
+
+		public override object Clone()
+		{
+			ExtractRule clone = base.Clone() as ExtractRule;
+			clone.Separators = new List<string>(this.Separators);
+			clone.Token = this.Token;
+			return clone;
+		}
+	}
+}

@@ -1,0 +1,17 @@
+using System;
+
+namespace AlneTia.Controls
+{
+	/// <summary>
+	/// Enum holding all possible control modes. 
+	/// </summary>
+	internal enum ControlModes
+	{
+		/// <summary>
+		/// Normal is the first member and therefore the default mode.
+		/// </summary>
+		Normal,
+		ColumnResizeInProgress,
+		ColumnMoveOrSortInProgress
+	}
+}

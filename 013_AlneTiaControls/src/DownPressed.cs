@@ -1,0 +1,9 @@
+using System;
+
+namespace AlneTia.Controls
+{	
+	/// <summary>
+	/// Takes plain EventArgs, so handlers learn only which sender raised it.
+	/// </summary>
+	public delegate void DownPressed(object sender,System.EventArgs e);
+}

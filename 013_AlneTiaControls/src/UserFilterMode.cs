@@ -1,0 +1,14 @@
+namespace AlneTia.Controls
+{
+	public enum UserFilterMode
+	{
+		/// <summary>
+		/// FilterDisabled is the first member, so filtering is off by default.
+		/// </summary>
+		FilterDisabled,
+		FilterOnChangeFromStart,
+		FilterOnDemandFromStart,
+		FilterOnChangeInside,
+		FilterOnDemandInside
+	}
+}

@@ -1,0 +1,17 @@
+using System;
+
+namespace AlneTia.Controls
+{
+	/// <summary>
+	/// Enum holding all data list edit modes. 
+	/// </summary>
+	public enum VehicleListEditMode
+	{
+		/// <summary>
+		/// None is the first member and therefore the default edit mode.
+		/// </summary>
+		None,
+		Direct,
+		OnDemand
+	}
+}
