@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using AlneTia.Data.Processing.Common.Utils;
+using static AlneTia.Data.Processing.Common.Utils;
 using AlneTia.Data.Processing.Interfaces;
 
 namespace AlneTia.Data.Processing.Text

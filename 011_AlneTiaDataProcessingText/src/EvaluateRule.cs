@@ -1,4 +1,4 @@
-using AlneTia.Data.Processing.Common.Utils;
+using static AlneTia.Data.Processing.Common.Utils;
 using AlneTia.Data.Processing.Interfaces;
 using System;
 using System.Collections.Generic;

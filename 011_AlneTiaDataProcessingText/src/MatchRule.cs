@@ -3,12 +3,10 @@ using System.Collections.Generic;
 using System.Text;
 using System.Text.RegularExpressions;
 using AlneTia.Data.Processing.Interfaces;
-using AlneTia.Data.Processing.Interfaces.Properties;
 using AlneTia.Data.Processing.Common;
 
 
 using System.Xml;
-using AlneTia.Data.Processing.Common.Logging;
 
 namespace AlneTia.Data.Processing.Text
 {

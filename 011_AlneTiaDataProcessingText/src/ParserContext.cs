@@ -9,10 +9,8 @@ using System.Collections;
 using System.Globalization;
 
 using AlneTia.Data.Processing.Common;
-using AlneTia.Data.Processing.Common.Logging;
 using AlneTia.Data.Processing.Interfaces;
 
-using IS.Data.Processing;
 using System.Diagnostics;
 
 namespace AlneTia.Data.Processing.Text
@@ -21,7 +19,7 @@ namespace AlneTia.Data.Processing.Text
     /// The debugger shows the RuleSet name taken from the format attribute.
     /// </summary>
     [DebuggerDisplay("{RuleSet}")]
-    public class ParserContext : IParserContextInternal
+    public class ParserContext : IParserContextInternal, IIterator<IRule>, IDocumentProvider
     {
         #region Attributes
 

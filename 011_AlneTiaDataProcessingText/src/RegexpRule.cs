@@ -2,7 +2,6 @@ using System;
 using System.Text.RegularExpressions;
 using System.Xml;
 using AlneTia.Data.Processing.Interfaces;
-using AlneTia.Data.Processing.Interfaces.Properties;
 using AlneTia.Data.Processing.Common;
 
 namespace AlneTia.Data.Processing.Text

@@ -69,7 +69,7 @@ namespace AlneTia.Data.Processing.Text
         }
 
         /// <summary>
-        /// Only Match and Replace can be built from arguments; other actions throw
+        /// Only Match (DigitsOnly) and Replace (RegEx) can be built from arguments; other actions throw
         /// NotImplementedException.
         /// </summary>
         public virtual IRule Create(string action, object[] arguments)
@@ -77,8 +77,10 @@ namespace AlneTia.Data.Processing.Text
             switch (action)
             {
                 case "Match":
+                case "DigitsOnly":
                     return new MatchRule(arguments, CoreContext);
                 case "Replace":
+                case "RegEx":
                     return new ReplaceRule(arguments, CoreContext);
                 default:
                     throw new NotImplementedException(

@@ -24,6 +24,8 @@ namespace AlneTia.Data.Processing.Interfaces {
 
     public enum UsingRule {
         Match,
-        Replace
+        Replace,
+        RegEx,
+        DigitsOnly
     }
 }

@@ -89,7 +89,12 @@ namespace AlneTia.Data.Processing.Interfaces {
         Overwrite,
         Throw,
         Accumulate,
-        Multiply
+        Multiply,
+        DoNothing = Leave,
+        AppendWithNewLine = Append,
+        PrependWithNewLine = Prepend,
+        Replace = Overwrite,
+        MultiplyNumbers = Multiply
     }
 
     /// <summary>
@@ -99,7 +104,14 @@ namespace AlneTia.Data.Processing.Interfaces {
         Parse = 0,
         Transform,
         Normalize,
-        Validate
+        Validate,
+        Parsing = Parse,
+        Parser = Parse,
+        Transformation = Transform,
+        Normalization = Normalize,
+        Normalizer = Normalize,
+        Validation = Validate,
+        Validator = Validate
     }
 
     public enum LikenessOperator {

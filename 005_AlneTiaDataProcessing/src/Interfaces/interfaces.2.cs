@@ -191,23 +191,8 @@ namespace AlneTia.Data.Processing.Interfaces
     }
 
 
-    /// <summary>
-    /// Wraps a stream; whether disposing closes the stream depends on the implementation.
-    /// </summary>
-    public interface IMoniker : IDisposable
+    public interface ILateBound : IPropertyMap
     {
-
-        #region public properties
-
-
-        /// <summary>
-        /// The underlying stream of this moniker.
-        /// </summary>
-        Stream Stream { get; }
-
-
-        #endregion
-
     }
 
 

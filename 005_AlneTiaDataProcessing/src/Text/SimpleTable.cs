@@ -198,7 +198,7 @@ namespace AlneTia.Data.Processing.Text
         /// <summary>
         /// Values bind to columns by position; the count must equal the column count exactly.
         /// </summary>
-        public void AddRow(T[] values)
+        public void AddRow(params T[] values)
         {
             if (this.Columns.Count != values.Length)
             {

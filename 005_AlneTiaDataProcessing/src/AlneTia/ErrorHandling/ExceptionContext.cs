@@ -55,7 +55,7 @@ namespace AlneTia.ErrorHandling
                 Timestamp.ToLocalTime().ToString("r", CultureInfo.InvariantCulture)
             );
             // The identity handle is disposed as soon as the name has been read.
-            using (WindowsIdentity winUser = WindowsIdentity.GetCurrent(TokenAccessLevels.Read))
+            using (WindowsIdentity winUser = WindowsIdentity.GetCurrent())
             {
                 table.AddRow("user", winUser.Name);
             }
@@ -138,8 +138,8 @@ namespace AlneTia.ErrorHandling
                         // The indent and " : " are ordinary cells. Each row therefore reads as
                         // indent, label, separator, value.
                         table.AddRow(prefix, "Path", " : ", module.FileName);
-                        table.AddRow(prefix, "Version", " : ", module.FileVersionInfo.FileVersion);
-                        table.AddRow(prefix, "Vendor", " : ", module.FileVersionInfo.CompanyName);
+                        table.AddRow(prefix, "Version", " : ", module.FileVersionInfo.FileVersion ?? "");
+                        table.AddRow(prefix, "Vendor", " : ", module.FileVersionInfo.CompanyName ?? "");
                         SimpleTableFormatter<string> formatter = new SimpleTableFormatter<string>(table);
                         result.AppendLine(formatter.Format());
                         result.AppendLine();

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Text.RegularExpressions;
-using AlneTia.Data.Processing.Common.Utils;
+using static AlneTia.Data.Processing.Common.Utils;
 using AlneTia.Data.Processing.Interfaces;
 
 namespace AlneTia.Data.Processing.Text.Layout
