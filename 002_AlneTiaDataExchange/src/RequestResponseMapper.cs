@@ -137,7 +137,7 @@ namespace AlneTia.Data.Exchange
 				package.requestBidsBeforeBidBindingEndDate = false;
 				package.closeSalvageValueInquiry = false;
 
-				package.ObjectCancel = new ObjectCancel();
+				package.ObjectCancel = new AlneTia.Data.Exchange.ResponseBidPage.ObjectCancel();
 				package.ObjectCancel.Value = false;
 
 				package.Bids = new Bids();
@@ -165,11 +165,11 @@ namespace AlneTia.Data.Exchange
 					bid.BidValue.Currency = effectiveBid.BidValue.Currency;
 					bid.BidValue.Value = effectiveBid.BidValue.Amount;
 
-					bid.Bidder = new Bidder();
+					bid.Bidder = new AlneTia.Data.Exchange.ResponseBidPage.Bidder();
 					// A missing bidder ID is sent as a run of zeros instead of an empty value.
 					bid.Bidder.BidderID = string.IsNullOrEmpty(effectiveBid.Bidder.UserID)? "00000000": effectiveBid.Bidder.UserID;
-					bid.Bidder.Adress = new Adress();
-					bid.Bidder.Adress.NameCollection = new NameCollection();
+					bid.Bidder.Adress = new AlneTia.Data.Exchange.ResponseBidPage.Adress();
+					bid.Bidder.Adress.NameCollection = new AlneTia.Data.Exchange.ResponseBidPage.NameCollection();
 					AlneTia.Data.Exchange.ResponseBidPage.Name name1 = new AlneTia.Data.Exchange.ResponseBidPage.Name();
 					// The first name line joins competitor and reference object ID with a space,
 					// so two empty values still give a single space.

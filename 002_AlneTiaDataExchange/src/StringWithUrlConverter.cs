@@ -38,7 +38,7 @@ namespace AlneTia.Data.Exchange
 						// Property name and key differ here, unlike the other cases.
 						return this.CreateStringWithUrl(context2, "Remarks");
 					default:
-						throw new NotImplementedException("The conversion from '" + typeof(AlneTia.Data.Exchange.Requests.StringWithUrl).FullName + "' to '" + context.PropertyDescriptor.DisplayName + "' is currently not supported.");
+						throw new NotImplementedException("The conversion from '" + typeof(AlneTia.Data.Exchange.StringWithUrl).FullName + "' to '" + context.PropertyDescriptor.DisplayName + "' is currently not supported.");
 				}
 			}
 			else
@@ -48,7 +48,7 @@ namespace AlneTia.Data.Exchange
 				string s = value as string;
 
 				if (!string.IsNullOrEmpty(s))
-					return new AlneTia.Data.Exchange.Requests.StringWithUrl(s);
+					return new AlneTia.Data.Exchange.StringWithUrl(s);
 				else
 					return base.ConvertFrom(context, culture, value);
 			}
@@ -57,10 +57,10 @@ namespace AlneTia.Data.Exchange
 		/// <summary>
 		/// Null when the key was not extracted.
 		/// </summary>
-		private AlneTia.Data.Exchange.Requests.StringWithUrl CreateStringWithUrl(AlneTia.Data.Processing.Interfaces.IContextMatches Context, string Key)
+		private AlneTia.Data.Exchange.StringWithUrl CreateStringWithUrl(AlneTia.Data.Processing.Interfaces.IContextMatches Context, string Key)
 		{
 			if (Context.Matches.ContainsKey(Key))
-				return new AlneTia.Data.Exchange.Requests.StringWithUrl(Context.Matches[Key]);
+				return new AlneTia.Data.Exchange.StringWithUrl(Context.Matches[Key]);
 			else
 				return null;
 		}

@@ -8,7 +8,6 @@ namespace AlneTia.Data.Exchange.ResponseVehiclePackageData
 
     using AlneTia.Data.Exchange.ResponseVehiclePackageDataList;
     
-    using AlneTia.Data.Processing.Interfaces.ResponseVehiclePackageData;
 	
     /// <summary>
     /// ArrayList with typed helpers; the base ArrayList methods still accept any object, so the

@@ -1,7 +1,6 @@
 using System;
 using System.Xml.Serialization;
 
-using AlneTia.Data.Objects;
 
 
 namespace AlneTia.Data.Exchange.Responses

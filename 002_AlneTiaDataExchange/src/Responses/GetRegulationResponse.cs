@@ -1,6 +1,5 @@
 using System.Xml.Serialization;
 using AlneTia.Data.Exchange.EasyOnline;
-using AlneTia.Data.Exchange.Objects;
 
 namespace AlneTia.Data.Exchange.Responses
 {

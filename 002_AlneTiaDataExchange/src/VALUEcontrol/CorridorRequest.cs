@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using AlneTia.Data.Exchange.VALUEcontrol;
 using AlneTia.Data.Exchange.Requests;
 using System.Xml.Serialization;
-using AlneTia.Data.Exchange.VALUEcontrol.Requests;
 using System.Xml;
 
 namespace AlneTia.Data.Exchange.VALUEcontrol

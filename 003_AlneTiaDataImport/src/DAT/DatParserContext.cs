@@ -11,7 +11,7 @@ namespace AlneTia.Data.Import.DAT
   /// Parser context whose Document is expected to be a DatDocument. Images come either from
   /// embedded payloads or from files next to the DAT file.
   /// </summary>
-  internal class DatParserContext : ParserContext, IParserContext, IParserContextWithImages
+  internal class DatParserContext : ParserContext, IParserContext, IContextMatchesWithImages
   {
     #region Member Variables
     private DatRuleProducer m_RuleProducer;
@@ -50,7 +50,7 @@ namespace AlneTia.Data.Import.DAT
         : base.ToString();
     }
 
-    #region IParserContextWithImages Members
+    #region IContextMatchesWithImages Members
     public System.Collections.Generic.IList<ImportImage> Images
     {
       get

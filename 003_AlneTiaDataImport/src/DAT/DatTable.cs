@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using AlneTia.Data.Processing.Interfaces;
+using AlneTia.Data.Processing.Text;
 
 namespace AlneTia.Data.Import.DAT
 {
@@ -104,8 +105,8 @@ namespace AlneTia.Data.Import.DAT
           // the rest are right-aligned.
           for ( int i = 0; i < colNames.Count; i++ )
           {
-            SimpleColumnAlignment align = SimpleColumnAlignment.RIGHT;
-            if ( 0 == i ) align = SimpleColumnAlignment.LEFT;
+            SimpleColumnAlignment align = SimpleColumnAlignment.Right;
+            if ( 0 == i ) align = SimpleColumnAlignment.Left;
 
             m_Columns.Add(new AlneTia.Data.Processing.Interfaces.SimpleColumn(colNames[i], align));
           }

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Xml;
-using AlneTia.Data.Processing.Common.Utils;
+using static AlneTia.Data.Processing.Common.Utils;
 using AlneTia.Data.Processing.Interfaces;
 using System.Reflection;
 using AlneTia.Data.Processing.Text;

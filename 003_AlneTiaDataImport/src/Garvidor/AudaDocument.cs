@@ -1,5 +1,5 @@
 using System.IO;
-using AlneTia.Data.Processing.Common.Utils;
+using static AlneTia.Data.Processing.Common.Utils;
 using AlneTia.Data.Processing.Interfaces;
 
 namespace AlneTia.Data.Import.Garvidor

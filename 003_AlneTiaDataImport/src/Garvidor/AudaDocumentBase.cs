@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Text;
 using AlneTia.Data.Processing.Interfaces;
-using AlneTia.Data.Processing.Common.Utils;
+using static AlneTia.Data.Processing.Common.Utils;
 
 namespace AlneTia.Data.Import.Garvidor
 {

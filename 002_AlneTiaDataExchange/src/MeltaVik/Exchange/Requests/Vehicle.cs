@@ -1,11 +1,10 @@
 using System;
 using System.Xml.Serialization;
-using AlneTia.RequestPosted;
 using System.Collections.Generic;
-using MeltaVik.Processing.Interfaces;
-using ImportVehicle = MeltaVik.Exchange.Import.Vehicle;
+using AlneTia.Data.Processing.Interfaces;
+using ImportVehicle = AlneTia.Data.Exchange.Import.Vehicle;
 
-namespace MeltaVik.Exchange.Requests
+namespace AlneTia.Data.Exchange.Requests
 {
 	#region Vehicle Definition
 	/// <summary>
@@ -653,7 +652,7 @@ namespace MeltaVik.Exchange.Requests
 		/// Ausweisbare Steuer
 		/// </remarks>
 		[ImportAttribute("Taxation")]
-		[System.ComponentModel.DefaultValue(MeltaVik.Exchange.Import.Taxation.Unknown)]
+		[System.ComponentModel.DefaultValue(AlneTia.Data.Exchange.Import.Taxation.Unknown)]
 		[XmlElement()]
 		public Import.Taxation Taxation { get { return this.taxation; } set { this.taxation = value; } }
 		
@@ -1040,7 +1039,7 @@ namespace MeltaVik.Exchange.Requests
 		/// Gearbox type the customer has to actively operate ('stick shift')
 		/// </summary>
 		[XmlElement()]
-		[System.ComponentModel.DefaultValue(MeltaVik.Exchange.Import.GearCategory.Unknown)]
+		[System.ComponentModel.DefaultValue(AlneTia.Data.Exchange.Import.GearCategory.Unknown)]
 		public Import.GearCategory GearCategory
 		{
 			get { return this.gearCategory; }

@@ -1,7 +1,6 @@
 using System.Xml.Serialization;
 using AlneTia.Data.Exchange.Requests;
 using AlneTia.Data.Exchange.Responses;
-using AlneTia.Data.Exchange.VALUE.External;
 using AlneTia.Data.Processing.Interfaces;
 
 namespace AlneTia.Data.Exchange.VALUEcontrol.VALUEpilot.External.v02

@@ -1,5 +1,4 @@
 using AlneTia.Data.Exchange.Requests;
-using AlneTia.Data.Exchange.VALUE.External;
 using AlneTia.Data.Processing.Interfaces;
 
 namespace AlneTia.Data.Exchange.VALUEcontrol.VALUEpilot.External.v02

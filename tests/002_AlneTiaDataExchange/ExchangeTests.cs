@@ -1,0 +1,71 @@
+using System;
+using AlneTia.Data.Exchange;
+using AlneTia.Data.Exchange.VALUEcontrol.VALUEpilot.External.v02;
+using Xunit;
+
+namespace AlneTia.Tests
+{
+	public class ExchangeTests
+	{
+		[Fact]
+		public void ValuePilotRequestAndResponseRoundTripAsXml()
+		{
+			ValuePilotRequest request = new ValuePilotRequest();
+			request.Header.UserID = "12345678";
+			request.CalculateReplacementValueCorridor = true;
+			request.ReplacementValueCorridorOptions = new ReplacementValueCorridorOptions();
+			request.ReplacementValueCorridorOptions.MaximumRegionalSearchRadius = new Measure(150, "Km");
+			request.Vehicle.Manufacturer = "VW";
+			request.Vehicle.Mileage = new Measure(42000, "Km");
+
+			ValuePilotRequest readRequest = Data.Exchange.Utils.DeserializeFromXml<ValuePilotRequest>(Data.Exchange.Utils.SerializeToXml(request), null);
+			Assert.Equal("12345678", readRequest.Header.UserID);
+			Assert.True(readRequest.CalculateReplacementValueCorridor);
+			Assert.Equal(150m, readRequest.ReplacementValueCorridorOptions.MaximumRegionalSearchRadius.Value);
+			Assert.Equal("VW", readRequest.Vehicle.Manufacturer);
+			Assert.Equal("Km", readRequest.Vehicle.Mileage.Unit);
+
+			ValuePilotResponse response = Data.Exchange.Utils.DeserializeFromXml<ValuePilotResponse>(
+				"<ValuePilotResponse><Header><Status Code=\"1\" Text=\"partly\" /></Header>" +
+				"<IsRelevant>true</IsRelevant><ReplacementValue Currency=\"EUR\">12500.50</ReplacementValue>" +
+				"<ReplacementValueCorridor><Minimum Currency=\"EUR\">11000</Minimum><Maximum Currency=\"EUR\">14000</Maximum></ReplacementValueCorridor>" +
+				"</ValuePilotResponse>", null);
+			ValuePilotResponse readResponse = Data.Exchange.Utils.DeserializeFromXml<ValuePilotResponse>(Data.Exchange.Utils.SerializeToXml(response), null);
+			Assert.Equal(StatusCode.PartlyOK, readResponse.Header.Status.Code);
+			Assert.True(readResponse.IsRelevant);
+			Assert.Equal(12500.50m, readResponse.ReplacementValue.Amount);
+			Assert.Equal("EUR", readResponse.ReplacementValue.Currency);
+			Assert.Equal(14000m, readResponse.ReplacementValueCorridor.Maximum.Amount);
+		}
+
+		[Fact]
+		public void EncodedUserIdIsCheckedAgainstItsUserId()
+		{
+			DateTime date = new DateTime(2024, 3, 5);
+			string uid = Data.Exchange.Utils.EncodeUserID("12345678", date);
+
+			Assert.Equal((12345678 + 2024 - 3 - 5).ToString(), uid);
+			Assert.True(Data.Exchange.Utils.CheckEncodedUserID(uid, "12345678", date));
+			Assert.False(Data.Exchange.Utils.CheckEncodedUserID(uid, "12345679", date));
+			Assert.True(Data.Exchange.Utils.CheckEncodedUserID(Data.Exchange.Utils.EncodeUserID("12345678"), "12345678"));
+		}
+
+		[Fact]
+		public void StatusTakesErrorsAndWarningsFromResourceTexts()
+		{
+			Status status = new Status(StatusCode.OK, "fine");
+
+			Assert.Equal("[W1001] WARNING: No data received GetValuePilot", status.AddWarning(1001, "GetValuePilot"));
+			Assert.Equal(StatusCode.OK, status.Code);
+			Assert.True(status.HasWarning(1001));
+
+			Assert.Equal("[E0002] ERROR: XML file is not in the correct format a.xml", status.AddError("failed", false, 2, "a.xml"));
+			Assert.Equal("[E1025] ERROR: Invalid XML returned from the service x.\nInner Exception: y", status.AddError("failed", false, 1025, "x", "y"));
+			Assert.Equal(StatusCode.Error, status.Code);
+			Assert.Equal("failed", status.Text);
+			Assert.True(status.HasError(2));
+			Assert.False(status.HasError(3));
+			Assert.Equal(2, status.Errors.Count);
+		}
+	}
+}
