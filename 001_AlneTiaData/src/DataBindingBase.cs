@@ -27,6 +27,7 @@ namespace AlneTia.Data
 		/// ErrorProvider for the object is required for binding input controls, which don't use their internal ErrorProvider. <see cref="InitializeDataBinding(object, ErrorProvider, bool, bool, string, bool, bool)">
 		/// InitializeDataBinding.</see>
 		/// </summary>
+		[NonSerialized]
 		private ErrorProvider errorProvider = null;
 		/// <summary>
 		/// The errors that occurs during <see cref="ValidateInput(bool, bool)">ValidateInput.</see> 
@@ -41,12 +42,14 @@ namespace AlneTia.Data
 		/// since the last call of <see cref="ValidateInput(bool, bool)">ValidateInput</see>
 		/// </summary>
 		[XmlIgnore]
+		[NonSerialized]
 		private List<Control> invalidControls = new List<Control>();
 		/// <summary>
 		/// The first control whose <see cref="ValidationResult">ValidationResult</see> is not <see cref="ValidationResult.Ok">Ok</see>
 		/// since the last call of <see cref="ValidateInput(bool, bool)">ValidateInput</see>
 		/// </summary>
 		[XmlIgnore]
+		[NonSerialized]
 		private Control firstInvalidControl = null;		
 		/// <summary>
 		/// The Controls whose data was found dirty by the last call of <see cref="Dirty">Dirty</see>
@@ -60,6 +63,7 @@ namespace AlneTia.Data
         /// </summary>
         private DynamicDataList dynamicData = new DynamicDataList();
 
+        [NonSerialized]
         private ExtendedPropertyInfo[] propertyInfos;
 
         /// <summary>
@@ -452,7 +456,7 @@ namespace AlneTia.Data
                 List<List<Control>> controlParents = new List<List<Control>>(classInfo.DataControls.Count);
 				for (int i = 0; i < classInfo.DataControls.Count; i++)
 				{
-                    controlParents.Add(Utils.GetControlParentList((Control)classInfo.DataControls[i]));
+                    controlParents.Add(AlneTia.Utils.Utils.GetControlParentList((Control)classInfo.DataControls[i]));
 				}
 
 				// Sorts the bound controls by tab order, comparing their parent chains level by
@@ -1778,7 +1782,7 @@ namespace AlneTia.Data
 
             foreach (Control control in controls)
 			{
-				List<Control> controlParent = Utils.GetControlParentList(control);
+				List<Control> controlParent = AlneTia.Utils.Utils.GetControlParentList(control);
 				if (firstControlParent.Count == 0)
 				{
 					firstControlParent = controlParent;

@@ -6,6 +6,7 @@ namespace AlneTia.Data
     /// This class represents arbitrary information not compiled into the original code.
     /// Dynamically defined data will be supplied to the email templates on a field-by-name basis.
     /// </summary>
+    [System.Serializable]
     public class DynamicData
     {
         /// <summary>

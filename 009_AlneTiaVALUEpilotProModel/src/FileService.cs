@@ -6,7 +6,6 @@ using System.Globalization;
 using System.Text;
 using System.ComponentModel;
 using System.Collections.Generic;
-using AlneTia.Data.Exchange.Haendlernetz.Header;
 using AlneTia.Utils;
 using AlneTia.Common;
 using Environment = System.Environment;
@@ -854,9 +853,7 @@ namespace AlneTia.VALUEpilot.Pro.Model
               xmlTextWriter.WriteAttributeString("id", equipmentItem.Id);
               xmlTextWriter.WriteAttributeString("section", equipmentItem.Section);
 
-              // N0 rounds to a whole number and adds invariant group separators, so 1234.6 is
-              // written as "1,235".
-              xmlTextWriter.WriteAttributeString("score", equipmentItem.Score.ToString("N0", CultureInfo.InvariantCulture));
+              xmlTextWriter.WriteAttributeString("score", equipmentItem.Score.ToString(CultureInfo.InvariantCulture));
               
               if (equipmentItem.Texts != null)
               {

@@ -15,6 +15,22 @@ using AlneTia.Net.Utils;
 using Microsoft.Web.Services3;
 using StatusCode = AlneTia.Data.Exchange.StatusCode;
 using Money = AlneTia.Data.Exchange.VALUEcontrol.VALUEpilot.External.v02.Money;
+using ValuePilotRequest = AlneTia.Data.Exchange.VALUEcontrol.VALUEpilot.External.v02.ValuePilotRequest;
+using ValuePilotResponse = AlneTia.Data.Exchange.VALUEcontrol.VALUEpilot.External.v02.ValuePilotResponse;
+using ValuePilotForLcvRequest = AlneTia.Data.Exchange.VALUEcontrol.VALUEpilot.External.v02.ValuePilotForLcvRequest;
+using ValuePilotForLcvResponse = AlneTia.Data.Exchange.VALUEcontrol.VALUEpilot.External.v02.ValuePilotForLcvResponse;
+using MarketOverviewRequest = AlneTia.Data.Exchange.VALUEcontrol.VALUEpilot.External.v02.MarketOverviewRequest;
+using MarketOverviewResponse = AlneTia.Data.Exchange.VALUEcontrol.VALUEpilot.External.v02.MarketOverviewResponse;
+using MarketOverviewOptions = AlneTia.Data.Exchange.VALUEcontrol.VALUEpilot.External.v02.MarketOverviewOptions;
+using EquipmentItemsRequest = AlneTia.Data.Exchange.VALUEcontrol.VALUEpilot.External.v02.EquipmentItemsRequest;
+using EquipmentItemsResponse = AlneTia.Data.Exchange.VALUEcontrol.VALUEpilot.External.v02.EquipmentItemsResponse;
+using MarketVehicle = AlneTia.Data.Exchange.VALUEcontrol.VALUEpilot.External.v02.MarketVehicle;
+using CorridorStatistics = AlneTia.Data.Exchange.VALUEcontrol.VALUEpilot.External.v02.CorridorStatistics;
+using DealerType = AlneTia.Data.Exchange.VALUEcontrol.VALUEpilot.External.v02.DealerType;
+using SortCriteria = AlneTia.Data.Exchange.VALUEcontrol.VALUEpilot.External.v02.SortCriteria;
+using SortDirection = AlneTia.Data.Exchange.VALUEcontrol.VALUEpilot.External.v02.SortDirection;
+using DocumentFormat = AlneTia.Data.Exchange.VALUEcontrol.VALUEpilot.External.v02.DocumentFormat;
+using Measure = AlneTia.Data.Exchange.VALUEcontrol.VALUEpilot.External.v02.Measure;
 using EquipmentItem = AlneTia.VALUEpilot.Pro.Model.EquipmentParser.EquipmentItem;
 using EquipmentItemText = AlneTia.VALUEpilot.Pro.Model.EquipmentParser.EquipmentItemText;
 
@@ -87,7 +103,7 @@ namespace AlneTia.VALUEpilot.Pro.Model
 
                     // Warning is treated like Success: the body data is still used and the
                     // warnings are collected alongside it.
-                    if (response.Header.Status.Code == StatusCode.Success || response.Header.Status.Code == StatusCode.Warning)
+                    if (response.Header.Status.Code == StatusCode.OK || response.Header.Status.Code == StatusCode.PartlyOK)
                     {
 
 
@@ -178,7 +194,7 @@ namespace AlneTia.VALUEpilot.Pro.Model
                 var options = new ReplacementValueCorridorOptions();
                 options.Document = new DocumentSettings();
                 options.Document.FileName = inputInfo.Filenumber;
-                options.Document.Format = DocumentFormat.Pdf;
+                options.Document.Format = DocumentFormat.PDF;
                 options.Document.Embed = false;
                 options.Document.Culture = languageCulture.Name;
                 options.MaximumRegionalSearchRadius = new Measure(inputInfo.MaximumRegionalSearchRadius, "Km");
@@ -280,7 +296,7 @@ namespace AlneTia.VALUEpilot.Pro.Model
             {
 
 
-                if (response.Header.Status.Code == StatusCode.Success || response.Header.Status.Code == StatusCode.Warning)
+                if (response.Header.Status.Code == StatusCode.OK || response.Header.Status.Code == StatusCode.PartlyOK)
                 {
 
                     if (response.ReplacementValueCorridor != null)

@@ -317,6 +317,7 @@ namespace AlneTia.Data.VehicleData
     /// Supplies only the base file name for national bid documents; everything else comes from
     /// BidDocument.
     /// </summary>
+    [Serializable]
     public class NationalBidDocument : BidDocument
     {
         #region Ctor
@@ -337,6 +338,7 @@ namespace AlneTia.Data.VehicleData
 
     #region OwnerBidDocument
 
+    [Serializable]
     public class OwnerBidDocument : BidDocument
     {
         #region Ctor
@@ -357,6 +359,7 @@ namespace AlneTia.Data.VehicleData
 
     #region RegionalBidDocument
 
+    [Serializable]
     public class RegionalBidDocument : BidDocument
     {
         #region Ctor

@@ -7,7 +7,7 @@ namespace AlneTia.Data.VehicleData.Export
 	/// <summary>
 	/// Base class for exporting vehicle packages to files.
 	/// </summary>
-	public abstract class ExportBase
+	public abstract partial class ExportBase
 	{
 		protected VehiclePackages vehiclePackages = null;
 		protected DirectoryInfo dataDirectory = null;

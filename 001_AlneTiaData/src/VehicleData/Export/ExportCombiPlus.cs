@@ -65,7 +65,7 @@ namespace AlneTia.Data.VehicleData.Export
 						+"<Typ>" + XmlText(vehiclePackages[j].Vehicles[0].Type) + "</Typ>"
 						+"<Erstzulassung>" + XmlText(vehiclePackages[j].Vehicles[0].FirstRegistrationDate) + "</Erstzulassung>"
 						+"<MotorArt>" + XmlText(vehiclePackages[j].Vehicles[0].EngineType) + "</MotorArt>"
-						+"<Hubraum><Wert Einheit='"+ XmlText(vehiclePackages[j].Vehicles[0].CylinderCapacityUnit)+ "'>"+ XmlText(vehiclePackages[j].Vehicles[0].CylinderCapacity.ToString())+"</Wert></Hubraum>"
+						+"<Hubraum><Wert Einheit='"+ XmlText(vehiclePackages[j].Vehicles[0].CylinderCapacityUnit)+ "'>"+ XmlText(vehiclePackages[j].Vehicles[0].CylinderCapacity)+"</Wert></Hubraum>"
 						+"<Leistung><Wert Einheit='"+ XmlText(vehiclePackages[j].Vehicles[0].PowerUnit) + "' >"+ XmlText(vehiclePackages[j].Vehicles[0].Power.ToString())+"</Wert></Leistung>"
 						+"<FahrgestellNr>" + XmlText(vehiclePackages[j].Vehicles[0].ChassisNumber) + "</FahrgestellNr>"
 						+"</Kfz>";

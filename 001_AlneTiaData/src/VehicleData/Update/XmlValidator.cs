@@ -127,7 +127,6 @@ namespace AlneTia.Data.VehicleData.Update
 			stream.Seek(0, SeekOrigin.Begin);
 			XmlTextReader reader;
 			reader = new XmlTextReader(stream);
-			stream.Seek(0, SeekOrigin.Begin);
 			return ValidateXml(reader, validationType, schemaUri);
 		}
 	}

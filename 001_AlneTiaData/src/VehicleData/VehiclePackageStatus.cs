@@ -1,0 +1,11 @@
+namespace AlneTia.Data.VehicleData
+{
+	/// <summary>
+	/// The state of a vehicle package.
+	/// </summary>
+	public enum VehiclePackageStatus
+	{
+		Open = 0,
+		Canceled = 1
+	}
+}
