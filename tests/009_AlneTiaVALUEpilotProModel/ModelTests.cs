@@ -185,20 +185,7 @@ namespace AlneTia.Tests
 		[Fact]
 		public void WebserviceHelperSendsPkwAndLkwRequestsAndMapsAnswersAndErrors()
 		{
-			// The request header names the program's entry assembly, which the test runner's domain lacks
-			string entryPoint = Path.Combine(Path.GetTempPath(), "EntryPoint.exe");
-			new Microsoft.CSharp.CSharpCodeProvider().CompileAssemblyFromSource(
-				new System.CodeDom.Compiler.CompilerParameters { GenerateExecutable = true, OutputAssembly = entryPoint }, "class EntryPoint { static void Main() { } }");
-			AppDomain program = AppDomain.CreateDomain("Program", null, new AppDomainSetup { ApplicationBase = Path.GetDirectoryName(typeof(ModelTests).Assembly.Location) });
-			try
-			{
-				program.ExecuteAssembly(entryPoint);
-				program.DoCallBack(SendPkwAndLkwRequests);
-			}
-			finally
-			{
-				AppDomain.Unload(program);
-			}
+			ProgramDomain.Run(SendPkwAndLkwRequests);
 		}
 
 		private static void SendPkwAndLkwRequests()
