@@ -15,7 +15,6 @@ using AlneTia.Forms;
 using AlneTia.Data.Import.Service;
 using AlneTia.Data.Processing.Interfaces;
 using AlneTia.Data.VehicleData;
-using AlneTia.Data.VehicleData.ENCODE;
 
 namespace AlneTia.Data.Import.UI.WinForms
 {
@@ -223,15 +222,15 @@ namespace AlneTia.Data.Import.UI.WinForms
             btnChangeFilterColumns.Text = LoadString("btnChangeFilterColumns");
 
             // Load list strings and column defintion
-            vlsFilesDat.Columns.Add(LoadString("DataTable_ID_Text"), VehicleListColumnType.String, "ID", 0, false, false);
+            vlsFilesDat.Columns.Add(LoadString("DataTable_ID_Text"), VehicleListColumnType.Id, "ID", 0, false, false);
             // The data names are fixed German identifiers shared by the list columns and the data
             // table, so both places must be changed together.
             vlsFilesDat.Columns.Add(LoadString("DataTable_FileNumber_Text"), VehicleListColumnType.Text, "Aktenzeichen", 120, false, true);
             vlsFilesDat.Columns.Add(LoadString("DataTable_Code_Text"), VehicleListColumnType.Text, "Kennzeichen", 120, false, true);
-            vlsFilesDat.Columns.Add(LoadString("DataTable_Date_Text"), VehicleListColumnType.Date, "Datum", 90, false, true, "d");
+            vlsFilesDat.Columns.Add(LoadString("DataTable_Date_Text"), VehicleListColumnType.DateTime, "Datum", 90, false, true, "d");
             vlsFilesDat.Columns.Add(LoadString("DataTable_Make_Text"), VehicleListColumnType.Text, "Hersteller", 120, false, true);
             vlsFilesDat.Columns.Add(LoadString("DataTable_Model_Text"), VehicleListColumnType.Text, "Typ", 120, false, true);
-            vlsFilesDat.Columns.Add(LoadString("DataTable_YearOfConstruction_Text"), VehicleListColumnType.Date, "Baujahr", 90, false, true, "d");
+            vlsFilesDat.Columns.Add(LoadString("DataTable_YearOfConstruction_Text"), VehicleListColumnType.DateTime, "Baujahr", 90, false, true, "d");
             vlsFilesDat.Columns.Add(LoadString("DataTable_Mileage_Text"), VehicleListColumnType.Text, "Leistung", 80, false, true);
             vlsFilesDat.Columns.Add(LoadString("DataTable_CalculationNr_Text"), VehicleListColumnType.Text, "Kalkulation-Nr", 120, false, true);
 

@@ -4,7 +4,6 @@ using System.Globalization;
 using System.Windows.Forms;
 using AlneTia.Controls;
 using AlneTia.Data.Import.Service;
-using AlneTia.Data.Model;
 using AlneTia.Data.Processing;
 using AlneTia.Data.Processing.Interfaces;
 using AlneTia.Data.Import.UI.WinForms.Resources;

@@ -41,7 +41,7 @@ namespace AlneTia.Data.Import.UI.WinForms
             // 
             // btnSendMail
             // 
-            this.btnSendMail.ButtonSize = AlneTia.Controls.AOButtonSizes.Normal;
+            this.btnSendMail.ButtonSize = AlneTia.Controls.AOButtonSizes.Medium;
             this.btnSendMail.DialogResult = System.Windows.Forms.DialogResult.None;
             this.btnSendMail.IconForNormalDisabledState = null;
             this.btnSendMail.IconForNormalState = null;

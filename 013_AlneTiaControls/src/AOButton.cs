@@ -77,6 +77,16 @@ namespace AlneTia.Controls
         [DllImport("user32.dll")]
         static extern short GetKeyState(Keys key);
 
+        /// <summary>
+        /// Where user32 is not available (Mono on Linux), no key counts as held.
+        /// </summary>
+        static bool IsKeyDown(Keys key)
+        {
+            try { return GetKeyState(key) < 0; }
+            catch (DllNotFoundException) { return false; }
+            catch (EntryPointNotFoundException) { return false; }
+        }
+
         #endregion
 
         #region Eigenschaften
@@ -1404,7 +1414,7 @@ namespace AlneTia.Controls
                 // calls PerformClick as the default button while this button already has focus,
                 // the press is handled like the focused OnKeyDown path so that OnKeyUp raises the
                 // click once, instead of clicking here and again on key release.
-                if(GetKeyState(Keys.Return) < 0 && this.Focused)
+                if(IsKeyDown(Keys.Return) && this.Focused)
                 {
                     if (this.handleReturnAsTab)
                     {

@@ -1442,7 +1442,7 @@ namespace AlneTia.Controls
       // so the text box does not receive it; other keys go to this control's KeyPress subscribers.
       if (handleReturnAsTab && (e.KeyChar == 13))
       {
-        AlneTia.Utils.Utils.SimulateTab(this);
+        Utils.SimulateTab(this);
         e.Handled = true;
       }
       else
@@ -1923,7 +1923,7 @@ namespace AlneTia.Controls
     /// </summary>
     public void ProcessTabKey(bool forward)
     {
-      AlneTia.Utils.Utils.ProcessTabKey(this, forward);
+      Utils.ProcessTabKey(this, forward);
     }
   }
 }

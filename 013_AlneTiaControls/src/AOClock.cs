@@ -547,7 +547,7 @@ namespace AlneTia.Controls
 					// The angle is measured from the centre, so 0 should mean twelve o'clock and
 					// it increases clockwise. This matches how the hands are drawn with Sin and
 					// Cos.
-					double angle = Utils.Utils.CalcAngleFromPoint(mousePoint);
+					double angle = Utils.CalcAngleFromPoint(mousePoint);
 
 
 					TimeSpan timeSpan = time.TimeOfDay;
@@ -604,7 +604,7 @@ namespace AlneTia.Controls
 				Point middlePoint = new Point(this.Width/2, this.Height/2);
 				Point mousePoint = new Point(e.X - middlePoint.X, e.Y - middlePoint.Y);
 
-				double angleTemp = Utils.Utils.CalcAngleFromPoint(mousePoint);
+				double angleTemp = Utils.CalcAngleFromPoint(mousePoint);
 
 				// The angle helper can return NaN, for example with the pointer exactly on the
 				// centre, and a NaN cast to int would give a meaningless hand value, so the move

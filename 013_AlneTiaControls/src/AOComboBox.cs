@@ -9,6 +9,7 @@ using AlneTia.Common;
 using System.Collections.Specialized;
 using AlneTia.Forms;
 using System.Reflection;
+using FieldInfo = System.Reflection.FieldInfo;
 using System.Drawing.Design;
 using AlneTia.Utils;
 using System.Data;

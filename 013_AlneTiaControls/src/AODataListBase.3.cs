@@ -277,7 +277,7 @@ namespace AlneTia.Controls
 			}
 		}
 
-		private void txtFilter_MouseDown(object sender, MouseEventArgs e)
+		private void txtFilter_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
 		{
 			if (e.Button == MouseButtons.Right)
 			{

@@ -11,7 +11,6 @@ namespace AlneTia.Controls
 	using AlneTia.Data;
 	using AlneTia.Utils;
 	using AlneTia.Controls.Conditions;
-	using AlneTia.Design;
 	using AlneTia.Common.NullableTypes;
 	using AlneTia.Common;
 

@@ -7,7 +7,6 @@ using System.ComponentModel;
 using System.Resources;
 using AlneTia.Common;
 using AlneTia.Common.NullableTypes;
-using AlneTia.Controls.Localization;
 using AlneTia.Data;
 using AlneTia.Utils;
 

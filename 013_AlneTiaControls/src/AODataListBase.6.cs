@@ -16,15 +16,12 @@ using AlneTia.Controls.Exceptions;
 using AlneTia.Common;
 using AlneTia.Utils;
 using AlneTia.Data;
-using AlneTia.Data.QueryHandling;
-using AlneTia.Data.QueryHandling.Queries;
-using AlneTia.Data.QueryHandling.QueryStringBuilders;
 using Icon=System.Drawing.Icon;
 using AlneTia.Common.NullableTypes;
 
 namespace AlneTia.Controls
 {
-    public partial class AODataListBase : System.Windows.Forms.Control, IAOControl, IExtendedInputControl, ITabTrapable, IReadOnlySupport, AlneTia.Common.ICultureChange
+    public partial class AODataListBase : System.Windows.Forms.Control, IAOControl, IExtendedInputControl, ITabTrapable, IReadOnlySupport, ICultureChange
     {
         #region Private variables
 		const int COLUMN_SELECTION_WIDTH_ADJUSTER = 4;

@@ -12,7 +12,6 @@ using System.Xml;
 using AlneTia.Common;
 using AlneTia.Data;
 using AlneTia.Forms;
-using AlneTia.Properties;
 using AlneTia.Utils;
 
 namespace AlneTia.Controls

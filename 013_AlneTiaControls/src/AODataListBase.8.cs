@@ -11,10 +11,6 @@ using System.Reflection;
 
 using AlneTia.Common;
 using AlneTia.Controls;
-using AlneTia.Controls.DataListCore;
-using AlneTia.Controls.DataListCore.ControlAdapter;
-using AlneTia.Controls.DataListCore.ControlAdapter.InputControlRenderer;
-using AlneTia.Controls.DataListCore.SortHandler;
 using AlneTia.Data;
 
 namespace AlneTia.Controls
@@ -258,23 +254,7 @@ namespace AlneTia.Controls
 
     #region "events and delegates"
 
-    public new event MouseEventHandler MouseMove;
-    public event BeforeUpdateEventHandler BeforeUpdate;
-    public event AfterEditEventHandler AfterEdit;
-    public event SelectionChangedHandler SelectionChanged;
-    public event System.ComponentModel.CancelEventHandler SelectionChanging;
-    public event EventHandler Filtered;
     public event EventHandler SortRequested;
-    public event EventHandler UserChangedColumnVisibility;
-    public event EventHandler UserChangedColumnFilterInclusion;
-    public event CheckBoxColumnValueChangedEventHandler CheckBoxColumnValueChanged;
-    public event EditEventHandler AfterUpdate;
-    public event UserInputEventHandler UserInput;
-    public event ClickEventHandler Click;
-    public event DoubleClickEventHandler DoubleClick;
-    public event MouseEventHandler MouseLeavesCell;
-    public event MouseEventHandler MouseEntersCell;
-    public event MouseHoversOnCellEventHandler MouseHoversOnCell;
 
     protected virtual void OnSelectionChanged(SelectionChangedEventArgs e)
     {

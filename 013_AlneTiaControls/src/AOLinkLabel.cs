@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using System.ComponentModel;
 using System.ComponentModel.Design;
 
-using AlneTia.Common.Utils;
 using AlneTia.Common;
 using AlneTia.Common.NullableTypes;
 

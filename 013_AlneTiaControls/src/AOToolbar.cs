@@ -1147,11 +1147,6 @@ namespace AlneTia.Controls {
 	}
 
 	/// <summary>
-	/// Delegat, zur Ereignisbehandlung für das Clicken eines Buttons
-	/// </summary>
-	public delegate void AOToolBarClickHandler(Object sender, AOToolbarClickEventArgs e);
-
-	/// <summary>
 	/// Ereignisbehandlungsdaten für das AOToolBarClickHandler-Ereignis
 	/// </summary>
 	public class AOToolbarClickEventArgs : EventArgs {

@@ -18,7 +18,7 @@ namespace AlneTia.Controls
 		/// </summary>
 		static AOTreeView()
 		{
-			ResourceManager m_ResourceManager = new ResourceManager("AlneTia.Controls.Resources.Images_AOTreeView", typeof(AORuler).Assembly);
+			ResourceManager m_ResourceManager = new ResourceManager("AlneTia.Controls.Resources.Images_AOTreeView", typeof(AOTreeView).Assembly);
 			OpenedBitmap = (Bitmap)m_ResourceManager.GetObject("tvMinus.png");
 			ClosedBitmap = (Bitmap)m_ResourceManager.GetObject("tvPlus.png");
 			OpenedFocusedBitmap = (Bitmap)m_ResourceManager.GetObject("tvMinus-Focused.png");

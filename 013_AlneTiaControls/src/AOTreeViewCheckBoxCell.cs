@@ -461,15 +461,15 @@ namespace AlneTia.Controls
 					switch (this.checkState)
 					{
 						case CheckState.Unchecked:
-							ControlPaint.DrawCheckBox(g, (int)newX, (int)newY, drawSize, drawSize, ButtonState.Normal);
+							ControlPaint.DrawCheckBox(g, (int)newX, (int)newY, drawSize, drawSize, System.Windows.Forms.ButtonState.Normal);
 							break;
 						case CheckState.Indeterminate:
 							// Indeterminate is shown as a grayed check mark, because ControlPaint
 							// has no separate indeterminate state.
-							ControlPaint.DrawCheckBox(g, (int)newX, (int)newY, drawSize, drawSize, ButtonState.Checked | ButtonState.Inactive);
+							ControlPaint.DrawCheckBox(g, (int)newX, (int)newY, drawSize, drawSize, System.Windows.Forms.ButtonState.Checked | System.Windows.Forms.ButtonState.Inactive);
 							break;
 						case CheckState.Checked:
-							ControlPaint.DrawCheckBox(g, (int)newX, (int)newY, drawSize, drawSize, ButtonState.Checked);
+							ControlPaint.DrawCheckBox(g, (int)newX, (int)newY, drawSize, drawSize, System.Windows.Forms.ButtonState.Checked);
 							break;
 					}
 
@@ -480,7 +480,7 @@ namespace AlneTia.Controls
 				{
 					// A disabled cell in the fallback always shows an empty inactive box, whatever
 					// its CheckState is.
-					ControlPaint.DrawCheckBox(g, (int)newX, (int)newY, drawSize, drawSize, ButtonState.Inactive);
+					ControlPaint.DrawCheckBox(g, (int)newX, (int)newY, drawSize, drawSize, System.Windows.Forms.ButtonState.Inactive);
 				}
 				
 				newX += drawSize + innerMargin;

@@ -4,13 +4,10 @@ using System.Windows.Forms;
 using System.Drawing;
 using System.Resources;
 using AlneTia.Common;
-using AlneTia.Common.Exceptions;
 using AlneTia.Controls.Exceptions;
 using System.Security.Permissions;
 using System.Data.OleDb;
-using AlneTia.Utils.Search;
 using Lucene.Net.QueryParsers;
-using AlneTia.Localization;
 
 namespace AlneTia.Controls
 {

@@ -11,7 +11,6 @@ using System.IO;
 using AlneTia.Common;
 using AlneTia.Common.NullableTypes;
 using AlneTia.Controls.Conditions;
-using AlneTia.Controls.Strings;
 using AlneTia.Mail;
 using AlneTia.Utils;
 

@@ -231,7 +231,7 @@ namespace AlneTia.Controls {
 		/// serialization.
 		/// </summary>
 		[Browsable(false)]
-		public VehicleRowColorCollection RowColors;
+		public DataListRowColorCollection RowColors;
 
 		private int topIndex;
 		private VehicleListAlignment alignment;

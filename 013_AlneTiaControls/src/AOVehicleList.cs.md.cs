@@ -4,14 +4,10 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Drawing;
 using System.Windows.Forms;
-using AlneTia.Controls.Export;
-using AlneTia.Controls.Enums;
 using AlneTia.Controls.Conditions;
-using AlneTia.Controls.QuickFilters;
 using AlneTia.Utils;
 using AlneTia.Data;
 using AlneTia.Common;
-using AlneTia.Controls.Layout;
 using AlneTia.Common;
 
 using System.ComponentModel;

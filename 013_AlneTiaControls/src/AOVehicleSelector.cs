@@ -10,7 +10,7 @@ using Lucene.Net.Analysis;
 using Lucene.Net.Analysis.Standard;
 using Lucene.Net.Documents;
 using Lucene.Net.Index;
-using Lucene.Net.QueryParsers;
+using Lucene.Net.QueryParsers.Classic;
 using Lucene.Net.Search;
 using SystemConvert=System.Convert;
 using SystemException=System.Exception;
@@ -72,7 +72,7 @@ namespace AlneTia.Controls
 		private AOTextBox txtSearch;
 		private AOLabel lblSearchText;
 
-		private Searcher indexSearcher = null;
+		private IndexSearcher indexSearcher = null;
 		private Analyzer indexAnalyzer = null;
 
 		private Thread searchThread;
@@ -826,7 +826,7 @@ namespace AlneTia.Controls
 
 			// Search and the tooltip worker parse with this analyzer. The constructor calls this
 			// method, so the analyzer is set before any query runs.
-			this.indexAnalyzer = new Lucene.Net.Analysis.Standard.StandardAnalyzer();
+			this.indexAnalyzer = new Lucene.Net.Analysis.Standard.StandardAnalyzer(Lucene.Net.Util.LuceneVersion.LUCENE_48);
 		} // UpdateCultureSpecificValues()
 
 
@@ -1039,7 +1039,7 @@ namespace AlneTia.Controls
 				searchText = searchText.Replace("-", " ");
 				AlneTia.Data.AODataTable fullTextSearchResultTable = this.GetSearchResultDataTable();
 
-				QueryParser indexQueryParser = new QueryParser(null, this.indexAnalyzer);
+				QueryParser indexQueryParser = new QueryParser(Lucene.Net.Util.LuceneVersion.LUCENE_48, null, this.indexAnalyzer);
 				// When every term was blank, no clause is added and the empty query finds nothing.
 				// A text holding only the year token searches by production period alone.
 				BooleanQuery booleanQuery = new BooleanQuery();
@@ -1140,7 +1140,7 @@ namespace AlneTia.Controls
 							{
 								// Clauses are compared by their query text, so a repeated term
 								// ("golf golf") adds only one clause.
-								if (string.Format("{0}", clause.GetQuery()).ToString() == string.Format("{0}", parsedQuery).ToString())
+								if (string.Format("{0}", clause.Query).ToString() == string.Format("{0}", parsedQuery).ToString())
 								{
 									containsSearchClause = true;
 									break; // foreach
@@ -1148,7 +1148,7 @@ namespace AlneTia.Controls
 							}
 							if (!containsSearchClause)
 							{
-								booleanQuery.Add(parsedQuery, BooleanClause.Occur.MUST);
+								booleanQuery.Add(parsedQuery, Occur.MUST);
 							}
 						} // if
 					} // for
@@ -1157,32 +1157,32 @@ namespace AlneTia.Controls
 					if (makeYearSpecified)
 					{
 						// ProductionStart minimal 01.1900
-						RangeQuery productionStartYearMonthQuery = new RangeQuery(new Term("ProductionStartYearMonth", "190001"), new Term("ProductionStartYearMonth", makeYear + "12"), true);
-						booleanQuery.Add(productionStartYearMonthQuery, BooleanClause.Occur.MUST);
+						TermRangeQuery productionStartYearMonthQuery = TermRangeQuery.NewStringRange("ProductionStartYearMonth", "190001", makeYear + "12", true, true);
+						booleanQuery.Add(productionStartYearMonthQuery, Occur.MUST);
 						// ProductionEnd maximal 12.Aktuelles Jahr
 						string dt1Max = DateTime.Today.Year.ToString() + "12";
-						RangeQuery productionEndYearMonthQuery = new RangeQuery(new Term("ProductionEndYearMonth", makeYear + "01"), new Term("ProductionEndYearMonth", dt1Max), true);
-						booleanQuery.Add(productionEndYearMonthQuery, BooleanClause.Occur.MUST);
+						TermRangeQuery productionEndYearMonthQuery = TermRangeQuery.NewStringRange("ProductionEndYearMonth", makeYear + "01", dt1Max, true, true);
+						booleanQuery.Add(productionEndYearMonthQuery, Occur.MUST);
 					} // if
 
 					try
 					{
-						Hits hits;
+						TopDocs hits;
 
 						// The same lock guards indexSearcher in the tooltip worker, so the search
 						// thread and the worker never query it at once.
 						lock (this.lockObject)
 						{
-							hits = this.indexSearcher.Search(booleanQuery);
+							hits = this.indexSearcher.Search(booleanQuery, int.MaxValue);
 						}
 
-						hitsLength = hits.Length();
+						hitsLength = hits.TotalHits;
 						// Zero means no limit. The label still reports the full hit count: 250
 						// hits with a limit of 100 fill 100 rows but show 250.
 						int hitCount = this.maxNumberOfFullTextSearchResults > 0 ? SystemMath.Min(hitsLength, this.maxNumberOfFullTextSearchResults) : hitsLength;
 						for (int i = 0; i < hitCount; i++)
 						{
-							Document doc = hits.Doc(i);
+							Document doc = this.indexSearcher.Doc(hits.ScoreDocs[i].Doc);
 
 							DataRow newRow = fullTextSearchResultTable.NewRow();
 
@@ -1316,12 +1316,12 @@ namespace AlneTia.Controls
 				else
 				{
 					// Looks the variant up by its Id field. Only the first hit is used.
-					QueryParser indexQueryParser = new QueryParser("Id", indexAnalyzer);
+					QueryParser indexQueryParser = new QueryParser(Lucene.Net.Util.LuceneVersion.LUCENE_48, "Id", indexAnalyzer);
 					Query query = indexQueryParser.Parse(vehicleTrimVariantId.ToString());
-					Hits hits;
+					TopDocs hits;
 					lock (this.lockObject)
 					{
-						hits = this.indexSearcher.Search(query);
+						hits = this.indexSearcher.Search(query, 1);
 					}
 
 					if (worker.CancellationPending)
@@ -1331,10 +1331,10 @@ namespace AlneTia.Controls
 					else
 					{
 						// Ausstattung aus dem Index holen falls vorhanden
-						int hitCount = hits.Length();
+						int hitCount = hits.TotalHits;
 						if (hitCount >= 1)
 						{
-							Document doc = hits.Doc(0);
+							Document doc = this.indexSearcher.Doc(hits.ScoreDocs[0].Doc);
 
 							TooltipInfo tooltipInfo = new TooltipInfo(vehicleTrimVariantId);
 							tooltipInfo.StandardEquipment = doc.Get("StandardEquipment");
@@ -1535,12 +1535,12 @@ namespace AlneTia.Controls
 				// Called from the property setter and lazily before the first search or tooltip.
 				// On failure the user gets a warning box and false is returned, so the caller
 				// skips its query.
-				this.indexSearcher = new IndexSearcher(this.IndexDirectoryPath);
+				this.indexSearcher = new IndexSearcher(DirectoryReader.Open(Lucene.Net.Store.FSDirectory.Open(this.IndexDirectoryPath)));
 				
 				// Prefix queries are expanded into one clause per matching index term. Lifting
 				// this static, process-wide limit keeps short prefixes such as "a*" from raising
 				// TooManyClauses.
-				BooleanQuery.SetMaxClauseCount(int.MaxValue);
+				BooleanQuery.MaxClauseCount = int.MaxValue;
 
 				return true;
 			} // try

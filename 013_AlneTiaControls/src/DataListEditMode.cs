@@ -12,6 +12,10 @@ namespace AlneTia.Controls
 		/// </summary>
 		None,
 		Direct,
-		OnDemand
+		OnDemand,
+		/// <summary>
+		/// The name the key handling uses for None.
+		/// </summary>
+		Disabled = None
 	}
 }

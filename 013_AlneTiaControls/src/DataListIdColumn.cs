@@ -18,6 +18,11 @@ namespace AlneTia.Controls
 		{
 		}
 
+		public DataListIdColumn(string heading, string dataField)
+			: this(heading, dataField, 50, 10, false, HorizontalAlignment.Left, false, false, false, null)
+		{
+		}
+
 		/// <summary>
 		/// Always passes true for readOnly. ID columns have no public way to become editable.
 		/// </summary>

@@ -20,7 +20,7 @@ namespace AlneTia.Controls
 	/// wie z.B. Breite, Hintergrundfarbe, Schriftart
 	/// </summary>
 	[Serializable()]
-    public class DataListLegend : AODataListBase.ICultureChange
+    public class DataListLegend : ICultureChange
 	{ 
         /// <summary>
         /// Widest entry in pixels including icon, padding and column margin; set by
@@ -310,7 +310,7 @@ namespace AlneTia.Controls
 
                 // Reserves room for the filter text box and one row margin below the filters when
                 // user filtering is on.
-                if (this.DataList.UserFilterMode != DataListQuickFilterMode.None)
+                if (this.DataList.UserFilterMode != UserFilterMode.FilterDisabled)
                 {
                     this.Height += this.DataList.txtFilter.Height + this.rowMargin;
                 }

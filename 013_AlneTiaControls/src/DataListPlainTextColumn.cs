@@ -20,6 +20,11 @@ namespace AlneTia.Controls
 		{
 		}
 
+		public DataListPlainTextColumn(string heading, string dataField, int width)
+			: this(heading, dataField, width, 10, false, HorizontalAlignment.Left, true, true, true, null, false)
+		{
+		}
+
 		public DataListPlainTextColumn(string heading, string dataField, int width, int minimumWidth, bool fontBold, HorizontalAlignment align, bool visible, bool userCanShowAndHide, bool includeInUserFilter, string format, bool readOnly) 
 			: base(heading, dataField, width, minimumWidth, fontBold, align, visible, userCanShowAndHide, includeInUserFilter, format, readOnly)
 		{

@@ -136,7 +136,7 @@ namespace AlneTia.Controls
 				// Editable only when the own flag is off, the column belongs to a list that is not
 				// read-only and not in edit mode None, and the column is visible. Example:
 				// readOnly false but DataList null still gives true.
-				return readOnly || DataList == null || DataList.ReadOnly || DataList.EditModeInternal == EditModeEnum.None || !Visible;
+				return readOnly || DataList == null || DataList.ReadOnly || DataList.EditModeInternal == DataListEditMode.None || !Visible;
 			}
 			set
 			{

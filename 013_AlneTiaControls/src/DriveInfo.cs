@@ -106,6 +106,14 @@ namespace AlneTia.Controls
 			{
 				DriveList[i] = new Drive();
 				DriveList[i].driveLetter = drives[i].Replace(@":\","");
+				if (Environment.OSVersion.Platform != PlatformID.Win32NT)
+				{
+					// kernel32 is not there (Mono on Linux): the framework's DriveInfo gives type and label.
+					System.IO.DriveInfo info = new System.IO.DriveInfo(drives[i]);
+					DriveList[i].driveType = (DriveType)info.DriveType;
+					DriveList[i].driveName = info.IsReady ? info.VolumeLabel : "";
+					continue;
+				}
 				// The raw code is cast straight to System.IO.DriveType, whose members share the
 				// same numbers (Removable 2, Fixed 3, Network 4, CDRom 5, Ram 6), so the picker's
 				// Remote case matches Network.

@@ -1,4 +1,5 @@
 using System.Windows.Forms;
+using AlneTia.Utils.Compression;
 
 namespace AlneTia.Controls
 {	

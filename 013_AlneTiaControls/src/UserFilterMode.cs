@@ -9,6 +9,10 @@ namespace AlneTia.Controls
 		FilterOnChangeFromStart,
 		FilterOnDemandFromStart,
 		FilterOnChangeInside,
-		FilterOnDemandInside
+		FilterOnDemandInside,
+		/// <summary>
+		/// The name the vehicle list uses for FilterDisabled.
+		/// </summary>
+		None = FilterDisabled
 	}
 }

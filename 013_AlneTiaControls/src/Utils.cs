@@ -47,6 +47,21 @@ namespace AlneTia.Controls
 	
 			const int EM_GETLINE = 196;
 			const int EM_LINELENGTH = 193;
+
+			if (Environment.OSVersion.Platform != PlatformID.Win32NT)
+			{
+				// user32 is not there (Mono on Linux): the same display lines through the managed TextBox methods.
+				int lineCount = textBox.GetLineFromCharIndex(textBox.TextLength) + 1;
+				for (int i = 0; i < lineCount; ++i)
+				{
+					int lineStart = textBox.GetFirstCharIndexFromLine(i);
+					int lineEnd = i + 1 < lineCount ? textBox.GetFirstCharIndexFromLine(i + 1) : textBox.TextLength;
+					s = textBox.Text.Substring(lineStart, lineEnd - lineStart).TrimEnd('\r', '\n');
+					if (s.Length > 0 || lineCount > 1)
+						realTextBoxRows.Add(s);
+				}
+				return realTextBoxRows;
+			}
 	
 			// EM_GETLINECOUNT counts display lines, so with word wrap one typed row can span
 			// several iterations; the loop variable holds a line count despite its name.

@@ -3,11 +3,9 @@
 using System;
 using System.Collections.Generic;
 using AlneTia.Common;
-using AlneTia.Common.Enums;
 using System.Windows.Forms;
 using System.ComponentModel;
 using AlneTia.Controls.Conditions;
-using AlneTia.Controls.Enums;
 
 #endregion
 

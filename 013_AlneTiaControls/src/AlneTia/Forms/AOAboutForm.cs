@@ -12,8 +12,6 @@ using System.IO;
 using AlneTia.Utils;
 using AlneTia.Mail;
 using AlneTia.Common;
-using AlneTia.Controls.Forms;
-using AlneTia.Controls.Native;
 
 namespace AlneTia.Forms
 {
@@ -68,7 +66,7 @@ namespace AlneTia.Forms
 				}
 				else
 				{
-					AlneTia.Controls.AOButton.ButtonBitmaps buttonBitmaps = AlneTia.Controls.AOButton.Images[AlneTia.Controls.ButtonType.TextButton];
+					AlneTia.Controls.AOButton.ButtonBitmaps buttonBitmaps = AlneTia.Controls.AOButton.Images[(int)AlneTia.Controls.AOButtonHeights.Normal];
 
 					#region measure the text
 					SizeF textSize = new SizeF(0, 0);
@@ -638,10 +636,10 @@ namespace AlneTia.Forms
 					// text.
 					switch (mailResult)
 					{
-						case MailResult.OverSmtp:
+						case MailResult.SentOverSmtp:
 							msgText = AlneTia.Controls.Globals.ResourceHandler.GetString("info_EMailSuccessfullySentOverSmtp", mailData.RecipientsString);
 							break;
-						case MailResult.OverMapi:
+						case MailResult.SentOverMapi:
 							msgText = AlneTia.Controls.Globals.ResourceHandler.GetString("info_EMailSuccessfullySentOverMapi") + System.Environment.NewLine + AlneTia.Controls.Globals.ResourceHandler.GetString("info_OutlookSendRequired");
 							break;
 					}

@@ -54,7 +54,7 @@ namespace AlneTia.Forms {
 		public new void Show(bool noFocus) {
 			// Reading Handle creates the window if needed, so it is first shown without
 			// activation. Show() still follows so the layered content gets painted.
-			if(noFocus) {
+			if(noFocus && LayeredWindowsSupported) {
 				ShowWindow(Handle, 4); // SW_SHOWNOACTIVATE
 			}
 			Show();
@@ -203,6 +203,21 @@ namespace AlneTia.Forms {
 
 		private void PaintForm(Bitmap backgroundBitmap, Graphics g) {
 
+			if(!LayeredWindowsSupported) {
+				// Without user32/gdi32 (Mono on Linux) the finished picture becomes the form's plain
+				// background image; the per-pixel alpha blends with BackColor and the opacity is not applied.
+				PaintAdditionalObjects(g, backgroundBitmap);
+				if(ShowCloseButton) {
+					DrawCloseButton(g);
+				}
+				Image oldImage = base.BackgroundImage;
+				base.BackgroundImage = (Bitmap)backgroundBitmap.Clone();
+				if(oldImage != null) {
+					oldImage.Dispose();
+				}
+				return;
+			}
+
 			IntPtr Origin = GetDC(IntPtr.Zero);
 			IntPtr DisplayContext = CreateCompatibleDC(Origin);
 
@@ -263,6 +278,11 @@ namespace AlneTia.Forms {
 		[DllImport("gdi32.dll", SetLastError = true)]
 		private static extern bool DeleteObject(IntPtr hObject);
 
+		/// <summary>
+		/// Layered windows (UpdateLayeredWindow) exist only on Windows.
+		/// </summary>
+		private static readonly bool LayeredWindowsSupported = Environment.OSVersion.Platform == PlatformID.Win32NT;
+
 		private const byte AC_SRC_OVER = 0;
 		private const byte AC_SRC_ALPHA = 1;
 
@@ -285,7 +305,9 @@ namespace AlneTia.Forms {
 					CreateParams cp = base.CreateParams;
 					// Read when the window handle is created, so a change here only affects newly
 					// created handles.
-					cp.ExStyle |= 0x00080000;
+					if(LayeredWindowsSupported) {
+						cp.ExStyle |= 0x00080000;
+					}
 					return cp;
 				}
 			}

@@ -2,6 +2,7 @@ namespace AlneTia.Forms
 {
     using AlneTia.Controls;
     using AlneTia.Mail;
+    using Globals = AlneTia.Controls.Globals;
     using System;
     using System.ComponentModel;
     using System.Drawing;

@@ -1,0 +1,11 @@
+using System;
+
+namespace AlneTia.Controls.Exceptions
+{
+	public class DataTableNotSetException : Exception
+	{
+		public DataTableNotSetException(string message) : base(message)
+		{
+		}
+	}
+}

@@ -1,0 +1,11 @@
+using System;
+
+namespace AlneTia.Controls.Exceptions
+{
+	public class MissingStatusColumnException : Exception
+	{
+		public MissingStatusColumnException(string message) : base(message)
+		{
+		}
+	}
+}
