@@ -534,6 +534,19 @@ namespace AlneTia.Controls
 		/// <summary>
 		/// Verwaltet die Größe (nur wichtig, wenn AutoSize = true)
 		/// </summary>
+		/// <summary>
+		/// Text may be null; the window caption must not be (Mono's X11 driver fails on null).
+		/// </summary>
+		protected override CreateParams CreateParams
+		{
+			get
+			{
+				CreateParams cp = base.CreateParams;
+				if (cp.Caption == null) cp.Caption = "";
+				return cp;
+			}
+		}
+
 		protected override void SetBoundsCore(int x, int y, int width, int height, BoundsSpecified specified) 
 		{ 
 			// While AutoSize is on, every bounds change is forced to the measured size, so

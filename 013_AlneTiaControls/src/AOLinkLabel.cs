@@ -547,6 +547,19 @@ namespace AlneTia.Controls
             }
         }
 
+        /// <summary>
+        /// Text may be null; the window caption must not be (Mono's X11 driver fails on null).
+        /// </summary>
+        protected override CreateParams CreateParams
+        {
+            get
+            {
+                CreateParams cp = base.CreateParams;
+                if (cp.Caption == null) cp.Caption = "";
+                return cp;
+            }
+        }
+
         [Description("Gibt den Text des Labels an")]
         public override string Text
         {

@@ -222,6 +222,10 @@ namespace AlneTia.Controls
 			//
 			// AOListBox
 			//
+			// The colours are set before the list joins this control: an unset colour would be read
+			// from the parent, whose own colour is read from the list (endless recursion under Mono).
+			this.innerListBox.BackColor = Globals.DefaultBackColor;
+			this.innerListBox.ForeColor = Globals.DefaultForeColor;
 			this.Controls.Add(this.innerListBox);
 			this.ResumeLayout(false);
 
@@ -231,8 +235,6 @@ namespace AlneTia.Controls
 			// Uses the property setter, so the control is invalidated if the colour differs from
 			// the field's initial value.
 			this.BorderColor = Globals.DefaultBorderColor;
-			this.innerListBox.BackColor = Globals.DefaultBackColor;
-			this.innerListBox.ForeColor = Globals.DefaultForeColor;
 			invalidBackColor = Color.Red;
 			this.Font = Globals.DefaultFont;
 			// The HighlightMode setter runs Initialize, which positions the inner list with the

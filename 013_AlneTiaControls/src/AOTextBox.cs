@@ -9,7 +9,7 @@ namespace AlneTia.Controls
 	/// Text box of the library: an AOButtonTextBox without its button, which also passes the
 	/// multi-line and password settings on to the inner text box.
 	/// </summary>
-	public class AOTextBox : AOButtonTextBox
+	public class AOTextBox : AOButtonTextBox, AlneTia.Data.IDataControlCaseSensitiveCompare
 	{
 		#region Konstruktor
 		public AOTextBox()

@@ -27,6 +27,8 @@ using System.Text.RegularExpressions;
 using System.Reflection;
 using AlneTia.VALUEpilot.Pro.UI.Windows.Forms.Forms;
 using Microsoft.Web.Services3.Messaging;
+using VehicleType = AlneTia.VALUEpilot.Pro.Model.VehicleType;
+using EquipmentItem = AlneTia.VALUEpilot.Pro.Model.EquipmentParser.EquipmentItem;
 
 namespace AlneTia.VALUEpilot.Pro.UI.Windows.Forms
 {
@@ -257,9 +259,9 @@ namespace AlneTia.VALUEpilot.Pro.UI.Windows.Forms
         public void ReInitializeUI()
         {
             SetControlState(FormState.Initial);
-            GetControlForVehicleType(VehicleType.Pkw).CreateNew(null);
-            GetControlForVehicleType(VehicleType.Lkw).CreateNew(null);
-            GetControlForVehicleType(VehicleType.Krad).CreateNew(null);
+            GetControlForVehicleType(VehicleType.PKW).CreateNew(null);
+            GetControlForVehicleType(VehicleType.LKW).CreateNew(null);
+            GetControlForVehicleType(VehicleType.KRAD).CreateNew(null);
 
             CreateNew(null);
         }
@@ -559,7 +561,7 @@ namespace AlneTia.VALUEpilot.Pro.UI.Windows.Forms
             {
                 userDefinedButtons.Add(new AOAboutForm.ButtonInfo("btnInfo", Globals.ResourceHandler.GetString("MainForm_SplashScreen_Information")));
             }
-            AOAboutForm frmAbout = new AOAboutForm(logFileInfos, null, AlneTia.VALUEpilot.Pro.UI.Windows.Forms.Properties.Resources.VALUEpilot_pro, userDefinedButtons, this,
+            AOAboutForm frmAbout = new AOAboutForm(logFileInfos, mailInfo, AlneTia.VALUEpilot.Pro.UI.Windows.Forms.Properties.Resources.VALUEpilot_pro, userDefinedButtons, this,
                 AOLayeredForm.FormStartPosition.CenterParent, GetCopyRightInfo(), GetHotLineInfo());
             frmAbout.UserDefinedButtonClick += frmAbout_UserDefinedButtonClick;
             frmAbout.FadeInTime = 250;
@@ -810,11 +812,11 @@ namespace AlneTia.VALUEpilot.Pro.UI.Windows.Forms
         {
             switch (vehicleType)
             {
-                case VehicleType.Pkw:
+                case VehicleType.PKW:
                     return PkwInputControl;
-                case VehicleType.Krad:
+                case VehicleType.KRAD:
                     return KradInputControl;
-                case VehicleType.Lkw:
+                case VehicleType.LKW:
                     return TruckInputControl;
             }
             throw new ArgumentOutOfRangeException(nameof(vehicleType));
@@ -860,13 +862,13 @@ namespace AlneTia.VALUEpilot.Pro.UI.Windows.Forms
             // aoTabControl_SelectedIndexChanged maps them back the same way.
             switch (activeControl.VehicleType)
             {
-                case VehicleType.Pkw:
+                case VehicleType.PKW:
                     aoTabControl.SelectedIndex = 0;
                     break;
-                case VehicleType.Krad:
+                case VehicleType.KRAD:
                     aoTabControl.SelectedIndex = 1;
                     break;
-                case VehicleType.Lkw:
+                case VehicleType.LKW:
                     aoTabControl.SelectedIndex = 2;
                     break;
                 default:
@@ -942,14 +944,14 @@ namespace AlneTia.VALUEpilot.Pro.UI.Windows.Forms
             toolbarMain.Buttons["MainForm_Toolbar_tbbSend"].Enabled = ActiveControl.FormState == FormState.Valid && !ActiveControl.ErrorProvider.HasErrors;
             // The vehicle index search is offered only on the Pkw tab, because
             // ToolbarCommand_SearchVehicle always fills the Pkw control.
-            toolbarMain.Buttons["MainForm_Toolbar_tbbSearch"].Enabled = ActiveControl.FormState != FormState.WebserviceCalled && ActiveControl.VehicleType == VehicleType.Pkw;
+            toolbarMain.Buttons["MainForm_Toolbar_tbbSearch"].Enabled = ActiveControl.FormState != FormState.WebserviceCalled && ActiveControl.VehicleType == VehicleType.PKW;
             toolbarMain.Buttons["MainForm_Toolbar_tbbVinSearch"].Enabled = ActiveControl.FormState != FormState.WebserviceCalled;
             toolbarMain.Buttons["MainForm_Toolbar_tbbHsnTsnSearch"].Visible = false;
             toolbarMain.Buttons["MainForm_Toolbar_tbbNew"].Enabled = ActiveControl.FormState != FormState.WebserviceCalled;
             toolbarMain.Buttons["MainForm_Toolbar_tbbEdit"].Enabled = ActiveControl.FormState == FormState.ResultReceived;
             toolbarMain.Buttons["MainForm_Toolbar_tbbPDF"].Enabled = ActiveControl.FormState == FormState.ResultReceived && !string.IsNullOrEmpty(downloadedPdfFileName);
             // The Garvidor import is never offered on the Krad tab.
-            toolbarMain.Buttons["MainForm_Toolbar_tbbGarvidorImport"].Enabled = ActiveControl.FormState != FormState.WebserviceCalled && !string.IsNullOrEmpty(ActiveControl.ConfigurationInfo.FolderInfo.GarvidorFolder) && ActiveControl.VehicleType != VehicleType.Krad;
+            toolbarMain.Buttons["MainForm_Toolbar_tbbGarvidorImport"].Enabled = ActiveControl.FormState != FormState.WebserviceCalled && !string.IsNullOrEmpty(ActiveControl.ConfigurationInfo.FolderInfo.GarvidorFolder) && ActiveControl.VehicleType != VehicleType.KRAD;
             toolbarMain.Buttons["MainForm_Toolbar_tbbDATImport"].Enabled = ActiveControl.FormState != FormState.WebserviceCalled && !string.IsNullOrEmpty(ActiveControl.ConfigurationInfo.FolderInfo.DatFolder);
             toolbarMain.Buttons["MainForm_Toolbar_tbbArchive"].Enabled = ActiveControl.FormState != FormState.WebserviceCalled && !string.IsNullOrEmpty(ActiveControl.ConfigurationInfo.FolderInfo.ArchiveFolder);
 
@@ -1340,10 +1342,10 @@ namespace AlneTia.VALUEpilot.Pro.UI.Windows.Forms
                         }
                         // The vehicle type is chosen from the import code: only "KR" gives Krad,
                         // and every other code gives Pkw.
-                        string vehicleType = Enum.GetName(typeof(VehicleType), VehicleType.Pkw);
+                        string vehicleType = Enum.GetName(typeof(VehicleType), VehicleType.PKW);
                         if (vehicle.VehicleType == "KR")
                         {
-                            vehicleType = Enum.GetName(typeof(VehicleType), VehicleType.Krad);
+                            vehicleType = Enum.GetName(typeof(VehicleType), VehicleType.KRAD);
                         }
 
                         // Missing values become 0, and a missing first registration becomes
@@ -1459,7 +1461,7 @@ namespace AlneTia.VALUEpilot.Pro.UI.Windows.Forms
                 // example, the identifier "bike" matches "Motor Bike" but not "Motorbike".
                 if (Regex.IsMatch(vehicleType, string.Format(@"\b{0}\b", Regex.Escape(identifier)), RegexOptions.IgnoreCase))
                 {
-                    return VehicleType.Krad;
+                    return VehicleType.KRAD;
                 }
             }
 
@@ -1467,11 +1469,11 @@ namespace AlneTia.VALUEpilot.Pro.UI.Windows.Forms
             {
                 if (Regex.IsMatch(vehicleType, string.Format(@"\b{0}\b", Regex.Escape(identifier)), RegexOptions.IgnoreCase))
                 {
-                    return VehicleType.Lkw;
+                    return VehicleType.LKW;
                 }
             }
 
-            return VehicleType.Pkw;
+            return VehicleType.PKW;
         }
 
         /// <summary>

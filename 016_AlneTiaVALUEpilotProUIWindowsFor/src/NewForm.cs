@@ -125,6 +125,7 @@ namespace AlneTia.VALUEpilot.Pro.UI.Windows.Forms
         private void CreateNew()
         {
             this.mainform.CreateNew(this.txtFileNumber.Text);
+            this.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.Close();
         }
 

@@ -1399,8 +1399,8 @@ namespace AlneTia.VALUEpilot.Pro.UI.Windows.Forms
             // 
             // btnChooseFolderArchive
             // 
-            this.btnChooseFolderArchive.ButtonHeight = AlneTia.Controls.AOButtonHeights.Standard;
-            this.btnChooseFolderArchive.ButtonSize = AlneTia.Controls.AOButtonSizes.Standard;
+            this.btnChooseFolderArchive.ButtonHeight = AlneTia.Controls.AOButtonHeights.Normal;
+            this.btnChooseFolderArchive.ButtonSize = AlneTia.Controls.AOButtonSizes.Medium;
             this.btnChooseFolderArchive.DialogResult = System.Windows.Forms.DialogResult.None;
             this.btnChooseFolderArchive.IconForNormalDisabledState = null;
             this.btnChooseFolderArchive.IconForNormalState = null;
@@ -1469,8 +1469,8 @@ namespace AlneTia.VALUEpilot.Pro.UI.Windows.Forms
             // 
             // btnChooseFolderXml
             // 
-            this.btnChooseFolderXml.ButtonHeight = AlneTia.Controls.AOButtonHeights.Standard;
-            this.btnChooseFolderXml.ButtonSize = AlneTia.Controls.AOButtonSizes.Standard;
+            this.btnChooseFolderXml.ButtonHeight = AlneTia.Controls.AOButtonHeights.Normal;
+            this.btnChooseFolderXml.ButtonSize = AlneTia.Controls.AOButtonSizes.Medium;
             this.btnChooseFolderXml.DialogResult = System.Windows.Forms.DialogResult.None;
             this.btnChooseFolderXml.IconForNormalDisabledState = null;
             this.btnChooseFolderXml.IconForNormalState = null;
@@ -1505,8 +1505,8 @@ namespace AlneTia.VALUEpilot.Pro.UI.Windows.Forms
             // 
             // btnChooseFolderPdf
             // 
-            this.btnChooseFolderPdf.ButtonHeight = AlneTia.Controls.AOButtonHeights.Standard;
-            this.btnChooseFolderPdf.ButtonSize = AlneTia.Controls.AOButtonSizes.Standard;
+            this.btnChooseFolderPdf.ButtonHeight = AlneTia.Controls.AOButtonHeights.Normal;
+            this.btnChooseFolderPdf.ButtonSize = AlneTia.Controls.AOButtonSizes.Medium;
             this.btnChooseFolderPdf.DialogResult = System.Windows.Forms.DialogResult.None;
             this.btnChooseFolderPdf.IconForNormalDisabledState = null;
             this.btnChooseFolderPdf.IconForNormalState = null;
@@ -1540,8 +1540,8 @@ namespace AlneTia.VALUEpilot.Pro.UI.Windows.Forms
             // 
             // btnChooseFolderDat
             // 
-            this.btnChooseFolderDat.ButtonHeight = AlneTia.Controls.AOButtonHeights.Standard;
-            this.btnChooseFolderDat.ButtonSize = AlneTia.Controls.AOButtonSizes.Standard;
+            this.btnChooseFolderDat.ButtonHeight = AlneTia.Controls.AOButtonHeights.Normal;
+            this.btnChooseFolderDat.ButtonSize = AlneTia.Controls.AOButtonSizes.Medium;
             this.btnChooseFolderDat.DialogResult = System.Windows.Forms.DialogResult.None;
             this.btnChooseFolderDat.IconForNormalDisabledState = null;
             this.btnChooseFolderDat.IconForNormalState = null;
@@ -1553,8 +1553,8 @@ namespace AlneTia.VALUEpilot.Pro.UI.Windows.Forms
             // 
             // btnChooseFolderGarvidor
             // 
-            this.btnChooseFolderGarvidor.ButtonHeight = AlneTia.Controls.AOButtonHeights.Standard;
-            this.btnChooseFolderGarvidor.ButtonSize = AlneTia.Controls.AOButtonSizes.Standard;
+            this.btnChooseFolderGarvidor.ButtonHeight = AlneTia.Controls.AOButtonHeights.Normal;
+            this.btnChooseFolderGarvidor.ButtonSize = AlneTia.Controls.AOButtonSizes.Medium;
             this.btnChooseFolderGarvidor.DialogResult = System.Windows.Forms.DialogResult.None;
             this.btnChooseFolderGarvidor.IconForNormalDisabledState = null;
             this.btnChooseFolderGarvidor.IconForNormalState = null;

@@ -51,7 +51,7 @@ namespace AlneTia.Tests
 			try
 			{
 				return new DataImporter().ImportPackage(rules, folder, new DataImportOptions(DateTime.Today.AddDays(-7), DateTime.Today),
-					Path.Combine(folder, "..", Path.GetFileName(folder) + ".settings.xml"), "test");
+					Path.Combine(folder, "settings.xml"), "test");
 			}
 			finally
 			{
@@ -73,7 +73,7 @@ namespace AlneTia.Tests
 				AOButton ok = Field<AOButton>(form, "btnOk");
 				if (list.SelectedIndex == -1 && list.DataTable.Rows.Count > 0)
 				{
-					rows.AddRange(((DataTable)list.DataTable).Rows.Cast<DataRow>());
+					rows.AddRange(((DataTable)list.DataTable).Copy().Rows.Cast<DataRow>());
 					list.SelectedIndex = 0;
 				}
 				else if (list.SelectedIndex == 0 && ok.Enabled)
@@ -87,20 +87,23 @@ namespace AlneTia.Tests
 			string folder = Folder("a.dat", Dat("KAKT_LKZ \"D \"\n", "2024-0815"),
 				"b.txt", "FF00001 KALKULATION\r\nNL00002 Kalkulationsnummer  4711\r\nNL00004 Datum  " + Today + "\r\n" +
 				"NL00010 Hersteller  Opel\r\nNL00011 Typ  Astra\r\nNL00014 Erstzulassung  15.03.2019\r\nLL00099 Ende\r\n");
+			try
+			{
+				List<DataRow> datRows = new List<DataRow>();
+				VehiclePackages dat = Import("DAT.Germany", folder, PickFirst(datRows));
+				Assert.Equal("2024-0815", datRows.Single()["Aktenzeichen"]);
+				Assert.Equal("Volkswagen", datRows.Single()["Hersteller"]);
+				Assert.Equal("2024-0815", dat.Single().FileNumber);
+				Assert.Equal("M-AB 1234", dat[0].Vehicles[0].RegistrationNumber);
+				Assert.Equal("Golf", dat[0].Vehicles[0].Type);
 
-			List<DataRow> datRows = new List<DataRow>();
-			VehiclePackages dat = Import("DAT.Germany", folder, PickFirst(datRows));
-			Assert.Equal("2024-0815", datRows.Single()["Aktenzeichen"]);
-			Assert.Equal("Volkswagen", datRows.Single()["Hersteller"]);
-			Assert.Equal("2024-0815", dat.Single().FileNumber);
-			Assert.Equal("M-AB 1234", dat[0].Vehicles[0].RegistrationNumber);
-			Assert.Equal("Golf", dat[0].Vehicles[0].Type);
-
-			List<DataRow> garvidorRows = new List<DataRow>();
-			VehiclePackages garvidor = Import("Garvidor.Germany", folder, PickFirst(garvidorRows));
-			Assert.Equal("4711", garvidorRows.Single()["Kalkulation-Nr"]);
-			Assert.Equal("Opel", garvidor.Single().Vehicles[0].Manufacturer);
-			Assert.Equal(new DateTime(2019, 3, 15), garvidor[0].Vehicles[0].FirstRegistrationDate);
+				List<DataRow> garvidorRows = new List<DataRow>();
+				VehiclePackages garvidor = Import("Garvidor.Germany", folder, PickFirst(garvidorRows));
+				Assert.Equal("4711", garvidorRows.Single()["Kalkulation-Nr"]);
+				Assert.Equal("Opel", garvidor.Single().Vehicles[0].Manufacturer);
+				Assert.Equal(new DateTime(2019, 3, 15), garvidor[0].Vehicles[0].FirstRegistrationDate);
+			}
+			finally { Directory.Delete(folder, true); }
 		}
 
 		[Fact]
@@ -110,19 +113,23 @@ namespace AlneTia.Tests
 			string folder = Folder("a.dat", Dat("", "1"), "b.dat", Dat("KAKT_LKZ \"D \"\n", "2"), "c.dat", Dat("", "3"));
 			int errors = 0, listed = -1;
 			HashSet<Form> seen = new HashSet<Form>();
-			Import("DAT.Germany", folder, delegate(Form form)
+			try
 			{
-				if (form.GetType().Name == "ImportErrorForm" && seen.Add(form))
+				Import("DAT.Germany", folder, delegate(Form form)
 				{
-					errors++;
-					Field<AOButton>(form, "btnIgnore").PerformClick();
-				}
-				else if (form is DataImportForm && !Application.OpenForms.Cast<Form>().Any(f => f.GetType().Name == "ImportErrorForm"))
-				{
-					listed = Field<AOVehicleList>(form, "vlsFilesDat").DataTable.Rows.Count;
-					Field<AOButton>(form, "btnCancel").PerformClick();
-				}
-			});
+					if (form.GetType().Name == "ImportErrorForm" && seen.Add(form))
+					{
+						errors++;
+						Field<AOButton>(form, "btnIgnore").PerformClick();
+					}
+					else if (form is DataImportForm && !Application.OpenForms.Cast<Form>().Any(f => f.GetType().Name == "ImportErrorForm"))
+					{
+						listed = Field<AOVehicleList>(form, "vlsFilesDat").DataTable.Rows.Count;
+						Field<AOButton>(form, "btnCancel").PerformClick();
+					}
+				});
+			}
+			finally { Directory.Delete(folder, true); }
 			Assert.Equal(2, errors);
 			Assert.Equal(1, listed);
 		}

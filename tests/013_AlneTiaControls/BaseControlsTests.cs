@@ -16,12 +16,12 @@ namespace AlneTia.Tests
 	/// </summary>
 	internal static class UiHelper
 	{
-		public static void WhenShown<T>(Action<T> action) where T : Form
+		public static void WhenShown<T>(Action<T> action, string typeName = null) where T : Form
 		{
 			var timer = new System.Windows.Forms.Timer { Interval = 100 };
 			timer.Tick += (s, e) =>
 			{
-				T form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+				T form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible && (typeName == null || f.GetType().Name == typeName));
 				if (form != null)
 				{
 					timer.Stop();
@@ -42,6 +42,7 @@ namespace AlneTia.Tests
 		}
 	}
 
+	[Collection("WinForms")]
 	public class BaseInputTests
 	{
 		[Fact]
@@ -90,8 +91,34 @@ namespace AlneTia.Tests
 		}
 	}
 
+	[Collection("WinForms")]
 	public class BaseContainerTests
 	{
+		[Fact]
+		public void CheckListEditsItsStandardItems()
+		{
+			var checkList = new AOCheckList { DefaultItemsEditEnabled = true };
+			checkList.Items.Add("Klima", true);
+			checkList.Items.Add("ABS", true);
+			checkList.Items.Add("Radio", true);
+			bool changed = false;
+			checkList.DefaultItemsChanged += (s, e) => changed = true;
+			var form = UiHelper.Host(checkList);
+
+			// The first standard item is moved down one place in the edit dialog, then OK.
+			UiHelper.WhenShown<Form>(f =>
+			{
+				((AOButton)f.Controls.Find("btnDown", true).Single()).PerformClick();
+				((AOButton)f.Controls.Find("btnOk", true).Single()).PerformClick();
+			}, "frmEditStandardItems");
+			typeof(AOCheckList).GetMethod("mnuContextEditStandardItems_Click", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+				.Invoke(checkList, new object[] { null, EventArgs.Empty });
+			form.Close();
+
+			Assert.True(changed);
+			Assert.Equal(new[] { "ABS", "Klima", "Radio" }, Enumerable.Range(0, checkList.Items.Count).Select(i => checkList.Items[i].Name));
+		}
+
 		[Fact]
 		public void ToolbarRaisesButtonClickWithTheButtonsName()
 		{
@@ -132,12 +159,13 @@ namespace AlneTia.Tests
 
 			Assert.Same(second, tabs.SelectedTab);
 			Assert.Equal(1, changedTo);
-			Assert.True(second.Visible);
-			Assert.False(first.Visible);
+			Assert.True(((Control)second).Visible);
+			Assert.False(((Control)first).Visible);
 			form.Close();
 		}
 	}
 
+	[Collection("WinForms")]
 	public class BaseDialogTests
 	{
 		[Fact]

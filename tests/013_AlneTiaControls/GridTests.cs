@@ -96,7 +96,7 @@ namespace AlneTia.Tests
 			{
 				list.DrawToBitmap(bitmap, new Rectangle(0, 0, list.Width, list.Height));
 				List<int> rowY = (List<int>)Field(list, "rowYPositions");
-				Color audi = bitmap.GetPixel(300, rowY[1] + 2), opel = bitmap.GetPixel(300, rowY[0] + 2);
+				Color audi = bitmap.GetPixel(90, rowY[1] + 2), opel = bitmap.GetPixel(90, rowY[0] + 2);
 				Assert.Equal(Color.Red.ToArgb(), audi.ToArgb());
 				Assert.NotEqual(Color.Red.ToArgb(), opel.ToArgb());
 			}
@@ -108,6 +108,7 @@ namespace AlneTia.Tests
 			TestList list = MakeList();
 			object updated = null;
 			list.AfterUpdate += delegate(object s, AODataListBase.EditEventArgs e) { updated = e.Value; };
+			list.DrawToBitmap(new Bitmap(list.Width, list.Height), new Rectangle(0, 0, list.Width, list.Height));	// shown before it is edited
 			list.EditMode = DataListEditMode.Direct;
 			list.SelectedIndex = 0;
 			list.SetEditColumn(1);

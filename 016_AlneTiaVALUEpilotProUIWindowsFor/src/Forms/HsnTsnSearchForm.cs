@@ -63,7 +63,7 @@ namespace AlneTia.VALUEpilot.Pro.UI.Windows.Forms.Forms
             this.HsnTsnSearchForm_vehicleList.Columns.Add(new DataListPlainTextColumn(String.Empty, "DriveType", 80));
             this.HsnTsnSearchForm_vehicleList.Columns.Add(new DataListPlainTextColumn(String.Empty, "FuelType", 90));
             this.HsnTsnSearchForm_vehicleList.Columns.Add(new DataListPlainTextColumn(String.Empty, "Platform", 90));
-            this.HsnTsnSearchForm_vehicleList.Columns.Add(new DataListPlainTextColumn(String.Empty, "NumberOfDoors", 50, 10, false, HorizontalAlignment.Left, true, false, true));
+            this.HsnTsnSearchForm_vehicleList.Columns.Add(new DataListPlainTextColumn(String.Empty, "NumberOfDoors", 50, 10, false, HorizontalAlignment.Left, true, false, true, null, false));
             this.HsnTsnSearchForm_vehicleList.Columns.Add(new DataListPlainTextColumn(String.Empty, "ManufacturerKeyNumber", 40));
             this.HsnTsnSearchForm_vehicleList.Columns.Add(new DataListPlainTextColumn(String.Empty, "TypeKeyNumber", 40));
             this.HsnTsnSearchForm_vehicleList.Columns.Add(new DataListPlainTextColumn(String.Empty, "OriginalGrossPrice", 80));

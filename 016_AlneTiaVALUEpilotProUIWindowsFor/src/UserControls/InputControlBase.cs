@@ -4,7 +4,8 @@ using System.Drawing;
 using System.Windows.Forms;
 using AlneTia.Controls;
 using AlneTia.VALUEpilot.Pro.Model;
-using AlneTia.Utils.Text;
+using EquipmentParser = AlneTia.VALUEpilot.Pro.Model.EquipmentParser;
+using VehicleType = AlneTia.VALUEpilot.Pro.Model.VehicleType;
 
 namespace AlneTia.VALUEpilot.Pro.UI.Windows.Forms.UserControls
 {
@@ -81,6 +82,49 @@ namespace AlneTia.VALUEpilot.Pro.UI.Windows.Forms.UserControls
         protected void Input_Changed(object sender, EventArgs e)
         {
             MainForm.UpdateUI();
+        }
+
+        #endregion
+
+        #region overridables
+
+        public virtual void SetFileNumber(string filenumber)
+        {
+        }
+
+        public virtual bool AreCostsOfRepairEntered()
+        {
+            return false;
+        }
+
+        public virtual void UpdateUI()
+        {
+        }
+
+        public virtual void SetInputErrors()
+        {
+        }
+
+        public virtual VehicleInfo ReadVehicleInfo()
+        {
+            return null;
+        }
+
+        public virtual void CreateNew(string filenumber)
+        {
+        }
+
+        public virtual void SetDefaultRadius()
+        {
+        }
+
+        public virtual void SetControlValues(bool useRadius)
+        {
+        }
+
+        public virtual int ReadRadius()
+        {
+            return 0;
         }
 
         #endregion

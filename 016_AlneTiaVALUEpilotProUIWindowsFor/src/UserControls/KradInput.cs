@@ -12,6 +12,7 @@ using AlneTia.VALUEpilot.Pro.UI.Windows.Forms.Properties;
 using AlneTia.Utils.Strings;
 using AlneTia.Common.NullableTypes;
 using System.Collections.Generic;
+using VehicleType = AlneTia.VALUEpilot.Pro.Model.VehicleType;
 
 namespace AlneTia.VALUEpilot.Pro.UI.Windows.Forms.UserControls
 {
@@ -26,7 +27,7 @@ namespace AlneTia.VALUEpilot.Pro.UI.Windows.Forms.UserControls
         /// Trägt die Handler für Input-Control Events für die UI-Updates ein.
         /// </summary>
         public KradInput()
-            : base(VehicleType.M)
+            : base(VehicleType.KRAD)
         {
             InitializeComponent();
 
@@ -357,7 +358,7 @@ namespace AlneTia.VALUEpilot.Pro.UI.Windows.Forms.UserControls
                                    firstRegistration, mileage, mileageUnit, age, power, powerUnit, volume, volumeUnit,
                                    noOfDoors, country, postCode, equipmentText.ToString(), engineInfo, 
                                    CalculationText, bodyTypeInfo, costInfo, 
-                                   isFinanceable: true, currencies:null);
+                                   isValidForGermany: true, platforms: null);
 
         }
         #region Event Handlers
@@ -840,13 +841,14 @@ namespace AlneTia.VALUEpilot.Pro.UI.Windows.Forms.UserControls
             dteFirstRegistration.Date = new DateTime(0L);
             dteFirstRegistration.InputValidationRegularExpression = null;
             dteFirstRegistration.Location = new Point(119, 123);
+            dteFirstRegistration.Margin = new Padding(0);
             dteFirstRegistration.Name = "dteFirstRegistration";
             dteFirstRegistration.RightToLeft = RightToLeft.No;
             dteFirstRegistration.SetEmptyDayToDefault = true;
             dteFirstRegistration.ShowDay = false;
             dteFirstRegistration.Size = new Size(120, 24);
             dteFirstRegistration.TabIndex = 6;
-            dteFirstRegistration.YearNormalization = YearNormalization.FourDigits;
+            dteFirstRegistration.YearNormalization = YearNormalization.CurrentCenturyNoFutureDate;
             // 
             // gbxInput_PostCode
             // 

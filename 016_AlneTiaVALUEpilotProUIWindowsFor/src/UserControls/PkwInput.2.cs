@@ -13,6 +13,7 @@ using AlneTia.VALUEpilot.Pro.Model.EquipmentParser;
 using AlneTia.VALUEpilot.Pro.UI.Windows.Forms.Properties;
 using Equipment = AlneTia.VALUEpilot.Pro.Model.EquipmentParser.Equipment;
 using EquipmentVariant = AlneTia.Controls.EquipmentVariant;
+using VehicleType = AlneTia.VALUEpilot.Pro.Model.VehicleType;
 
 namespace AlneTia.VALUEpilot.Pro.UI.Windows.Forms.UserControls
 {
@@ -26,7 +27,7 @@ namespace AlneTia.VALUEpilot.Pro.UI.Windows.Forms.UserControls
 		#region Construct
 
         public PkwInput()
-            : base(VehicleType.KFZ)
+            : base(VehicleType.PKW)
 		{
 			// The designer controls must exist before the handlers below are attached.
 			InitializeComponent();
@@ -394,8 +395,8 @@ namespace AlneTia.VALUEpilot.Pro.UI.Windows.Forms.UserControls
 
 	    public void MakeCountrywiseSettings()
 		{
-		    Label postcodeLabel = MainForm_gbxInput_PostCode;
-            Label radiusSearchLabel = MainForm_gbxInput_RadiusSearch;
+		    AOLabel postcodeLabel = MainForm_gbxInput_PostCode;
+            AOLabel radiusSearchLabel = MainForm_gbxInput_RadiusSearch;
 
             // Pin AllowRadiusFilter Dependency
 		    txtPostcode.Enabled = cboRadius.Enabled = LookupHelper.GetSetting(ConfigurationInfo.InterfaceInfo.DataModel, "ValuePilot.Pro.AllowRadiusFilter") == "1";
@@ -495,7 +496,7 @@ namespace AlneTia.VALUEpilot.Pro.UI.Windows.Forms.UserControls
 			cboType.Items.Clear();
             // The type list always follows the manufacturer. A typed type that is not in the new
             // list is cleared on the next line.
-            foreach (string s in LookupHelper.GetTypes(ConfigurationInfo.InterfaceInfo.DataModel, manufacturerText, VehicleType.KFZ))
+            foreach (string s in LookupHelper.GetTypes(ConfigurationInfo.InterfaceInfo.DataModel, manufacturerText, VehicleType.PKW))
 			{
 				cboType.Items.Add(s);
 			}
@@ -667,7 +668,7 @@ namespace AlneTia.VALUEpilot.Pro.UI.Windows.Forms.UserControls
         public void InitComboboxes()
         {
             cboManufacturer.Items.Clear();
-            cboManufacturer.Items.AddRange(LookupHelper.GetManufacturer(ConfigurationInfo.InterfaceInfo.DataModel, VehicleType.KFZ));
+            cboManufacturer.Items.AddRange(LookupHelper.GetManufacturer(ConfigurationInfo.InterfaceInfo.DataModel, VehicleType.PKW));
             cboType.Items.Clear();
 
             cboEngineType.Items.Clear();
@@ -692,7 +693,7 @@ namespace AlneTia.VALUEpilot.Pro.UI.Windows.Forms.UserControls
 
             cboPlatform.Items.Clear();
             cboPlatform.Items.Add("");
-            cboPlatform.Items.AddRange(LookupHelper.GetBodyTypes(ConfigurationInfo.InterfaceInfo.DataModel, Model.VehicleType.KFZ));
+            cboPlatform.Items.AddRange(LookupHelper.GetBodyTypes(ConfigurationInfo.InterfaceInfo.DataModel, Model.VehicleType.PKW));
             cboPlatform.SelectedIndex = 0;
 
             cboRadius.Items.Clear();

@@ -730,7 +730,7 @@ namespace AlneTia.VALUEpilot.Pro.UI.Windows.Forms.UserControls
             this.dteFirstRegistration.ShowDay = false;
             this.dteFirstRegistration.Size = new System.Drawing.Size(120, 24);
             this.dteFirstRegistration.TabIndex = 8;
-            this.dteFirstRegistration.YearNormalization = AlneTia.Controls.YearNormalization.ThisCenturyPlusOther;
+            this.dteFirstRegistration.YearNormalization = AlneTia.Controls.YearNormalization.CurrentCenturyNoFutureDate;
             // 
             // MainForm_gbxInput
             // 

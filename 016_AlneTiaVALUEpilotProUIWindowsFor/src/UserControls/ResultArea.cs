@@ -433,7 +433,7 @@ namespace AlneTia.VALUEpilot.Pro.UI.Windows.Forms.UserControls
         private void SetTrafficLight(ResponseInfo responseInfo)
         {
             if (responseInfo.Forecast != null && responseInfo.Forecast.IsRelevant.HasValue)
-                pictureBoxTrafficLight.Image = responseInfo.Forecast.IsRelevant.Value ? Resources.TrafficLight_red_small : Resources.TrafficLight_green_small;
+                pictureBoxTrafficLight.Image = responseInfo.Forecast.IsRelevant.Value ? Properties.Resources.TrafficLight_red_small : Properties.Resources.TrafficLight_green_small;
             else
                 pictureBoxTrafficLight.Image = null;
         }
@@ -455,7 +455,6 @@ namespace AlneTia.VALUEpilot.Pro.UI.Windows.Forms.UserControls
             // Columns are cleared before they are added again, so repeated language changes don't
             // pile up duplicate columns.
             dlMarketAnalysisResult.Columns.Clear();
-            dlMarketAnalysisResult.Columns.PrimaryKeyColumn = null;
             dlMarketAnalysisResult.DataTable = helper.CreateSearchResultDataTable();
 
             dlMarketAnalysisResult.Columns.Add(new DataListIdColumn("Id", "Id", 50, -1, false, HorizontalAlignment.Left, true, true, true, null));

@@ -6,6 +6,7 @@ using AlneTia.Common.NullableTypes;
 using AlneTia.Controls;
 using AlneTia.Forms;
 using AlneTia.VALUEpilot.Pro.Model;
+using VehicleType = AlneTia.VALUEpilot.Pro.Model.VehicleType;
 
 namespace AlneTia.VALUEpilot.Pro.UI.Windows.Forms.UserControls
 {
@@ -62,7 +63,7 @@ namespace AlneTia.VALUEpilot.Pro.UI.Windows.Forms.UserControls
         private AOButton btnLoadBodyTypes;
         private CheckedListBox clbBodyTypes;
 
-        public TruckInput() : base(VehicleType.LCV)
+        public TruckInput() : base(VehicleType.LKW)
         {
             InitializeComponent();
 
@@ -533,7 +534,7 @@ namespace AlneTia.VALUEpilot.Pro.UI.Windows.Forms.UserControls
         {
             string manufacturer = cboManufacturer.Text;
             cboType.Items.Clear();
-            foreach (string type in LookupHelper.GetTypes(ConfigurationInfo.InterfaceInfo.DataModel, manufacturer, VehicleType.LCV))
+            foreach (string type in LookupHelper.GetTypes(ConfigurationInfo.InterfaceInfo.DataModel, manufacturer, VehicleType.LKW))
             {
                 this.cboType.Items.Add(type);
             }
@@ -871,13 +872,14 @@ namespace AlneTia.VALUEpilot.Pro.UI.Windows.Forms.UserControls
             this.dteFirstRegistration.Date = new DateTime(0L);
             this.dteFirstRegistration.InputValidationRegularExpression = null;
             this.dteFirstRegistration.Location = new System.Drawing.Point(93, 99);
+            this.dteFirstRegistration.Margin = new Padding(0);
             this.dteFirstRegistration.Name = "dteFirstRegistration";
             this.dteFirstRegistration.RightToLeft = RightToLeft.No;
             this.dteFirstRegistration.SetEmptyDayToDefault = true;
             this.dteFirstRegistration.ShowDay = false;
             this.dteFirstRegistration.Size = new System.Drawing.Size(120, 24);
             this.dteFirstRegistration.TabIndex = 5;
-            this.dteFirstRegistration.YearNormalization = YearNormalization.FourDigits;
+            this.dteFirstRegistration.YearNormalization = YearNormalization.CurrentCenturyNoFutureDate;
             // 
             // gbxInput_lblGearType
             // 
