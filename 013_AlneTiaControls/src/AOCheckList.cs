@@ -831,8 +831,8 @@ namespace AlneTia.Controls {
 			this.items.Inserted += new AlneTia.Utils.Collections.CollectionChange(items_Inserted);
 			this.items.Removed += new AlneTia.Utils.Collections.CollectionChange(items_Removed);
 			this.items.Cleared += new AlneTia.Utils.Collections.CollectionClear(items_Cleared);
-			RecalculateColumnWidth();
 			InitializeComponent();
+			RecalculateColumnWidth();
 			Font = Globals.DefaultFont;
 			BackColor = Globals.DefaultBackColor;
 			ForeColor = Globals.DefaultLabelForeColor;

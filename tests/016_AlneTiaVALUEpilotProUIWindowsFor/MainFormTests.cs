@@ -82,14 +82,14 @@ namespace AlneTia.Tests
 			Call(form, "toolbarMain_ButtonClick", toolbar, e);
 		}
 
-		/// <summary>Answers the next dialog of type T with the given action (run once, on the UI thread).</summary>
-		public static List<string> OnDialog<T>(Action<T> answer) where T : Form
+		/// <summary>Answers the next dialog of type T (that <paramref name="which"/> picks) with the given action (run once, on the UI thread).</summary>
+		public static List<string> OnDialog<T>(Action<T> answer, Func<T, bool> which = null) where T : Form
 		{
 			List<string> seen = new List<string>();
 			Timer timer = new Timer { Interval = 100 };
 			timer.Tick += delegate
 			{
-				T dialog = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+				T dialog = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible && (which == null || which(f)));
 				if (dialog == null) return;
 				timer.Stop();
 				seen.Add(dialog.Text);
@@ -238,7 +238,8 @@ namespace AlneTia.Tests
 				Assert.Contains("btnManual", buttons);
 			}
 		}
-			[Fact]
+
+		[Fact]
 		public void OpenArchiveReadsAnArchivedRequestBack()
 		{
 			string folder = Path.Combine(Path.GetTempPath(), "vp016archive_" + Guid.NewGuid().ToString("N"));
@@ -264,25 +265,69 @@ namespace AlneTia.Tests
 				Assert.Equal(FormState.Valid, State(form));
 			}
 		}
-			[Fact]
-		public void DatImportFillsTheInputsWithTheChosenCalculation()
+		[Theory]
+		[InlineData("tbbDATImport", "calc.dat", "DATRKAKT-START\nKAKT_LKZ \"D \"\nKAKT_AZ \"2024-0815\"\nKAKT_DATUM \"{0}\"\nDATRKTVF-START\nKTVF_HST \"Volkswagen\"\nDATRKTVF-END\nDATRKAKT-END\n", "2024-0815", "Volkswagen")]
+		[InlineData("tbbGarvidorImport", "calc.txt", "FF00001 KALKULATION\r\nNL00002 Kalkulationsnummer  4711\r\nNL00003 Aktenzeichen  GA-0815\r\nNL00004 Datum  {0}\r\nNL00010 Hersteller  Opel\r\nNL00011 Typ  Astra\r\nLL00099 Ende\r\n", "GA-0815", "Opel")]
+		public void ACalculationImportFillsTheInputsWithTheChosenCalculation(string button, string file, string content, string fileNumber, string make)
 		{
-			string folder = Path.Combine(Path.GetTempPath(), "vp016dat_" + Guid.NewGuid().ToString("N"));
+			string folder = Path.Combine(Path.GetTempPath(), "vp016import_" + Guid.NewGuid().ToString("N"));
 			Directory.CreateDirectory(folder);
-			File.WriteAllText(Path.Combine(folder, "calc.dat"), "DATRKAKT-START\nKAKT_LKZ \"D \"\nKAKT_AZ \"2024-0815\"\nKAKT_DATUM \"" + DateTime.Today.ToString("dd.MM.yyyy") +
-				"\"\nDATRKTVF-START\nKTVF_HST \"Volkswagen\"\nDATRKTVF-END\nDATRKAKT-END\n", System.Text.Encoding.GetEncoding(1252));
+			File.WriteAllText(Path.Combine(folder, file), string.Format(content, DateTime.Today.ToString("dd.MM.yyyy")), System.Text.Encoding.GetEncoding(1252));
+			// The list settings (columns) one import format leaves behind don't fit the other's list.
+			File.Delete(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), @"AlneTia\VALUEpilot.pro\ImportSettings.txt"));
 			using (MainForm form = Ui.Start())
 			{
-				Config(form).FolderInfo.DatFolder = folder;
+				Config(form).FolderInfo.DatFolder = Config(form).FolderInfo.GarvidorFolder = folder;
 				List<string> seen = Ui.OnDialog<AlneTia.Data.Import.UI.WinForms.DataImportForm>(d =>
 				{
 					Ui.Get<AOVehicleList>(d, "vlsFilesDat").SelectedIndex = 0;
 					Ui.Call(d, "btOk_Click", null, EventArgs.Empty);
 				});
-				Ui.Click(form, "tbbDATImport");
+				Ui.Click(form, button);
 				Assert.Single(seen);
-				Assert.Equal("2024-0815", Active(form).FileNumber);
-				Assert.Equal("Volkswagen", Active(form).ReadVehicleInfo().Manufacturer);
+				Assert.Equal(fileNumber, Active(form).FileNumber);
+				Assert.Equal(make, Active(form).ReadVehicleInfo().Manufacturer);
+			}
+		}
+
+		[Fact]
+		public void VehicleSearchFillsTheCarTabWithTheChosenVehicle()
+		{
+			string folder = Path.Combine(Path.GetTempPath(), "vp016index_" + Guid.NewGuid().ToString("N"));
+			LuceneIndexBuilder.Program.BuildIndex(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "vehicles.csv"), Path.Combine(Path.Combine(folder, "Index"), "de-DE"));
+			System.Configuration.SettingsBase settings = (System.Configuration.SettingsBase)Ui.Settings;
+			object baseDirectory = settings["BaseDirectoryPath"];
+			settings["BaseDirectoryPath"] = folder;
+			// An exception in a window's message handler would otherwise end the message loops (and the dialog) unseen.
+			List<string> errors = new List<string>();
+			System.Threading.ThreadExceptionEventHandler record = (sender, e) => errors.Add(e.Exception.ToString());
+			Application.ThreadException += record;
+			try
+			{
+				using (MainForm form = Ui.Start())
+				{
+					Assert.True(form.ShowLuceneSearch);
+					Ui.OnDialog<LuceneSearchForm>(d =>
+					{
+						AOVehicleSelector selector = Ui.Get<AOVehicleSelector>(d, "LucenSearchForm_VehicleSelector");
+						AODataList results = Ui.Get<AODataList>(selector, "dlVehicleTrimVariants");
+						Ui.Get<Control>(selector, "txtSearch").Text = "golf tsi";
+						for (DateTime end = DateTime.Now.AddSeconds(20); results.DataView.Count == 0 && DateTime.Now < end; ) Application.DoEvents();
+						results.SelectedIndex = 0;
+						Ui.Call(d, "LuceneSearchForm_btnOk_Click", null, EventArgs.Empty);
+					});
+					Ui.Click(form, "tbbSearch");
+					Assert.Empty(errors);
+					Assert.Equal("Volkswagen", Active(form).ReadVehicleInfo().Manufacturer);
+					Assert.Equal("Golf 1.4 TSI", Active(form).ReadVehicleInfo().Type);
+					Assert.Equal(FormState.Valid, State(form));
+				}
+			}
+			finally
+			{
+				Application.ThreadException -= record;
+				settings["BaseDirectoryPath"] = baseDirectory;
+				Directory.Delete(folder, true);
 			}
 		}
 	}

@@ -724,6 +724,7 @@ namespace AlneTia.VALUEpilot.Pro.UI.Windows.Forms.UserControls
             this.dteFirstRegistration.Date = new System.Nullable<System.DateTime>(new System.DateTime(((long)(0))));
             this.dteFirstRegistration.InputValidationRegularExpression = null;
             this.dteFirstRegistration.Location = new System.Drawing.Point(91, 172);
+            this.dteFirstRegistration.Margin = new System.Windows.Forms.Padding(0);
             this.dteFirstRegistration.Name = "dteFirstRegistration";
             this.dteFirstRegistration.RightToLeft = System.Windows.Forms.RightToLeft.No;
             this.dteFirstRegistration.SetEmptyDayToDefault = true;
