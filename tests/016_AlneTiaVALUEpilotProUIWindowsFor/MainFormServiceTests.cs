@@ -107,6 +107,9 @@ namespace AlneTia.Tests
 		/// <summary>Sends and waits for the result, the PDF download included.</summary>
 		private static void Send(MainForm form)
 		{
+			// As the user does, waits until the last call's progress animation has stopped: it can't start twice.
+			AOProgressBar progress = Ui.Get<AOProgressBar>(Ui.Get<ResultArea>(form, "ResultAreaControl"), "pbResponse");
+			Until(() => !Ui.Get<System.ComponentModel.BackgroundWorker>(progress, "animationWorker").IsBusy);
 			Ui.Click(form, "tbbSend");
 			Until(() => State(form) == FormState.ResultReceived);
 			Until(() => Ui.Get<AOToolbar>(form, "toolbarMain").Buttons["MainForm_Toolbar_tbbPDF"].Enabled);

@@ -64,9 +64,11 @@ namespace AlneTia.Tests
 			get { return typeof(MainForm).Assembly.GetType("AlneTia.VALUEpilot.Pro.UI.Windows.Forms.Properties.Settings").GetProperty("Default").GetValue(null, null); }
 		}
 
-		/// <summary>Starts the program (GDPR notice not due) and closes its splash screen at once.</summary>
+		/// <summary>Starts the program (GDPR notice not due) on this domain's user folder and closes its splash screen at once.</summary>
 		public static MainForm Start(params string[] args)
 		{
+			// The environment is the process's: another test domain may have moved it since FileService fixed this domain's folder.
+			Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", UserFolder.Remove(UserFolder.LastIndexOf("AlneTia", StringComparison.Ordinal)));
 			Set(Settings, "ShowGpdr", false);
 			Set(Settings, "ExpireDateGpdr", DateTime.Today.AddYears(1));
 			MainForm form = new MainForm(args);
