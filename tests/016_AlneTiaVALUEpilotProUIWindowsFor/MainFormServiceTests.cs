@@ -145,7 +145,7 @@ namespace AlneTia.Tests
 					Assert.NotNull(Ui.Get<PictureBox>(result, "pictureBoxTrafficLight").Image);
 					Assert.Equal(Arg(1), MarketVehicles(form).DataView[0]["Manufacturer"]);
 					Assert.Contains("<ReplacementValue", File.ReadAllText(Path.Combine(Folder("xml"), "AZ-4711.xml")));
-					// The PDF button hands the saved document on to the shell (Process.Start); under Mono without a desktop opener that can't be watched.
+					// The PDF button hands the saved document on to the shell (Process.Start), which Mono 6.8 reports as failed: the document it would open is checked.
 					string pdf = Path.Combine(Folder("pdf"), "AZ-4711.pdf");
 					Assert.Equal(pdf, Ui.Get<string>(form, "downloadedPdfFileName"));
 					Assert.StartsWith("%PDF", File.ReadAllText(pdf));
