@@ -275,8 +275,6 @@ namespace AlneTia.Tests
 			string folder = Path.Combine(Path.GetTempPath(), "vp016import_" + Guid.NewGuid().ToString("N"));
 			Directory.CreateDirectory(folder);
 			File.WriteAllText(Path.Combine(folder, file), string.Format(content, DateTime.Today.ToString("dd.MM.yyyy")), System.Text.Encoding.GetEncoding(1252));
-			// The list settings (columns) one import format leaves behind don't fit the other's list.
-			File.Delete(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), @"AlneTia\VALUEpilot.pro\ImportSettings.txt"));
 			using (MainForm form = Ui.Start())
 			{
 				Config(form).FolderInfo.DatFolder = Config(form).FolderInfo.GarvidorFolder = folder;
