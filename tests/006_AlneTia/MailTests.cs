@@ -1,7 +1,5 @@
 using System;
 using System.IO;
-using System.Net;
-using System.Net.Sockets;
 using AlneTia.Mail;
 using Xunit;
 
@@ -22,20 +20,11 @@ namespace AlneTia.Tests
 			Directory.Delete(dir, true);
 		}
 
-		private static int ClosedPort()
-		{
-			var listener = new TcpListener(IPAddress.Loopback, 0);
-			listener.Start();
-			int port = ((IPEndPoint)listener.LocalEndpoint).Port;
-			listener.Stop();
-			return port;
-		}
-
 		private MailData NewMail()
 		{
 			string attachment = Path.Combine(dir, "report.txt");
 			File.WriteAllText(attachment, "attached text");
-			return new MailData("sender@example.com", "info@example.com", "System info", "Hello support", attachment, "127.0.0.1", ClosedPort(), null, null);
+			return new MailData("sender@example.com", "info@example.com", "System info", "Hello support", attachment, "127.0.0.1", LoopbackPort.Free(), null, null);
 		}
 
 		[Fact]

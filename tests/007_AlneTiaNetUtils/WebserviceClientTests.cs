@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Net;
-using System.Net.Sockets;
 using System.Text;
 using System.Threading;
 using System.Web.Services.Protocols;
@@ -26,10 +25,7 @@ namespace AlneTia.Tests
 
 		public LocalSoapService()
 		{
-			TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
-			probe.Start();
-			int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-			probe.Stop();
+			int port = LoopbackPort.Free();
 			this.Url = "http://127.0.0.1:" + port + "/Service.asmx";
 			this.listener.Prefixes.Add("http://127.0.0.1:" + port + "/");
 			this.listener.Start();

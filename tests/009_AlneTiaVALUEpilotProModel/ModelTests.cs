@@ -4,7 +4,6 @@ using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Net;
-using System.Net.Sockets;
 using System.Text;
 using System.Threading;
 using System.Xml;
@@ -27,10 +26,7 @@ namespace AlneTia.Tests
 		public ModelTestServer(Func<string, string, string, KeyValuePair<int, string>> answer)
 		{
 			this.answer = answer;
-			TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
-			probe.Start();
-			int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-			probe.Stop();
+			int port = LoopbackPort.Free();
 			this.Url = "http://127.0.0.1:" + port;
 			this.listener.Prefixes.Add(this.Url + "/");
 			this.listener.Start();

@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Configuration;
 using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
 using System.Threading;
 using System.Windows.Forms;
 using System.Xml;
@@ -32,10 +30,7 @@ namespace AlneTia.Tests
 
 		public MainFormServiceTests()
 		{
-			TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
-			probe.Start();
-			int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-			probe.Stop();
+			int port = LoopbackPort.Free();
 			this.server = new StandInServer(port, "/VALUEcontrol/Service.asmx", "/VinService", null, this.documents);
 			this.server.Start();
 		}

@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
-using System.Net;
-using System.Net.Sockets;
 using System.Threading;
 using AlneTia.Net.Utils;
 using AlneTia.ServiceStandIn;
@@ -24,10 +22,7 @@ namespace AlneTia.Tests
 
 		public ServiceStandInTests()
 		{
-			TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
-			probe.Start();
-			int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-			probe.Stop();
+			int port = LoopbackPort.Free();
 			this.server = new StandInServer(port, "/VALUEcontrol/Service.asmx", "/VinService", null, this.documents);
 			this.server.Start();
 		}
