@@ -71,6 +71,33 @@ namespace AlneTia.Tests
 			Assert.True(File.Exists(Path.Combine(dir, "out", "Package_0_AIDA_17_national.pdf")));
 		}
 
+		[Theory]
+		[InlineData("ExportAida")]
+		[InlineData("ExportMUPS2")]
+		public void ExportsEverySourceOfTwoPackagesWithTwoBids(string exportClass)
+		{
+			VehiclePackages packages = CreatePackages();
+			packages.Add(CreatePackages()[0]);
+			packages.ForEach(p => p.VehiclePackageBids.Add(new VehiclePackageBid { BidderId = "B2", BidValue = 900m, Currency = "EUR" }));
+			ExportFactory.Create(exportClass).ExportToFile(Path.Combine(dir, "out", "export.xml"), packages, new DirectoryInfo(dir),
+				new string[] { "AIDA", "True", "False", "False", "False", "att/scan.jpg", "", "", "" }, dir);
+
+			for (int i = 0; i < 2; i++)
+			{
+				XmlDocument doc = new XmlDocument();
+				doc.Load(Path.Combine(dir, "out", "Package_" + i + "_17_export.xml"));
+				XmlNodeList sources = doc.GetElementsByTagName("Source");
+				Assert.Equal(3, sources.Count);
+				for (int s = 0; s < 2; s++)
+				{
+					Assert.Equal(Path.Combine(dir, "out", "Package_" + i + "_AIDA_17_national.pdf"), sources[s].InnerText);
+					Assert.Equal("PDF", ((XmlElement)sources[s]).GetAttribute("AttType"));
+				}
+				Assert.Equal("att/scan.jpg", sources[2].InnerText);
+				Assert.Equal("JPG", ((XmlElement)sources[2]).GetAttribute("AttType"));
+			}
+		}
+
 		[Fact]
 		public void ExportsCombiPlus()
 		{

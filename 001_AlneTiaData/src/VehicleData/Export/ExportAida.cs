@@ -145,10 +145,7 @@ namespace AlneTia.Data.VehicleData.Export
                                         XmlNode Source = xDoc.CreateNode(XmlNodeType.Element, "Source", uriNamespace);
                                         AttachmentBinary.AppendChild(Source);
 
-                                        // Item(0) is always the first Source in the document, so
-                                        // the AttType and path here always land on that first
-                                        // element.
-                                        XmlNode SourceDoc = xDoc.GetElementsByTagName("Source").Item(0);
+                                        XmlNode SourceDoc = Source;
                                         SourceDoc.Attributes.Append(xDoc.CreateAttribute("AttType"));
                                         SourceDoc.Attributes[0].Value = "PDF";
 
@@ -167,16 +164,12 @@ namespace AlneTia.Data.VehicleData.Export
 
                     }
 
-                    int attachmentCounter = 1;
-                    int packageNumber = i + 1;
                     // Slots 1 to 4 of documentClass are flags; "False" skips the slot.
                     for (int n = 1; n < 5; n++)
                     {
 						if (documentClass[n] != "False")
 						{
-							// The path is read from index (n+4)*packageNumber; for the second
-							// package and n=1 that is 10, while the emptiness check uses n+4.
-							if (documentClass[(n + 4) * packageNumber] != null && documentClass[n + 4].ToString() != "")
+							if (documentClass[n + 4] != null && documentClass[n + 4].ToString() != "")
 							{
                                 XmlNode AttachmentBinary = xDoc.CreateNode(XmlNodeType.Element, "AttachmentBinary", uriNamespace);
                                 Node.AppendChild(AttachmentBinary);
@@ -184,19 +177,16 @@ namespace AlneTia.Data.VehicleData.Export
                                 XmlNode Source = xDoc.CreateNode(XmlNodeType.Element, "Source", uriNamespace);
                                 AttachmentBinary.AppendChild(Source);
 
-                                // attachmentCounter picks the Source just appended, assuming
-                                // exactly one earlier Source exists.
-                                XmlNode SourceDoc = xDoc.GetElementsByTagName("Source").Item(attachmentCounter);
+                                XmlNode SourceDoc = Source;
                                 SourceDoc.Attributes.Append(xDoc.CreateAttribute("AttType"));
-                                string command = documentClass[(n + 4) * packageNumber];
+                                string command = documentClass[n + 4];
                                 // The attachment type is the last three characters of the path,
                                 // upper-cased, e.g. "scan.pdf" gives "PDF"; a path shorter than
                                 // three characters throws.
-                                command = command.Substring(documentClass[(n + 4) * packageNumber].Length - 3, 3);
+                                command = command.Substring(documentClass[n + 4].Length - 3, 3);
                                 SourceDoc.Attributes[0].Value = command.ToUpper();
 
-                                SourceDoc.InnerText = documentClass[(n + 4) * packageNumber];
-                                attachmentCounter++;
+                                SourceDoc.InnerText = documentClass[n + 4];
 							}						
 						}
 					}

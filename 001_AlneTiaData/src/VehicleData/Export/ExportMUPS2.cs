@@ -160,10 +160,7 @@ namespace AlneTia.Data.VehicleData.Export
 										XmlNode nodeSource=contentDocument.CreateNode(XmlNodeType.Element,"Source",strNameSpace);
 										nodeAttachmentBinary.AppendChild(nodeSource);
 
-										// Item(0) always picks the first Source element in the
-										// document, so with several attachments the AttType and
-										// path are set again on that first one.
-										XmlNode nodeSourceForAttribute=contentDocument.GetElementsByTagName("Source").Item(0);
+										XmlNode nodeSourceForAttribute=nodeSource;
 										nodeSourceForAttribute.Attributes.Append(contentDocument.CreateAttribute("AttType"));
 										nodeSourceForAttribute.Attributes[0].Value=("PDF");
 
@@ -181,17 +178,12 @@ namespace AlneTia.Data.VehicleData.Export
 						}
 					} // GEBOTE
 
-					// p counts Source elements already present; it starts at 1 on the assumption
-					// that exactly one PDF Source precedes these.
-					int p=1;
-					int u=j+1;
-					// Flags sit in documentClass[1..4] and names from index 5; the file name is
-					// read at (bq+4)*(j+1), e.g. package j=1, bq=2 reads index 12.
+					// Flags sit in documentClass[1..4] and the matching names at index 5 to 8.
 					for (int bq=1;bq<5;bq++)
 					{
 						if (documentClass[bq]!="False")
 						{
-							if (documentClass[(bq+4)*u]!=null && documentClass[bq+4].ToString() !="")
+							if (documentClass[bq+4]!=null && documentClass[bq+4].ToString() !="")
 							{
 								XmlNode attachement=contentDocument.CreateNode(XmlNodeType.Element,"AttachmentBinary",strNameSpace);
 								nodeSalvageOfferList.AppendChild(attachement);
@@ -199,16 +191,15 @@ namespace AlneTia.Data.VehicleData.Export
 								XmlNode source=contentDocument.CreateNode(XmlNodeType.Element,"Source",strNameSpace);
 								attachement.AppendChild(source);
 
-								XmlNode attributeType=contentDocument.GetElementsByTagName("Source").Item(p);
+								XmlNode attributeType=source;
 								attributeType.Attributes.Append(contentDocument.CreateAttribute("AttType"));
-								string aa = documentClass[(bq+4)*u];
+								string aa = documentClass[bq+4];
 								// The attachment type is the last three characters upper-cased,
 								// e.g. "photo.jpg" gives "JPG"; a name shorter than three
 								// characters throws.
-								aa = aa.Substring(documentClass[(bq+4)*u].Length-3, 3);
+								aa = aa.Substring(documentClass[bq+4].Length-3, 3);
 								attributeType.Attributes[0].Value=(aa.ToUpper());
-								attributeType.InnerText=(documentClass[(bq+4)*u]);
-								p++;
+								attributeType.InnerText=(documentClass[bq+4]);
 							}
 						}
 					}
