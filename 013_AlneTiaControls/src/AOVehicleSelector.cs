@@ -1429,7 +1429,7 @@ namespace AlneTia.Controls
 				// Only a thread in the Running state is aborted. The loop polls every 10 ms until
 				// it has ended, so the old thread is gone before the new one starts.
 				this.searchThread.Abort();
-				while (this.searchThread.ThreadState != ThreadState.Aborted && this.searchThread.ThreadState != ThreadState.Stopped)
+				while ((this.searchThread.ThreadState & (ThreadState.Aborted | ThreadState.Stopped)) == 0)
 				{
 					Thread.Sleep(10);
 				}

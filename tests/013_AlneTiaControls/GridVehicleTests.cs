@@ -3,6 +3,7 @@ using System.Data;
 using System.Drawing;
 using System.IO;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using AlneTia.Controls;
 using AlneTia.Data;
@@ -87,6 +88,73 @@ namespace AlneTia.Tests
 					Assert.Single((System.Collections.IEnumerable)results.DataView);
 					Assert.Equal("Golf", results.DataView[0]["Model"]);
 				}
+			}
+			finally { System.IO.Directory.Delete(index, true); }
+		}
+
+		/// <summary>Keeps the first search busy (Running) until it is aborted.</summary>
+		private class HeldSearcher : Lucene.Net.Search.IndexSearcher
+		{
+			public volatile bool Entered;
+			public HeldSearcher(IndexReader reader) : base(reader) { }
+			public override Lucene.Net.Search.TopDocs Search(Lucene.Net.Search.Query query, int n)
+			{
+				if (!this.Entered)
+				{
+					this.Entered = true;
+					DateTime until = DateTime.Now.AddSeconds(30);
+					while (DateTime.Now < until) { }
+				}
+				return base.Search(query, n);
+			}
+		}
+
+		[Fact]
+		public void VehicleSelectorNewQueryAbortsRunningSearch()
+		{
+			string index = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
+			string found = null;
+			try
+			{
+				using (FSDirectory directory = FSDirectory.Open(index))
+				using (IndexWriter writer = new IndexWriter(directory, new IndexWriterConfig(LuceneVersion.LUCENE_48, new StandardAnalyzer(LuceneVersion.LUCENE_48))))
+				{
+					foreach (string model in new[] { "Astra", "Golf" })
+					{
+						Document document = new Document();
+						document.Add(new StringField("Id", model.Length.ToString(), Field.Store.YES));
+						document.Add(new TextField("Model", model, Field.Store.YES));
+						writer.AddDocument(document);
+					}
+				}
+
+				// The selector lives on its own thread, so a hanging abort loop fails the Join instead of the run.
+				Thread ui = new Thread(() =>
+				{
+					using (Form form = new Form())
+					{
+						AOVehicleSelector selector = new AOVehicleSelector();
+						form.Controls.Add(selector);
+						form.Show();
+						selector.IndexDirectoryPath = index;
+						HeldSearcher searcher = new HeldSearcher(DirectoryReader.Open(FSDirectory.Open(index)));
+						typeof(AOVehicleSelector).GetField("indexSearcher", Any).SetValue(selector, searcher);
+						AODataList results = (AODataList)typeof(AOVehicleSelector).GetField("dlVehicleTrimVariants", Any).GetValue(selector);
+						selector.SearchCompleted += delegate { found = (string)results.DataView[0]["Model"]; };
+						Control search = (Control)typeof(AOVehicleSelector).GetField("txtSearch", Any).GetValue(selector);
+
+						search.Text = "Astr";
+						while (!searcher.Entered) Thread.Sleep(10);
+						search.Text = "Astra";	// aborts the running first search
+						DateTime until = DateTime.Now.AddSeconds(20);
+						while (found == null && DateTime.Now < until) Application.DoEvents();
+					}
+				});
+				ui.IsBackground = true;
+				ui.SetApartmentState(ApartmentState.STA);
+				ui.Start();
+				Assert.True(ui.Join(TimeSpan.FromSeconds(40)), "the second search did not return");
+				Assert.Equal("Astra", found);
 			}
 			finally { System.IO.Directory.Delete(index, true); }
 		}
