@@ -52,24 +52,9 @@ namespace AlneTia.Tests
 		[Fact]
 		public void VehicleSelectorFindsVehiclesByMakeAndModel()
 		{
-			string index = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
+			string index = WriteIndex();
 			try
 			{
-				using (FSDirectory directory = FSDirectory.Open(index))
-				using (IndexWriter writer = new IndexWriter(directory, new IndexWriterConfig(LuceneVersion.LUCENE_48, new StandardAnalyzer(LuceneVersion.LUCENE_48))))
-				{
-					string[,] vehicles = { { "1", "Volkswagen", "Golf" }, { "2", "Volkswagen", "Passat" }, { "3", "Opel", "Astra" } };
-					for (int i = 0; i < 3; i++)
-					{
-						Document document = new Document();
-						document.Add(new StringField("Id", vehicles[i, 0], Field.Store.YES));
-						document.Add(new TextField("Make", vehicles[i, 1], Field.Store.YES));
-						document.Add(new TextField("Model", vehicles[i, 2], Field.Store.YES));
-						document.Add(new StringField("ProductionStartYearMonth", "200801", Field.Store.YES));
-						writer.AddDocument(document);
-					}
-				}
-
 				using (Form form = new Form())
 				{
 					AOVehicleSelector selector = new AOVehicleSelector();
@@ -92,6 +77,27 @@ namespace AlneTia.Tests
 			finally { System.IO.Directory.Delete(index, true); }
 		}
 
+		/// <summary>Writes a small vehicle search index into a new temp folder.</summary>
+		private static string WriteIndex()
+		{
+			string index = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
+			using (FSDirectory directory = FSDirectory.Open(index))
+			using (IndexWriter writer = new IndexWriter(directory, new IndexWriterConfig(LuceneVersion.LUCENE_48, new StandardAnalyzer(LuceneVersion.LUCENE_48))))
+			{
+				string[,] vehicles = { { "1", "Volkswagen", "Golf" }, { "2", "Volkswagen", "Passat" }, { "3", "Opel", "Astra" } };
+				for (int i = 0; i < 3; i++)
+				{
+					Document document = new Document();
+					document.Add(new StringField("Id", vehicles[i, 0], Field.Store.YES));
+					document.Add(new TextField("Make", vehicles[i, 1], Field.Store.YES));
+					document.Add(new TextField("Model", vehicles[i, 2], Field.Store.YES));
+					document.Add(new StringField("ProductionStartYearMonth", "200801", Field.Store.YES));
+					writer.AddDocument(document);
+				}
+			}
+			return index;
+		}
+
 		/// <summary>Keeps the first search busy (Running) until it is aborted.</summary>
 		private class HeldSearcher : Lucene.Net.Search.IndexSearcher
 		{
@@ -112,22 +118,10 @@ namespace AlneTia.Tests
 		[Fact]
 		public void VehicleSelectorNewQueryAbortsRunningSearch()
 		{
-			string index = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
+			string index = WriteIndex();
 			string found = null;
 			try
 			{
-				using (FSDirectory directory = FSDirectory.Open(index))
-				using (IndexWriter writer = new IndexWriter(directory, new IndexWriterConfig(LuceneVersion.LUCENE_48, new StandardAnalyzer(LuceneVersion.LUCENE_48))))
-				{
-					foreach (string model in new[] { "Astra", "Golf" })
-					{
-						Document document = new Document();
-						document.Add(new StringField("Id", model.Length.ToString(), Field.Store.YES));
-						document.Add(new TextField("Model", model, Field.Store.YES));
-						writer.AddDocument(document);
-					}
-				}
-
 				// The selector lives on its own thread, so a hanging abort loop fails the Join instead of the run.
 				Thread ui = new Thread(() =>
 				{
