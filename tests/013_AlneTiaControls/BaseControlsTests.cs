@@ -89,6 +89,27 @@ namespace AlneTia.Tests
 			Assert.Equal("Opel", list.SelectedItem);
 			form.Close();
 		}
+
+		[Fact]
+		public void DateTimeBoxButtonOpensThePopupAndOkWritesTheTimeBack()
+		{
+			Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+			var box = new AODateTimeTextBox();
+			var form = UiHelper.Host(box);
+			box.Value = new DateTime(2026, 5, 3, 14, 30, 15);
+			bool selected = false;
+			box.DateSelected += (s, e) => selected = true;
+
+			typeof(AOButtonTextBox).GetMethod("innerButton_Click", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+				.Invoke(box, new object[] { null, EventArgs.Empty });
+			var popup = Application.OpenForms.OfType<AODateTimePopup>().Single();
+			popup.Controls.Find("txtHour", true).Single().Text = "16";
+			((AOButton)popup.Controls.Find("btnOk", true).Single()).PerformClick();
+			form.Close();
+
+			Assert.True(selected);
+			Assert.Equal("03.05.2026 16:30:15", box.Text);
+		}
 	}
 
 	[Collection("WinForms")]

@@ -257,7 +257,7 @@ namespace AlneTia.Forms
 			this.txtSecond.StartNumber = ((long)(0));
 			this.txtSecond.TabIndex = 15;
 			this.txtSecond.Text = "00";
-			this.txtSecond.ValueType = AlneTia.Data.ValueTypeEnum.DateTime;
+			this.txtSecond.ValueType = AlneTia.Data.ValueTypeEnum.Int;
 			this.txtSecond.ValueChanged += new AlneTia.Controls.NumericValueChanged(this.txtSecond_ValueChanged);
 			this.txtSecond.InvalidInput += new AlneTia.Controls.InvalidTextInput(this.invalidTimeInput);
 			// 
@@ -279,7 +279,7 @@ namespace AlneTia.Forms
 			this.txtMinute.StartNumber = ((long)(0));
 			this.txtMinute.TabIndex = 14;
 			this.txtMinute.Text = "00";
-			this.txtMinute.ValueType = AlneTia.Data.ValueTypeEnum.DateTime;
+			this.txtMinute.ValueType = AlneTia.Data.ValueTypeEnum.Int;
 			this.txtMinute.ValueChanged += new AlneTia.Controls.NumericValueChanged(this.txtMinute_ValueChanged);
 			this.txtMinute.InvalidInput += new AlneTia.Controls.InvalidTextInput(this.invalidTimeInput);
 			// 
@@ -301,7 +301,7 @@ namespace AlneTia.Forms
 			this.txtHour.StartNumber = ((long)(0));
 			this.txtHour.TabIndex = 13;
 			this.txtHour.Text = "00";
-			this.txtHour.ValueType = AlneTia.Data.ValueTypeEnum.DateTime;
+			this.txtHour.ValueType = AlneTia.Data.ValueTypeEnum.Int;
 			this.txtHour.ValueChanged += new AlneTia.Controls.NumericValueChanged(this.txtHour_ValueChanged);
 			this.txtHour.InvalidInput += new AlneTia.Controls.InvalidTextInput(this.invalidTimeInput);
 			// 
