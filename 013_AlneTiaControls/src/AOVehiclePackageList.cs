@@ -338,6 +338,7 @@ namespace AlneTia.Controls
 						// Sollte es sich um einen NullableType handeln, wird der entsprechende Datentyp aufgelöst
 						if (columnDataType.GetInterface("AlneTia.Common.NullableTypes.INullableValue") != null)
 							columnDataType = AlneTia.Common.NullableTypes.Utils.ConvertNullableTypeToValueType(columnDataType);
+						columnDataType = System.Nullable.GetUnderlyingType(columnDataType) ?? columnDataType;
 
 						string columnDataTypeName = columnDataType.Name;
 
@@ -368,6 +369,7 @@ namespace AlneTia.Controls
 						// Sollte es sich um einen NullableType handeln, wird der entsprechende Datentyp aufgelöst
 						if (columnDataType.GetInterface("AlneTia.Common.NullableTypes.INullableValue") != null)
 							columnDataType = AlneTia.Common.NullableTypes.Utils.ConvertNullableTypeToValueType(columnDataType);
+						columnDataType = System.Nullable.GetUnderlyingType(columnDataType) ?? columnDataType;
 
 						string columnDataTypeName = columnDataType.Name;
 

@@ -2,11 +2,13 @@ using System;
 using System.Data;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using AlneTia.Controls;
 using AlneTia.Data;
+using AlneTia.Data.VehicleData;
 using Lucene.Net.Analysis.Standard;
 using Lucene.Net.Documents;
 using Lucene.Net.Index;
@@ -47,6 +49,22 @@ namespace AlneTia.Tests
 			typeof(AOVehicleList).GetMethod("SetStatusFilter", Any).Invoke(list, null);
 			Assert.Equal(2, list.DataView.Count);
 			Assert.Equal(2, list.Legend.RecordStates[0].FilteredRecordCount);
+		}
+
+		[Fact]
+		public void VehiclePackageListShowsANullableMileageColumn()
+		{
+			AOVehiclePackageList list = new AOVehiclePackageList();
+			list.Columns.Add("Km", VehicleListColumnType.Number, "Vehicle.Mileage", 100, false, true);
+			VehiclePackage audiAndBmw = new VehiclePackage();
+			audiAndBmw.Vehicles.Add(new Vehicle { Mileage = 12345 });
+			audiAndBmw.Vehicles.Add(new Vehicle());
+			VehiclePackage vw = new VehiclePackage();
+			vw.Vehicles.Add(new Vehicle { Mileage = 99000 });
+
+			list.VehiclePackageList = new VehiclePackages { audiAndBmw, vw };
+
+			Assert.Equal(new object[] { 12345m, DBNull.Value, 99000m }, list.DataView.Cast<DataRowView>().Select(r => r["Vehicle.Mileage"]));
 		}
 
 		[Fact]
