@@ -894,6 +894,16 @@ namespace AlneTia.Controls
             Invalidate();
 		}
 
+		/// <summary>
+		/// Items added while the tree was hidden are laid out once it shows. Mono paints the tree
+		/// in its constructor already, so the first paint comes too early for that.
+		/// </summary>
+		protected override void OnVisibleChanged(EventArgs e)
+		{
+			base.OnVisibleChanged(e);
+			InitializeControl();
+		}
+
 		protected override void OnMouseDown(MouseEventArgs e)
 		{
 			base.OnMouseDown(e);

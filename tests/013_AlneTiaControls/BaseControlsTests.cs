@@ -115,6 +115,29 @@ namespace AlneTia.Tests
 	[Collection("WinForms")]
 	public class BaseContainerTests
 	{
+		private class ClickableTree : AOTreeView
+		{
+			public void ClickAt(int x, int y) { this.OnMouseDown(new MouseEventArgs(MouseButtons.Left, 1, x, y, 0)); }
+		}
+
+		[Fact]
+		public void TreeShowsItemsAddedBeforeItsFormIsShownAndItsPlusExpandsThem()
+		{
+			var tree = new ClickableTree { Dock = DockStyle.Fill };
+			var form = new Form { ClientSize = new Size(500, 300), ShowInTaskbar = false };
+			form.Controls.Add(tree);
+			var audi = new AOTreeViewItem("audi", tree, null, null, false, new AOTreeViewTextCell("t", "Audi", 150));
+			audi.Items.Add(new AOTreeViewItem("a4", tree, audi, new AOTreeViewTextCell("t", "A4", 150)));
+			tree.Items.Add(audi);
+			form.Show();
+			Application.DoEvents();
+
+			tree.ClickAt(14, 10 + audi.Height / 2);	// the plus left of the first row
+			form.Close();
+
+			Assert.True(audi.IsExpanded);
+		}
+
 		[Fact]
 		public void CheckListEditsItsStandardItems()
 		{
