@@ -140,7 +140,7 @@ namespace AlneTia.Data
 		/// <param name="source"></param>
 		private void cloneSource(System.Data.DataTable source)
         {
-            // Only column settings are copied; primary keys, constraints and relations are not.
+            // Column settings and the primary key are copied; other constraints and relations are not.
             for (int i = 0; i < source.Columns.Count; i++)
             {
                 DataColumn col = new DataColumn();
@@ -163,6 +163,11 @@ namespace AlneTia.Data
                 col.Unique = source.Columns[i].Unique;
                 this.Columns.Add(col);
             }
+
+            DataColumn[] key = new DataColumn[source.PrimaryKey.Length];
+            for (int k = 0; k < key.Length; k++)
+                key[k] = this.Columns[source.PrimaryKey[k].ColumnName];
+            this.PrimaryKey = key;
 
             // Values are copied by position, so the column order must stay the same as in the
             // source.
