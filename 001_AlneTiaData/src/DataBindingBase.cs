@@ -442,6 +442,7 @@ namespace AlneTia.Data
 				// initialization of this type.
 				classInfo.DataControls = new List<IDataControl>();
 				classInfo.DataPropertyInfos = new List<ExtendedPropertyInfo>();
+				classInfo.DynamicDataControls.Clear();
 				List<string> errorList = new List<string>();
 				if (container is Control)
 				{
@@ -1105,6 +1106,7 @@ namespace AlneTia.Data
                 // Conditional-required properties are registered only after the error check. Add
                 // on the dictionary throws if the same property is bound to two controls with this
                 // attribute.
+                classInfo.ConditionalRequiredProperties.Clear();
                 for (int i = 0; i < classInfo.DataPropertyInfos.Count; i++)
                 {
                     ExtendedPropertyInfo extendedPropertyInfo = classInfo.DataPropertyInfos[i];
@@ -1337,6 +1339,16 @@ namespace AlneTia.Data
 
 			for (int i = 0; i < classInfo.DataPropertyInfos.Count; i++)
 			{
+				IDataControl controller = ((IDataControl)classInfo.DataControls[i]);
+				string name = controller.DataObjectClassName + "." + controller.DataObjectPropertyName;
+				if (!values.ContainsKey(name))
+				{
+					values.Add(name, classInfo.DataPropertyInfos[i].PropertyInfo.GetValue(this, null));
+				}
+			}
+
+			for (int i = 0; i < classInfo.DataPropertyInfos.Count; i++)
+			{
 				ExtendedPropertyInfo extendedPropertyInfo = classInfo.DataPropertyInfos[i];
 				IDataControl controller = ((IDataControl)classInfo.DataControls[i]);
 				Object dataValue = extendedPropertyInfo.PropertyInfo.GetValue(this,null);
@@ -1365,8 +1377,8 @@ namespace AlneTia.Data
 					if (attributes[l] is RequiredAttribute)
 					{
 						// Required means non-null and, for strings, non-empty. A nullable with no
-						// value is not null, so it passes this check.
-						if (dataValue == null || (dataValue is string && dataValue.ToString() == ""))
+						// value counts as missing.
+						if (dataValue == null || (dataValue is string && dataValue.ToString() == "") || (dataValue is INullableValue && !((INullableValue)dataValue).HasValue))
 						{
 							valid = false;
                             string informDetails = Globals.ResourceHandler.GetString("error_InputRequired", new object[] { GetNameForMessage(controller, extendedPropertyInfo, classInfo) });
@@ -1388,7 +1400,7 @@ namespace AlneTia.Data
 					{
 						if (IsRequired(extendedPropertyInfo.PropertyInfo.Name, values, ValueSource.Properties))
 						{
-							if (dataValue == null || (dataValue is string && dataValue.ToString() == ""))
+							if (dataValue == null || (dataValue is string && dataValue.ToString() == "") || (dataValue is INullableValue && !((INullableValue)dataValue).HasValue))
 							{
 								valid = false;
                                 string informDetails = Globals.ResourceHandler.GetString("error_InputRequired", new object[] { GetNameForMessage(controller, extendedPropertyInfo, classInfo) });
@@ -1693,6 +1705,43 @@ namespace AlneTia.Data
                                             break;
                                     }
                                 }
+                            }
+                        }
+                    }
+
+                    // a required dynamic field without stored data is missing as well
+                    foreach (DynamicDataDescription dynamicDataDescription in dynamicDataDescriptionList)
+                    {
+                        bool hasData = false;
+                        foreach (DynamicData data in CurrentlyDefinedDynamicData)
+                        {
+                            if (data.Ids[0] == dynamicDataDescription.Ids[0].Id)
+                            {
+                                hasData = true;
+                            }
+                        }
+                        if (hasData)
+                        {
+                            continue;
+                        }
+                        foreach (ValidationRule validationRule in dynamicDataDescription.ValidationRules)
+                        {
+                            bool required = false;
+                            if (validationRule.Kind == ValidationRuleKind.Required && (validationRule.Value == null || (Boolean.TryParse(validationRule.Value.ToString(), out required) && required)))
+                            {
+                                valid = false;
+                                string informDetails = Globals.ResourceHandler.GetString("error_InputRequired", new object[] { dynamicDataDescription.Caption });
+                                dataValidationErrors.Add(informDetails);
+
+                                if (affectControl)
+                                {
+                                    if (dynamicDataDescription.BoundControl.ErrorProvider != null)
+                                    {
+                                        dynamicDataDescription.BoundControl.ErrorProvider.SetError((Control)dynamicDataDescription.BoundControl, informDetails);
+                                    }
+                                    dynamicDataDescription.BoundControl.SetValidationState(false);
+                                }
+                                break;
                             }
                         }
                     }
@@ -2568,7 +2617,7 @@ namespace AlneTia.Data
                         invalidControls.Add(errorInfo.Control);
 						((IDataControl)errorInfo.Control).SetValidationState(false);
 
-                        if ((IDataControl)errorInfo.Control != null)
+                        if (((IDataControl)errorInfo.Control).ErrorProvider != null)
                         {
                             ((IDataControl)errorInfo.Control).ErrorProvider.SetError(errorInfo.Control, errorInfo.ErrorMessage);
                         }
@@ -2746,7 +2795,7 @@ namespace AlneTia.Data
 			Control captionLabel = (Control)sender;
 			// RequiredInfoChars is static and holds the value from the most recent
 			// InitializeDataBinding call, so all forms share the suffix set last.
-			if (!captionLabel.Text.EndsWith(RequiredInfoChars))
+			if (RequiredInfoChars != null && !captionLabel.Text.EndsWith(RequiredInfoChars))
 			{
 				try
 				{
