@@ -116,7 +116,14 @@ namespace AlneTia.Data.VehicleData.Update
 		public XmlValidatorResult ValidateXmlFile(string xmlFileName, ValidationType validationType, string schemaUri)
 		{
 			XmlTextReader reader = new XmlTextReader(xmlFileName);
-			return ValidateXml(reader, validationType, schemaUri);
+			try
+			{
+				return ValidateXml(reader, validationType, schemaUri);
+			}
+			finally
+			{
+				reader.Close();
+			}
 		}
 
 		public XmlValidatorResult ValidateXmlDocument(XmlDocument xmlDoc, ValidationType validationType, string schemaUri)
