@@ -224,7 +224,7 @@ namespace AlneTia.Data.Exchange
 					// Only the first error is checked for the E3003 marker; an E3003 error in any
 					// later position is not seen here.
 					bool ended = document.Status.HasErrors && document.Status.Errors[0].Text.Contains("[E3003]");
-					package.OfferValidUntil.EndDateReached = !ended;
+					package.OfferValidUntil.EndDateReached = ended;
 				}
 
 				package.ForeignBidsData = new ForeignBidsData();
