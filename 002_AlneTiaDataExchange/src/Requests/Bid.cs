@@ -45,7 +45,7 @@ namespace AlneTia.Data.Exchange.Requests
             Cost value) : this(entryDate, alneTiaVehicleID, value, null) { }
 
         /// <summary>
-        /// Leaves isCancelled null; WriteXml then throws unless it is set afterwards.
+        /// Defaults to not cancelled, so WriteXml writes the bid on the vehicle.
         /// </summary>
         public Bid(
             DateTime? entryDate, 
@@ -53,6 +53,7 @@ namespace AlneTia.Data.Exchange.Requests
             Cost value,
             string remark)
         {
+            this.isCancelled = false;
             this.entryDate = entryDate;
             this.alneTiaVehicleID = alneTiaVehicleId;
             this.value = value;
