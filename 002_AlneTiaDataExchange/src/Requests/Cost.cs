@@ -158,7 +158,7 @@ namespace AlneTia.Data.Exchange.Requests
 				// gives Value 12.5 with Currency "EUR".
 				if (value != null && value != string.Empty)
 				{
-					this.Value = Convert.ToDecimal(value);
+					this.Value = Convert.ToDecimal(value, System.Globalization.CultureInfo.InvariantCulture);
 					this.Currency = "EUR";
 				}
 			}
