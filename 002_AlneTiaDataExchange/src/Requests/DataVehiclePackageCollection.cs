@@ -20,6 +20,7 @@ namespace AlneTia.Data.Exchange.Requests
             set
             {
                 this.List[index] = value;
+                value.Index = index + 1;
             }
         }
         #endregion
