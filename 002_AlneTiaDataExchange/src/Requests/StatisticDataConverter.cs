@@ -42,9 +42,9 @@ namespace AlneTia.Data.Exchange.Requests
                     case "StatisticData":
                         StatisticData sd = null;
 
-                        // Only SalvageValue is checked. A missing "Currency" key then throws
-                        // KeyNotFoundException instead of returning null.
-                        if(cm.Matches.ContainsKey("SalvageValue"))
+                        // Both SalvageValue and Currency must be matched to build the cost.
+                        // Otherwise null is returned.
+                        if(cm.Matches.ContainsKey("SalvageValue") && cm.Matches.ContainsKey("Currency"))
                         {
                             sd = new StatisticData();
 
@@ -54,7 +54,7 @@ namespace AlneTia.Data.Exchange.Requests
                                        cm.Matches["Currency"]);
                         }
 
-                        // Null when no salvage value was matched.
+                        // Null when no salvage value or currency was matched.
                         return sd;
 
                     default:
