@@ -145,12 +145,12 @@ public class VehiclePackage {
     public ForeignBidsPage __ForeignBidsPage;
     
     /// <summary>
-    /// The ObjectCancel property setter is used here, so __ObjectCancelSpecified is already true on
-    /// every new instance. An empty ObjectCancel element is therefore written unless the flag is
-    /// cleared. The list is created here, so AdditionalDocuments is never null on a new instance.
+    /// The ObjectCancel field is set directly here, so __ObjectCancelSpecified stays false on a new
+    /// instance. No ObjectCancel element is written until the property is set or the element is read.
+    /// The list is created here, so AdditionalDocuments is never null on a new instance.
     /// </summary>
     public VehiclePackage() {
-        this.ObjectCancel = new ObjectCancel();
+        this.__ObjectCancel = new ObjectCancel();
         foreignBidsData = new ForeignBidsData();
         additionalDocuments = new System.Collections.Generic.List<AdditionalDocument>();
     }

@@ -343,12 +343,12 @@ namespace AlneTia.Data.Exchange.ResponseBidPage.BELLETRO
 		}
 
         /// <summary>
-        /// The constructor assigns through the ObjectCancel property, so __ObjectCancelSpecified is
-        /// already true on every new or deserialized package and the ObjectCancel element is
-        /// written unless the flag is cleared again.
+        /// The constructor sets the ObjectCancel field directly, so __ObjectCancelSpecified stays
+        /// false on a new package and no ObjectCancel element is written until the property is set
+        /// or the element is read.
         /// </summary>
         public VehiclePackage() {
-			this.ObjectCancel = new ObjectCancel();
+			this.__ObjectCancel = new ObjectCancel();
 		}
 	}
 	
