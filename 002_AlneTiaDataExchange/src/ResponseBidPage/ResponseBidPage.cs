@@ -314,7 +314,7 @@ namespace AlneTia.Data.Exchange.ResponseBidPage {
         public string __Value;
         
         public Name() {
-            this.__PosSpecified = true;
+            this.__PosSpecified = false;
         }
 
         /// <remarks/>

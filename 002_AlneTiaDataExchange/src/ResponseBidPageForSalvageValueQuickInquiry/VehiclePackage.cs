@@ -711,8 +711,7 @@ public class Name {
     /// <remarks/>
     [System.Xml.Serialization.XmlIgnore()]
     public Pos Pos {
-      // The setter keeps the Pos attribute switched on. With the flag already true, an unset Pos
-      // is written with the enum's default value.
+      // The setter switches the Pos attribute on. An unset Pos is not written.
       get { return this.__Pos; }
       set { this.__Pos = value; this.__PosSpecified = true; }
     }
@@ -728,13 +727,13 @@ public class Name {
         /// <remarks/>
         [System.Xml.Serialization.XmlIgnore()]
         [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Advanced)]
-        public bool __PosSpecified = true;
+        public bool __PosSpecified = false;
 
     /// <summary>
-    /// The constructor sets the Pos flag even though its initializer already makes it true.
+    /// The constructor clears the Pos flag even though its initializer already does so.
     /// </summary>
     public Name() {
-            this.__PosSpecified = true;
+            this.__PosSpecified = false;
         }
 
 }

@@ -19,13 +19,13 @@ namespace AlneTia.Data.Exchange.ResponseVehiclePackageData {
         /// <remarks/>
         [System.Xml.Serialization.XmlIgnore()]
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-        public bool __PosSpecified = true;
+        public bool __PosSpecified = false;
 
         /// <remarks/>
         public Name() {
-            // The constructor sets the flag to true again, even though its field initializer
+            // The constructor sets the flag to false again, even though its field initializer
             // already does so.
-            this.__PosSpecified = true;
+            this.__PosSpecified = false;
         }
         
         /// <remarks/>

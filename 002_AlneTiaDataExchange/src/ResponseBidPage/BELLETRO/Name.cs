@@ -46,9 +46,9 @@ namespace AlneTia.Data.Exchange.ResponseBidPage.BELLETRO {
         }
         
         public Name() {
-            // Set true here so that Pos is always written, even when it was never assigned and is
-            // still 0.
-            this.__PosSpecified = true;
+            // Pos stays unspecified until it is assigned or read, so an absent Pos is not written
+            // as 0.
+            this.__PosSpecified = false;
         }
     }
 }
