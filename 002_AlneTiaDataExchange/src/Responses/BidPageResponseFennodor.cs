@@ -719,16 +719,26 @@ namespace AlneTia.Data.Exchange.Responses
         }
 
         /// <summary>
-        /// Unlike the other Specified flags, this one is itself a serialized element, so
-        /// XmlSerializer also uses it to decide whether SalvageValue is written, and it travels in
-        /// the XML as its own value.
+        /// XmlSerializer uses __SalvageValueSpecified to decide whether SalvageValue is written.
+        /// SalvageValueSpecified shares it and, unlike the other Specified flags, also travels in the
+        /// XML as its own element.
         /// </summary>
+        [XmlIgnore]
+        [EditorBrowsable(EditorBrowsableState.Advanced)]
+        public bool __SalvageValueSpecified;
+
         [EditorBrowsable(EditorBrowsableState.Advanced)]
         [XmlElement(Form = XmlSchemaForm.Qualified, ElementName = "SalvageValueSpecified", Type = typeof(bool), DataType = "boolean", IsNullable = false)]
         public bool SalvageValueSpecified
         {
-            get;
-            set;
+            get
+            {
+                return this.__SalvageValueSpecified;
+            }
+            set
+            {
+                this.__SalvageValueSpecified = value;
+            }
         }
 
         [XmlIgnore]
