@@ -394,6 +394,7 @@ namespace AlneTia.Data.Exchange.Responses
     /// Short vehicle entry for lists; nested objects are created up front so a new vehicle
     /// serializes without null elements.
     /// </summary>
+    [SerializableAttribute()]
     public class ListVehicle
     {
         private ListVehiclePackage ownerPackage;
