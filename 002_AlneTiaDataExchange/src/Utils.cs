@@ -44,6 +44,7 @@ namespace AlneTia.Data.Exchange
             {
                 XmlSerializer xml = new XmlSerializer(obj.GetType());
                 xml.Serialize(xw, obj);
+                xw.Flush();
                 return stw.ToString();
             }
         }

@@ -50,16 +50,10 @@ namespace AlneTia.Controls
 
 			if (Environment.OSVersion.Platform != PlatformID.Win32NT)
 			{
-				// user32 is not there (Mono on Linux): the same display lines through the managed TextBox methods.
-				int lineCount = textBox.GetLineFromCharIndex(textBox.TextLength) + 1;
-				for (int i = 0; i < lineCount; ++i)
-				{
-					int lineStart = textBox.GetFirstCharIndexFromLine(i);
-					int lineEnd = i + 1 < lineCount ? textBox.GetFirstCharIndexFromLine(i + 1) : textBox.TextLength;
-					s = textBox.Text.Substring(lineStart, lineEnd - lineStart).TrimEnd('\r', '\n');
-					if (s.Length > 0 || lineCount > 1)
-						realTextBoxRows.Add(s);
-				}
+				// user32 is not there (Mono on Linux): the managed TextBox.Lines already holds the typed rows.
+				string[] lines = textBox.Lines;
+				if (lines.Length > 1 || (lines.Length == 1 && lines[0].Length > 0))
+					realTextBoxRows.AddRange(lines);
 				return realTextBoxRows;
 			}
 	
