@@ -92,9 +92,11 @@ namespace AlneTia.Data.Exchange.VALUEcontrol
                     rheaderUser.ContextSpecified = this.Header.User.ContextSpecified;
                     rheaderUser.UserID = this.Header.User.UserID;
                 }
-                // This assignment replaces the User copy built just above with the source's own
-                // User instance. The copy therefore shares that object with the source.
-                header.User = this.Header.User;
+                else
+                {
+                    // Without a source User, the copy's User stays null as well.
+                    header.User = this.Header.User;
+                }
                 header.UserID = this.Header.UserID;
                 header.UserPassword = this.Header.UserPassword;
 
