@@ -21,7 +21,7 @@ namespace AlneTia.Data.Exchange
 		}
 		
 		public VehiclePackageIdentification(VehiclePackageIdentification identification)
-			:this(identification.AlneTiaPackageID, identification.OffererUserID, identification.LocalPackageID, identification.FileNumber)
+			:this(identification.AlneTiaPackageID, identification.AlneTiaVehicleID, identification.OffererUserID, identification.LocalPackageID, identification.FileNumber)
 		{
 		} 
 	
