@@ -40,9 +40,9 @@ namespace AlneTia.Data.Import.DAT
         // Rewinding is needed because Documents then reads the same stream from the start.
         Moniker.Stream.Seek(0, SeekOrigin.Begin);
 
-        // The code is the uppercase run after the first quote that follows KAKT_LKZ, and at least
-        // one more character must follow before the closing quote.
-        Regex landMatcher = new Regex("KAKT_LKZ.*?\"([A-Z]+).+?\"", RegexOptions.Multiline);
+        // The code is the uppercase run after the first quote that follows KAKT_LKZ, and any
+        // further characters may follow before the closing quote.
+        Regex landMatcher = new Regex("KAKT_LKZ.*?\"([A-Z]+).*?\"", RegexOptions.Multiline);
         Match landId = landMatcher.Match(header);
         Encoding encoding = Encoding.GetEncoding(1252); // default
         // Only "D" (1252) and "GR" (1253) are accepted. Any other code, or a header with no match,
