@@ -23,13 +23,16 @@ namespace AlneTia.Data.Import.DAT
 		/// <exception cref="ArgumentException"></exception>
 		public DatRowFilter(string condition)
 		{
-      // The text is split only at the first '=', so "A=x=y" tests column A against the pattern
-      // "x=y". Only one condition is ever stored.
-      int equals = condition.IndexOf('=');
-      if ( -1 == equals )
-				throw new ArgumentException(string.Format("Invalid or empty row filter: '{0}'", condition), "row");
+      // Each comma-delimited pair is split only at its first '=', so "A=x=y" tests column A against
+      // the pattern "x=y".
+      foreach ( string item in condition.Split(',') )
+      {
+        int equals = item.IndexOf('=');
+        if ( -1 == equals )
+				  throw new ArgumentException(string.Format("Invalid or empty row filter: '{0}'", condition), "row");
 
-      Conditions.Add(new KeyValuePair<string, Regex>(condition.Substring(0, equals), new Regex(condition.Substring(equals+1))));
+        Conditions.Add(new KeyValuePair<string, Regex>(item.Substring(0, equals).Trim(), new Regex(item.Substring(equals+1))));
+      }
 		}
 
 	  /// <summary>
