@@ -35,15 +35,15 @@ namespace AlneTia.Data.Import.DAT
       for ( Match first = StartMatcher.Match(provider.Text); first.Length != 0; first = first.NextMatch() )
       {
         strCurrentTable = first.Groups["name"].Value;
-        // On the first start of a new table, the position just before it ends the previous table,
+        // When a different table starts, the position just before it ends the previous table,
         // so the ranges do not overlap.
         if ( !unsortedLayout.ContainsKey(strCurrentTable) )
         {
           unsortedLayout.Add(strCurrentTable, new List<int>() );
-
-          if ( !string.IsNullOrEmpty(strPreviousTable) )
-            unsortedLayout[strPreviousTable].Add(first.Index - 1);
         }
+
+        if ( !string.IsNullOrEmpty(strPreviousTable) && strPreviousTable != strCurrentTable )
+          unsortedLayout[strPreviousTable].Add(first.Index - 1);
         
         unsortedLayout[strCurrentTable].Add(first.Index);
         strPreviousTable = strCurrentTable;
@@ -51,7 +51,8 @@ namespace AlneTia.Data.Import.DAT
 
       // if the last table boundary was not set due to an unrecognized end-of-table
       // signal (DATXKAKT-END*), we'll do it manually here
-      unsortedLayout[strCurrentTable].Add(provider.Text.Length - 1);
+      if ( !string.IsNullOrEmpty(strCurrentTable) )
+        unsortedLayout[strCurrentTable].Add(provider.Text.Length - 1);
 
       // make sure the array is sorted in ascending order
       foreach ( string tableName in unsortedLayout.Keys )
