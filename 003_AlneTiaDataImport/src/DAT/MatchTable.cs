@@ -138,7 +138,7 @@ namespace AlneTia.Data.Import.DAT
                             }
                             else
                             {
-                                MethodInfo parseMethod = keyInfo.PropertyType.GetMethod("Parse");
+                                MethodInfo parseMethod = keyInfo.PropertyType.GetMethod("Parse", new Type[] { typeof(string) });
                                 if (null != parseMethod)
                                 {
                                     try
