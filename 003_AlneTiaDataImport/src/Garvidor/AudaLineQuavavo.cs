@@ -17,8 +17,8 @@ namespace AlneTia.Data.Import.Garvidor
                 default: m_Type = LineType.NL; break;
             }
 
-            // Text starts at column 7 but is taken only when there are more than 8 characters.
-            if (s.Length > 8) m_Text = s.Substring(7);
+            // Text starts at column 8 but is taken only when there are more than 8 characters.
+            if (s.Length > 8) m_Text = s.Substring(8);
             else m_Text = string.Empty;
 
             // The control code is the five characters after the three-digit prefix, with spaces
