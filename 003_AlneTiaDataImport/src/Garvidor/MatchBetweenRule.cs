@@ -128,12 +128,12 @@ namespace AlneTia.Data.Import.Garvidor
 
                         Match match = EndMatcher.Match(line.Control);
 
-                        // Once a block is found, active stays true, so later lines keep being
-                        // added and each further end match raises the event again with a growing
-                        // block; a later begin is never sought.
+                        // Once a block is found, active is reset, so the next begin marker is
+                        // sought again.
                         if (0 != match.Length)
                         {
                             BlockFound(this, new EventArgs());
+                            active = false;
                         }
                     }
                 }
