@@ -47,10 +47,12 @@ namespace AlneTia.Data.Import
             using ( StreamReader reader = new StreamReader(Moniker.Stream, DocumentEncoding) )
             {
               string strInput = reader.ReadToEnd();
-              // The loop stops at the first zero-length match. A matcher that can match empty text
-              // therefore ends parsing early, possibly before any document is read.
-              for ( Match mtsPrimary = DocumentMatcher.Match(strInput); mtsPrimary.Length != 0; mtsPrimary = mtsPrimary.NextMatch() )
+              // The loop runs over all matches; zero-length matches are skipped and do not produce
+              // a document.
+              for ( Match mtsPrimary = DocumentMatcher.Match(strInput); mtsPrimary.Success; mtsPrimary = mtsPrimary.NextMatch() )
               {
+                if ( mtsPrimary.Length == 0 )
+                  continue;
                 T current = CreateDocument(mtsPrimary.Value);
                 // This goes through the property, which returns the list already assigned above,
                 // so it does not recurse.
