@@ -145,13 +145,13 @@ namespace AlneTia.Data.Import.UI.WinForms
 
         private DateTime from
         {
-            // Casts straight to DateTime, so an empty or unparsable date box makes this throw.
-            get { return (DateTime)dtFrom.Value; }
+            // An empty or unparsable date box leaves the range open on that side.
+            get { return (dtFrom.Value as DateTime?) ?? DateTime.MinValue; }
         }
 
         private DateTime until
         {
-            get { return (DateTime)dtUntil.Value; }
+            get { return (dtUntil.Value as DateTime?) ?? DateTime.MaxValue; }
         }
 
         private ResourceManager ResourceManager
@@ -632,6 +632,7 @@ namespace AlneTia.Data.Import.UI.WinForms
                                             encoding = Encoding.GetEncoding(1253);
                                             break;
                                         default:
+                                            vlsFilesDat.DataTable.Rows.RemoveAt(vlsFilesDat.DataTable.Rows.Count - 1);
                                             throw new Exception(string.Format("Unknown DAT document language: '{0}'", parserContext.Matches["Language"]));
                                     }
                                 }
