@@ -157,7 +157,7 @@ namespace AlneTia.Drawing.Drawing2D
                 rect = new PointF[]{
                     new PointF(source.Left, source.Bottom),
                     new PointF(source.Left + source.Width, source.Bottom),
-                    new PointF(source.Left, source.Bottom + source.Height),
+                    new PointF(source.Left, source.Bottom - source.Height),
                 };
             }
 
@@ -175,7 +175,7 @@ namespace AlneTia.Drawing.Drawing2D
                         {
                             // make r smaller according to the y axis
                             float w = (float)Math.Abs(target.Height * source.Width / (float)source.Height);
-                            float x = (float)target.Width / 2.0f;
+                            float x = target.Left + (float)target.Width / 2.0f;
                             r = RectangleF.FromLTRB
                             (
                                 x - (w / 2.0f), target.Top,
@@ -195,7 +195,7 @@ namespace AlneTia.Drawing.Drawing2D
                         // The height keeps the source's aspect ratio. Example: target 100x200 and
                         // source 100x50 give height 50 and y = 100, so r spans 75..125.
                         float height = (float)target.Width * (float)source.Height / (float)source.Width;
-                        float y = (float)target.Height / 2.0f;
+                        float y = target.Top + (float)target.Height / 2.0f;
                         r = RectangleF.FromLTRB
                         (
                             target.Left, y - (height / 2.0f),
