@@ -56,23 +56,25 @@ namespace AlneTia.Mail
             {
                 throw new ArgumentNullException("attachments");
             }
-            MailMessage msg = new MailMessage();
-            // Recipients may be separated by semicolons or spaces, and empty pieces are dropped,
-            // so "a.b@host; c@host" yields two addresses. Each display name is the text before
-            // '@', here "a.b" and "c".
-            foreach (string address in recipient.Split(new char[] { ';', ' ' }, StringSplitOptions.RemoveEmptyEntries))
+            using (MailMessage msg = new MailMessage())
             {
-                MailAddress recp = new MailAddress(address, address.Split(new char[] { '@' })[0]);
-                msg.To.Add(recp);
+                // Recipients may be separated by semicolons or spaces, and empty pieces are dropped,
+                // so "a.b@host; c@host" yields two addresses. Each display name is the text before
+                // '@', here "a.b" and "c".
+                foreach (string address in recipient.Split(new char[] { ';', ' ' }, StringSplitOptions.RemoveEmptyEntries))
+                {
+                    MailAddress recp = new MailAddress(address, address.Split(new char[] { '@' })[0]);
+                    msg.To.Add(recp);
+                }
+                msg.From = this.From;
+                msg.Subject = subj;
+                msg.Body = body;
+                foreach (Attachment att in attachments)
+                {
+                    msg.Attachments.Add(att);
+                }
+                this.Client.Send(msg);
             }
-            msg.From = this.From;
-            msg.Subject = subj;
-            msg.Body = body;
-            foreach (Attachment att in attachments)
-            {
-                msg.Attachments.Add(att);
-            }
-            this.Client.Send(msg);
         }
 
         /// <summary>
