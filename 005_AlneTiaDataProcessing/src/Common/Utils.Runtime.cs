@@ -1,3 +1,4 @@
+using System;
 using System.Diagnostics;
 using System.IO;
 using System.Reflection;
@@ -53,9 +54,10 @@ namespace AlneTia.Data.Processing.Common
                 get
                 {
                     // Takes everything before the last backslash of a path ending in .dll or .exe;
-                    // other paths give an empty location.
-                    Regex _pattern = new Regex(@"^(?<Location>.*)\\([a-z0-9_$!-=\.]+\.)+(dll|exe)$", RegexOptions.IgnoreCase | RegexOptions.Singleline);
-                    return new DirectoryInfo(_pattern.Match(Assembly.GetExecutingAssembly().Location).Groups["Location"].Value);
+                    // other paths fall back to the application base directory.
+                    Regex _pattern = new Regex(@"^(?<Location>.*)\\[^\\]+\.(dll|exe)$", RegexOptions.IgnoreCase | RegexOptions.Singleline);
+                    string _location = _pattern.Match(Assembly.GetExecutingAssembly().Location).Groups["Location"].Value;
+                    return new DirectoryInfo(_location.Length > 0 ? _location : AppDomain.CurrentDomain.BaseDirectory);
                 }
             }
 
