@@ -100,9 +100,9 @@ namespace AlneTia.Data.Processing.Common
                     case "\n": return @"\n";
                     case "\t": return @"\t";
                     case "\r": return @"\r";
-                    // Other control characters become \x and uppercase hex without padding, so
-                    // 0x1B gives "\x1B" and 0x05 gives "\x5".
-                    default: if (match.Value.Length == 1) return string.Format(@"\x{0:X}", ((int)match.Value[0])); break;
+                    // Other control characters become \0x and two uppercase hex digits, so
+                    // 0x1B gives "\0x1B" and 0x05 gives "\0x05".
+                    default: if (match.Value.Length == 1) return string.Format(@"\0x{0:X2}", ((int)match.Value[0])); break;
                 }
                 throw new Exception(string.Format("Invalid match found: '{0}'", match.Value));
             }
