@@ -36,9 +36,9 @@ namespace AlneTia.Data.Processing.Interfaces
 
         public bool OverlapsWith(ComparablePair<T> other)
         {
-            // Tests only whether this range holds one of the other's ends, so [2, 3] does not
-            // overlap [1, 5] but [1, 5] overlaps [2, 3].
-            return Contains(other.Left) || Contains(other.Right);
+            // Both ends are inclusive and the test is symmetric, so [2, 3] and [1, 5] overlap
+            // either way round.
+            return Left.CompareTo(other.Right) <= 0 && other.Left.CompareTo(Right) <= 0;
         }
 
 
