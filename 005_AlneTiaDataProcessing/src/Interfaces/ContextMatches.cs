@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
+using System.Runtime.Serialization;
 
 namespace AlneTia.Data.Processing.Interfaces {
 	///<summary>
@@ -40,7 +41,12 @@ namespace AlneTia.Data.Processing.Interfaces {
 		/// Images are left out of serialization; only the text matches travel with the object.
 		/// </summary>
 		[NonSerialized]
-		private readonly List<ImportImage> InternalImages;
+		private List<ImportImage> InternalImages;
+
+		[OnDeserialized]
+		private void OnDeserialized(StreamingContext context) {
+			InternalImages = new List<ImportImage>();
+		}
 		/// <summary>
 		/// Constructor.
 		/// </summary>
