@@ -12,6 +12,7 @@ namespace AlneTia.Data.Processing.Interfaces {
 		private readonly Version version;
 		private readonly ExpressionCompiler Compiler;
 		private readonly List<EventBridge> Bridges;
+		private int Connected;
 		public EventSubscriber(IEnumerable<string> imports, IEnumerable<string> references, Version version) {
 			// Passed to the compiler on Commit; defaults to 3.5.
 			this.version = version;
@@ -19,9 +20,10 @@ namespace AlneTia.Data.Processing.Interfaces {
 			Compiler = new ExpressionCompiler(imports, references);
 			Compiler.CompilationSucceeded += delegate {
 				// Bridges connect only when compilation succeeds, each with the evaluator for its
-				// own expression Guid; every success connects all listed bridges, including ones
-				// connected before.
-				Bridges.ForEach(bridge => bridge.Connect(Compiler.CreateEvaluator(bridge.Hint)));
+				// own expression Guid; each success connects only the bridges not connected before.
+				for (; Connected < Bridges.Count; Connected++) {
+					Bridges[Connected].Connect(Compiler.CreateEvaluator(Bridges[Connected].Hint));
+				}
 			};
 			
 		}
