@@ -487,7 +487,7 @@ namespace AlneTia.Data.Processing.Interfaces
                             AttributeCache[Type].Add(provider.Text, meta);
                             continue;
                         }
-                        else if (property.PropertyType.IsClass)
+                        else if (property.PropertyType.IsClass && property.GetIndexParameters().Length == 0)
                         {
                             ChildClassMap[Type].Add(property);
                         }
@@ -551,19 +551,25 @@ namespace AlneTia.Data.Processing.Interfaces
         /// </summary>
         public static Dictionary<string, object> GetBindingsRecursively(object target)
         {
+            return GetBindingsRecursively(target, new List<object>());
+        }
+
+        private static Dictionary<string, object> GetBindingsRecursively(object target, List<object> path)
+        {
             Dictionary<string, object> bindings = new Dictionary<string, object>();
             LateBinder<Tag> binder = new LateBinder<Tag>(target);
             foreach (string key in binder.Properties.Keys)
             {
                 bindings.Add(key, binder.Properties[key]);
             }
-            // Cyclic object graphs recurse without end, since visited objects are not tracked.
+            // Objects already on the current path are not descended into again, so cycles end.
+            path.Add(target);
             foreach (PropertyInfo info in ChildClassMap[target.GetType()])
             {
                 object child = info.GetValue(target, null);
-                if (null != child)
+                if (null != child && !path.Exists(o => ReferenceEquals(o, child)))
                 {
-                    Dictionary<string, object> childBindings = GetBindingsRecursively(child);
+                    Dictionary<string, object> childBindings = GetBindingsRecursively(child, path);
                     foreach (string key in childBindings.Keys)
                     {
                         if (!bindings.ContainsKey(key))
@@ -573,6 +579,7 @@ namespace AlneTia.Data.Processing.Interfaces
                     }
                 }
             }
+            path.RemoveAt(path.Count - 1);
             return bindings;
         }
 
@@ -690,6 +697,10 @@ namespace AlneTia.Data.Processing.Interfaces
                                 {
                                     foreach (object item in value as IEnumerable)
                                     {
+                                        if (item == null)
+                                        {
+                                            continue;
+                                        }
                                         // Only the first item is checked: a value-type element
                                         // stops the walk, and count is never reset after that.
                                         if (count == 0)
@@ -700,7 +711,7 @@ namespace AlneTia.Data.Processing.Interfaces
                                             }
                                             count++;
                                         }
-                                        NodeTreeBuilder<T> builder = new NodeTreeBuilder<T>(Entry, info);
+                                        NodeTreeBuilder<T> builder = new NodeTreeBuilder<T>(item);
                                         NodeContainer container = builder.BuildTreeInternal(condition);
                                         if (!container.IsEmpty)
                                         {
