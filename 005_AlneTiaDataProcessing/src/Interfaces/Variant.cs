@@ -71,9 +71,9 @@ namespace AlneTia.Data.Processing.Interfaces
 
         public decimal Decimal
         {
-            // All typed getters parse with the invariant culture, not the stored Culture, and
-            // throw if the text does not parse.
-            get { return decimal.Parse(Source.Text, CultureInfo.InvariantCulture); }
+            // Decimal and Float parse with the stored Culture (invariant when none is set), the
+            // other typed getters with the invariant culture; all throw if the text does not parse.
+            get { return decimal.Parse(Source.Text, Culture ?? CultureInfo.InvariantCulture); }
         }
 
 
@@ -85,7 +85,7 @@ namespace AlneTia.Data.Processing.Interfaces
 
         public float Float
         {
-            get { return float.Parse(Source.Text, CultureInfo.InvariantCulture); }
+            get { return float.Parse(Source.Text, Culture ?? CultureInfo.InvariantCulture); }
         }
 
 
