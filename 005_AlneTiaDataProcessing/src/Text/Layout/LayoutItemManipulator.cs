@@ -33,9 +33,9 @@ namespace AlneTia.Data.Processing.Text.Layout {
 			
 			CoDirection direction = CoDirection.None;
 			
-			// The direction stays None unless m1's contents implement ICompatible<T>, which makes
-			// the result None.
-			if (null != c1) {
+			// The direction stays None unless both items' contents implement ICompatible<T>, which
+			// makes the result None.
+			if (null != c1 && null != c2) {
 				bool comp12 = c1.CompatibleWith(m2.Contents);
 				bool comp21 = c2.CompatibleWith(m1.Contents);
 				
