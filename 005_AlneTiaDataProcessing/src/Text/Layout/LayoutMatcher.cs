@@ -180,6 +180,11 @@ namespace AlneTia.Data.Processing.Text.Layout
         {
             this.Matches.Clear();
 
+            if (0 == evaluators.Count)
+            {
+                yield break;
+            }
+
             foreach (ILayoutItem<T> item in this.Layout.Flatten())
             {
                 // The buffer length picks which test applies next, so items must match in order
@@ -201,9 +206,13 @@ namespace AlneTia.Data.Processing.Text.Layout
                 }
                 else
                 {
-                    // A failing item drops the partial run without being retried as a new first
-                    // item.
+                    // A failing item drops the partial run and is retried as a new first item.
+                    bool wasPartial = 0 != this.Matches.Count;
                     this.Matches.Clear();
+                    if (wasPartial && evaluators[0](item.Contents.Text))
+                    {
+                        this.Matches.Add(item);
+                    }
                 }
             }
         }
