@@ -82,10 +82,10 @@ namespace AlneTia.Mail
           message.Attachments.Add (new Attachment (file.Filename));
       }
 
-      try
-      { SmtpClient configuredClient;
+      SmtpClient configuredClient = null;
 
-        // Without a port, SmtpClient uses its default port.
+      try
+      { // Without a port, SmtpClient uses its default port.
         if (mailData.SmtpPort != null)
           configuredClient = new SmtpClient (mailData.SmtpServer, mailData.SmtpPort.Value);
         else
@@ -137,6 +137,11 @@ namespace AlneTia.Mail
               + Environment.NewLine + Globals.ResourceHandler.GetString ("info_TriedMapi")
               + Environment.NewLine + Globals.ResourceHandler.GetString ("error_ErrorWhileSendingMailUsingMapi", Utils.GetExceptionMessages (ex2)));
         }
+      }
+      finally
+      { message.Dispose ();
+        if (configuredClient != null)
+          configuredClient.Dispose ();
       }
 
       // Runs only after a successful send. When sending throws, temporary files are left for
