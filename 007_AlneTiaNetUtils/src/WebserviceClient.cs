@@ -259,7 +259,7 @@ namespace AlneTia.Net.Utils
         private T Deserialize<T>(XmlReader reader, string xmlNamespace)
             where T : class
         {
-            return this.GetDeserializer(typeof(T), xmlNamespace, reader.Name)
+            return this.GetDeserializer(typeof(T), xmlNamespace, reader.LocalName)
                 .Deserialize(reader) as T;
         }
 
@@ -297,7 +297,7 @@ namespace AlneTia.Net.Utils
                     // Overriding the root lets one type be read from elements of any name in the
                     // given namespace.
                     XmlSerializer serializer = new XmlSerializer(type, new XmlAttributeOverrides(), new Type[0],
-                        new XmlRootAttribute(rootAttribute), nameSpace);
+                        new XmlRootAttribute(rootAttribute), nameSpace == "?" ? null : nameSpace);
 
                     serializerPairs.Add(
                         rootAttribute,
