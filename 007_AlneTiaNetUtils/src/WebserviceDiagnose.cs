@@ -191,6 +191,7 @@ namespace AlneTia.Net.Utils
 
                 // ContentLength is -1 when the server sends no length header.
                 responseSize = webResponse.ContentLength;
+                webResponse.Close();
             }
             catch (Exception e)
             {
