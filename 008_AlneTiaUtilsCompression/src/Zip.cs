@@ -54,6 +54,7 @@ namespace AlneTia.Utils.Compression
     /// <param name="password">Password</param>
     public void ExtractToFolder(string zipFileName, string folderName, int blockSize, string password)
     {
+      this.overwriteAllFiles = false;
       var zipInputStream = new ZipInputStream(File.Open(zipFileName, FileMode.Open, FileAccess.Read));
       this.ExtractToFolderInternal(zipInputStream, folderName, blockSize, password);
       zipInputStream.Close();
