@@ -14,6 +14,7 @@ namespace AlneTia.VALUEpilot.Pro.Model.EquipmentParser
 		private static readonly Dictionary<string, List<PatternPair>> PositivePatternPairs = new Dictionary<string, List<PatternPair>>();
 		private static readonly Dictionary<string, List<PatternPair>> NegativePatternPairs = new Dictionary<string, List<PatternPair>>();
 		private static bool isInitialized;
+		private static CultureInfo patternCulture;
 		private static object SyncObject = new object();
 
 		/// <summary>
@@ -28,9 +29,8 @@ namespace AlneTia.VALUEpilot.Pro.Model.EquipmentParser
 				var list = new List<EquipmentItem>();
 
 				var searchText = description;
-				// Patterns are built only once, from the first call's items and culture. Later
-				// calls with other items or another culture reuse them, and an item missing from
-				// the first set throws KeyNotFoundException.
+				// Patterns are cached and rebuilt when the culture changes or an item is not yet
+				// known.
 				InitializePatterns(items, cultureInfo);
 
 				if (!isInitialized)
@@ -159,8 +159,11 @@ namespace AlneTia.VALUEpilot.Pro.Model.EquipmentParser
 			{
 				// The check inside the lock ensures only one caller fills the dictionaries. Adding
 				// the same id twice would throw ArgumentException.
-				if (isInitialized)
+				if (isInitialized && Equals(cultureInfo, patternCulture) && AllItemsKnown(items))
 					return;
+				isInitialized = false;
+				PositivePatternPairs.Clear();
+				NegativePatternPairs.Clear();
 				foreach (EquipmentItem item in items)
 				{
 					// A missing text for the culture yields a null pattern, and
@@ -172,8 +175,19 @@ namespace AlneTia.VALUEpilot.Pro.Model.EquipmentParser
 					NegativePatternPairs.Add(item.Id, negPatternPair);
 				}
 
+				patternCulture = cultureInfo;
 				isInitialized = true;
 			}
+		}
+
+		private static bool AllItemsKnown(IEnumerable<EquipmentItem> items)
+		{
+			foreach (EquipmentItem item in items)
+			{
+				if (!PositivePatternPairs.ContainsKey(item.Id))
+					return false;
+			}
+			return true;
 		}
 	}
 }
