@@ -15,7 +15,7 @@ namespace AlneTia.VALUEpilot.Pro.Model.EquipmentParser
 			// The pattern must not be empty, because pattern[i - 1] is read for i = 1 at the first
 			// text character.
 			int m = pattern.Length;
-			int k = errors + 1;
+			int k = System.Math.Min(errors + 1, m);
 			var c = new int[m + 1];
 			for (int i = 0; i <= m; i++)
 				c[i] = i;
