@@ -77,11 +77,10 @@ namespace AlneTia.VALUEpilot.Pro.Model.EquipmentParser
 							foreach (XmlNode textNode in itemNode.ChildNodes)
 							{
 								string textNodeCultureInfo = null;
-								if (textNode.Attributes != null)
+								if (textNode.Attributes != null && textNode.Attributes["cultureInfo"] != null)
 								{
-									// A text node without a cultureInfo attribute throws
-									// NullReferenceException. The invariant culture is used only
-									// when the value is empty.
+									// A text node without a cultureInfo attribute, or with an
+									// empty value, uses the invariant culture.
 									textNodeCultureInfo = textNode.Attributes["cultureInfo"].Value;
 								}
 
