@@ -205,16 +205,15 @@ namespace AlneTia.VALUEpilot.Pro.Model
       DateTime.TryParse(xmlDocument.SelectSingleNode(@"Corridor/Vehicle/FirstRegistrationDate") != null ? xmlDocument.SelectSingleNode(@"Corridor/Vehicle/FirstRegistrationDate").InnerText : string.Empty, out firstRegistration);
 
       int.TryParse(xmlDocument.SelectSingleNode(@"Corridor/Vehicle/Mileage") != null ? xmlDocument.SelectSingleNode(@"Corridor/Vehicle/Mileage").InnerText : string.Empty, out mileage);
-      // The Unit attribute is read whenever the Mileage element exists, so an import file with
-      // Mileage but no Unit attribute throws here. When the element is missing, the unit becomes
-      // empty rather than keeping "km". Power, Volume and Costs below follow the same pattern.
-      unit = xmlDocument.SelectSingleNode(@"Corridor/Vehicle/Mileage") != null ? xmlDocument.SelectSingleNode(@"Corridor/Vehicle/Mileage").Attributes["Unit"].InnerText : string.Empty;
+      // The Unit attribute is read only when the Mileage element and its Unit attribute exist;
+      // otherwise the unit keeps "km". Power, Volume and Costs below follow the same pattern.
+      unit = xmlDocument.SelectSingleNode(@"Corridor/Vehicle/Mileage") != null && xmlDocument.SelectSingleNode(@"Corridor/Vehicle/Mileage").Attributes["Unit"] != null ? xmlDocument.SelectSingleNode(@"Corridor/Vehicle/Mileage").Attributes["Unit"].InnerText : unit;
 
       int.TryParse(xmlDocument.SelectSingleNode(@"Corridor/Vehicle/Power") != null ? xmlDocument.SelectSingleNode(@"Corridor/Vehicle/Power").InnerText : string.Empty, out power);
-      powerUnit = xmlDocument.SelectSingleNode(@"Corridor/Vehicle/Power") != null ? xmlDocument.SelectSingleNode(@"Corridor/Vehicle/Power").Attributes["Unit"].InnerText : string.Empty;
+      powerUnit = xmlDocument.SelectSingleNode(@"Corridor/Vehicle/Power") != null && xmlDocument.SelectSingleNode(@"Corridor/Vehicle/Power").Attributes["Unit"] != null ? xmlDocument.SelectSingleNode(@"Corridor/Vehicle/Power").Attributes["Unit"].InnerText : powerUnit;
 
       int.TryParse(xmlDocument.SelectSingleNode(@"Corridor/Vehicle/Volume") != null ? xmlDocument.SelectSingleNode(@"Corridor/Vehicle/Volume").InnerText : string.Empty, out volume);
-      volumeUnit = xmlDocument.SelectSingleNode(@"Corridor/Vehicle/Volume") != null ? xmlDocument.SelectSingleNode(@"Corridor/Vehicle/Volume").Attributes["Unit"].InnerText : string.Empty;
+      volumeUnit = xmlDocument.SelectSingleNode(@"Corridor/Vehicle/Volume") != null && xmlDocument.SelectSingleNode(@"Corridor/Vehicle/Volume").Attributes["Unit"] != null ? xmlDocument.SelectSingleNode(@"Corridor/Vehicle/Volume").Attributes["Unit"].InnerText : volumeUnit;
 
       color = xmlDocument.SelectSingleNode(@"Corridor/Vehicle/Color") != null ? xmlDocument.SelectSingleNode(@"Corridor/Vehicle/Color").InnerText : string.Empty;
 
@@ -229,9 +228,9 @@ namespace AlneTia.VALUEpilot.Pro.Model
       decimal.TryParse(xmlDocument.SelectSingleNode(@"Corridor/Vehicle/Costs/Wage") != null ? xmlDocument.SelectSingleNode(@"Corridor/Vehicle/Costs/Wage").InnerText : string.Empty, out wage);
       decimal.TryParse(xmlDocument.SelectSingleNode(@"Corridor/Vehicle/Costs/SpareParts") != null ? xmlDocument.SelectSingleNode(@"Corridor/Vehicle/Costs/SpareParts").InnerText : string.Empty, out spareParts);
       decimal.TryParse(xmlDocument.SelectSingleNode(@"Corridor/Vehicle/Costs/Repair") != null ? xmlDocument.SelectSingleNode(@"Corridor/Vehicle/Costs/Repair").InnerText : string.Empty, out repair);
-      // Currency defaults to "EUR" only when the Costs element is missing. If the element is
-      // present, its Currency attribute is required.
-      currency = xmlDocument.SelectSingleNode(@"Corridor/Vehicle/Costs") != null ? xmlDocument.SelectSingleNode(@"Corridor/Vehicle/Costs").Attributes["Currency"].InnerText : "EUR";
+      // Currency defaults to "EUR" when the Costs element or its Currency attribute is
+      // missing.
+      currency = xmlDocument.SelectSingleNode(@"Corridor/Vehicle/Costs") != null && xmlDocument.SelectSingleNode(@"Corridor/Vehicle/Costs").Attributes["Currency"] != null ? xmlDocument.SelectSingleNode(@"Corridor/Vehicle/Costs").Attributes["Currency"].InnerText : "EUR";
 
       // user overwrites
       if (userId != null)
