@@ -61,11 +61,12 @@ namespace AlneTia.VALUEpilot.Pro.Model
 
                 // A plain GET to the service URI. Only HTTP 200 counts as reachable; redirects
                 // that are not followed and other status codes count as failure.
-                HttpWebResponse response = WebRequest.Create(_valueControlServiceClient.Uri).GetResponse() as HttpWebResponse;
-
-                // Status codes that are not successful make GetResponse throw a WebException,
-                // which the catch below turns into false.
-                return response != null && response.StatusCode == HttpStatusCode.OK;
+                using (HttpWebResponse response = WebRequest.Create(_valueControlServiceClient.Uri).GetResponse() as HttpWebResponse)
+                {
+                    // Status codes that are not successful make GetResponse throw a WebException,
+                    // which the catch below turns into false.
+                    return response != null && response.StatusCode == HttpStatusCode.OK;
+                }
             }
             catch (Exception ex)
             {
