@@ -110,6 +110,7 @@ namespace AlneTia.Imaging.PDF.Extraction {
                                     len -= c;
                                 }
 
+                                stream.Position = 0;
                                 using (Image image = Image.FromStream(stream)) {
                                     // An image of height 0 gives an infinite or NaN scale, and
                                     // both fail the range test.
