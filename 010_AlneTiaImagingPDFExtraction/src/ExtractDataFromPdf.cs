@@ -104,8 +104,9 @@ namespace AlneTia.Imaging.PDF.Extraction {
                                 len -= c;
                             }
 
-                            // The stream is left at its end by the copy loop; Image.FromStream is
-                            // given it in that state.
+                            // The stream is left at its end by the copy loop, so it is rewound
+                            // before Image.FromStream reads it.
+                            stream.Position = 0;
                             using (Image image = Image.FromStream(stream)) {
                                 var longerSide = Math.Max(image.Width, image.Height);
                                 var shorterSide = Math.Min(image.Width, image.Height);
