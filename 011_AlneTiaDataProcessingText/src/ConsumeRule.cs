@@ -73,6 +73,14 @@ namespace AlneTia.Data.Processing.Text
 			string value = group.Captures[capture].Value;
 			if (string.IsNullOrEmpty(value))
 			{
+				if (base.Context.Strategy == ParserStrategy.Transformation)
+				{
+					if (capture + 1 < group.Captures.Count)
+					{
+						return this.DoAction(provider, capture + 1);
+					}
+					return provider;
+				}
 				return FreeText.Empty;
 			}
 			ITextProvider textProvider = base.Context.Propagate(this, value);
@@ -91,9 +99,13 @@ namespace AlneTia.Data.Processing.Text
 			case ParserStrategy.Transformation:
 			{
 				// If the children left the value unchanged, the text needs no rewrite.
-				if (textProvider.Text.Equals(group.Value))
+				if (textProvider.Text.Equals(value))
 				{
-					return textProvider;
+					if (capture + 1 < group.Captures.Count)
+					{
+						return this.DoAction(provider, capture + 1);
+					}
+					return provider;
 				}
 				MatchGroupReplacer matchGroupReplacer = new MatchGroupReplacer(provider);
 				// The rewritten text is passed on with the original Match, so later captures use
