@@ -274,7 +274,7 @@ namespace AlneTia.Data.Processing.Text
                 if (m_DuplicateBehaviors == null)
                 {
                     m_DuplicateBehaviors = new Dictionary<string, IfDuplicateFoundBehavior>();
-                    XmlNodeList behaviors = Config.SelectNodes("./Behaviors/IfDuplicateFound");
+                    XmlNodeList behaviors = Config == null ? new XmlDocument().ChildNodes : Config.SelectNodes("./Behaviors/IfDuplicateFound");
                     foreach (XmlNode behavior in behaviors)
                     {
                         XmlNode forInsertable = behavior.Attributes["for"];
@@ -478,9 +478,9 @@ namespace AlneTia.Data.Processing.Text
                                 // Otherwise any digit run sends the sum through int, so int.Parse
                                 // throws on stored text that only contains digits among other
                                 // characters.
-                                int e = int.Parse(existing, CultureInfo.InvariantCulture);
-                                int c;
-                                if (!int.TryParse(args.Value, NumberStyles.Integer, CultureInfo.InvariantCulture, out c))
+                                decimal e = int.Parse(existing, CultureInfo.InvariantCulture);
+                                decimal c;
+                                if (!decimal.TryParse(args.Value, NumberStyles.Currency, CultureInfo.InvariantCulture, out c))
                                 {
                                     break;
                                 }
