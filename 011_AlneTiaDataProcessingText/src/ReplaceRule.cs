@@ -80,7 +80,7 @@ namespace AlneTia.Data.Processing.Text
 			if (Character != 0)
 				replaced = Regex.Replace(input.Text, matchEvaluator, Hits);
 			else
-				replaced = Regex.Replace(input.Text, ReplacementPattern, Hits);
+				replaced = Regex.Replace(input.Text, ReplacementPattern ?? string.Empty, Hits);
 
 			// An empty result stops the chain with FreeText.Empty instead of propagating an empty
 			// string.
