@@ -179,6 +179,7 @@ namespace AlneTia.Data.Processing.Text
             // its own fields in its Clone override.
             var clone = (Activator.CreateInstance(GetType(), true) as RuleBase);
             clone.Context = Context;
+            clone.DuplicateBehavior = DuplicateBehavior;
 
             foreach (IRule rule in ChainedRules)
             {
