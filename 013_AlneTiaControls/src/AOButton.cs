@@ -792,11 +792,11 @@ namespace AlneTia.Controls
                     // Allerdings wird nur die Höhe geändert, die Breite bleibt unverändert.
                     if(this.Height == AOButton.SMALL_HEIGHT)
                     {
-                        this.ButtonHeight = AOButtonHeights.Small;
+                        this.buttonHeight = AOButtonHeights.Small;
                     }
                     else
                     {
-                        this.ButtonHeight = AOButtonHeights.Normal;
+                        this.buttonHeight = AOButtonHeights.Normal;
                     }
 
                     // "Voreingestellte" Größe wird aufgehoben, damit beim nächsten Methodenaufruf die Breite nicht automatsich
@@ -1270,7 +1270,14 @@ namespace AlneTia.Controls
                         // otherwise always make this false.
                         bool doClick = (state == ButtonState.Pressed);
 
-                        this.state = ButtonState.Normal;
+                        if(doClick && this.onOffButton && this.radioControl)
+                        {
+                            this.Pressed = true;
+                        }
+                        else
+                        {
+                            this.state = ButtonState.Normal;
+                        }
 
                         this.Invalidate();
 
