@@ -934,9 +934,10 @@ namespace AlneTia.Controls
     /// </summary>
     public new void Dispose()
     {
-      // Hides the base Dispose and frees only the inner text box; the button and the control
-      // itself are not disposed through this method.
+      // Hides the base Dispose; frees the inner text box, then the control itself together with
+      // its remaining children.
       innerTextBox.Dispose();
+      base.Dispose();
     }
 
     /// <summary>
