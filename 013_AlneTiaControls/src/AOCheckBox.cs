@@ -575,10 +575,14 @@ namespace AlneTia.Controls
                 int finalWidth = (int)g.MeasureString(Text, Font).Width;
                 // The static bitmaps are shared by all instances, and access to them is serialised
                 // by locking the bitmap object itself, as OnPaint does.
-                lock (checkedBitmap)
-                {
-                    Width = leftPadding + (checkedBitmap != null ? checkedBitmap.Width + innerMargin : 0) + finalWidth;
-                }
+                Bitmap bm = checkedBitmap;
+                if (bm == null)
+                    Width = leftPadding + finalWidth;
+                else
+                    lock (bm)
+                    {
+                        Width = leftPadding + bm.Width + innerMargin + finalWidth;
+                    }
             }
         }
 
@@ -1076,9 +1080,12 @@ namespace AlneTia.Controls
             if (CanSelect && (Control.IsMnemonic(charCode, this.Text)))
             {
                 Focus();
-                NextCheckState();
-                if (!DontRefresh) Invalidate();
-                OnCheckedChanged(true);
+                if (!readOnly)
+                {
+                    NextCheckState();
+                    if (!DontRefresh) Invalidate();
+                    OnCheckedChanged(true);
+                }
                 return true;
             }
             else
