@@ -1277,7 +1277,7 @@ namespace AlneTia.Controls {
 						}
 						break;
 					case Keys.Space:
-						if (this.focusedItem != null) {
+						if (this.focusedItem != null && !this.readOnly) {
 							this.focusedItem.Value = !this.focusedItem.Value;
 							Invalidate();
 						}
