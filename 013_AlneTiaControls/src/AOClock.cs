@@ -119,8 +119,7 @@ namespace AlneTia.Controls
 
 					timer.Enabled = true;
 					// Live time and manual adjustment are mutually exclusive. The Adjustable
-					// setter clears showCurrentTime in the same way, but it does not stop a
-					// running timer.
+					// setter clears showCurrentTime in the same way and stops a running timer.
 					adjustable = false;
 				}
 				else
@@ -159,7 +158,7 @@ namespace AlneTia.Controls
 				adjustable = value;
 
 				if (value)
-					showCurrentTime = false;
+					ShowCurrentTime = false;
 			}
 		}
 
@@ -693,7 +692,7 @@ namespace AlneTia.Controls
 					// The field is written directly, not through Time, so TimeChanged fires once
 					// here. The day events follow afterwards, when the new time can already be
 					// read.
-					time = d;
+					time = time.Date + d.TimeOfDay;
 					OnTimeChanged();
 
 					
