@@ -704,6 +704,10 @@ namespace AlneTia.Controls
                 {
                     if(SelectedIndex > -1)
                     {
+                        if (SelectedItem is DataRowView)
+                        {
+                            return ((DataRowView)SelectedItem)[ValueMember];
+                        }
                         Type selectedType = SelectedItem.GetType();
                         PropertyInfo pi = selectedType.GetProperty(ValueMember);
 
@@ -736,7 +740,7 @@ namespace AlneTia.Controls
                     bool found = false;
                     if (ValueMember != null && ValueMember.Length > 0)
                     {
-                        // The items are searched for a matching ValueMember value, using a
+                        // The items are searched for a matching ValueMember value, using a row view's column, a
                         // property or else a public field. The match is case-insensitive on
                         // ToString only when IgnoreCaseInValue is set, and Equals otherwise.
                         for(int i = 0; i < popupForm.ListBox.Items.Count; i++)
@@ -746,7 +750,9 @@ namespace AlneTia.Controls
                             Type type = item.GetType();
                             PropertyInfo pi = type.GetProperty(ValueMember);
                             
-                            if(pi != null)
+                            if (item is DataRowView)
+                                itemValue = ((DataRowView)item)[ValueMember];
+                            else if(pi != null)
                                 itemValue = pi.GetValue(item, null);
                             else
                             {
@@ -1032,12 +1038,12 @@ namespace AlneTia.Controls
                             formWidth = 0;
                             using (Graphics g = popupForm.ListBox.CreateGraphics())
                             {
-                                // Used for width 0, this assumes every item is a string, because
-                                // the foreach cast throws for other item types. 18 pixels are
-                                // added for margins and the scroll bar. The popup is never
-                                // narrower than the control.
-                                foreach (string s in popupForm.ListBox.Items)
+                                // Used for width 0, each item is measured by its display text.
+                                // 18 pixels are added for margins and the scroll bar. The popup
+                                // is never narrower than the control.
+                                foreach (object o in popupForm.ListBox.Items)
                                 {
+                                    string s = popupForm.ListBox.GetItemText(o);
                                     int w = (int)(g.MeasureString(s, popupForm.ListBox.Font, 0, sf).Width + 18);
                                     formWidth = Math.Max(w, formWidth);
                                 }

@@ -277,6 +277,14 @@ namespace AlneTia.Controls
 		}
 
 		/// <summary>
+		/// Liefert den Anzeigetext eines Elements der Liste
+		/// </summary>
+		public string GetItemText(object item)
+		{
+			return this.innerListBox.GetItemText(item);
+		}
+
+		/// <summary>
 		/// Ruft die Datenquelle ab, die die Elemente des Listensteuerelements auffüllt, oder legt diese fest
 		/// </summary>
 		[Description("Ruft die Datenquelle ab, die die Elemente des Listensteuerelements auffüllt, oder legt diese fest"), Category("Data"), Browsable(false), DefaultValue(null)]
