@@ -33,16 +33,14 @@ namespace AlneTia.Controls
 			// visible items gives 15 * 8 + 2 = 122.
 			this.Height = listBox.ItemHeight * visibleItems + 2;
 
-			// The popup shows its own list box filled from the caller's items. This list box is
+			// The popup shows the caller's own list box. This list box is
 			// the one whose clicks close the popup.
-			this.listBox = new AOComboListBox();
+			this.listBox = listBox;
 			this.listBox.Left = 0;
 			this.listBox.Top = 0;
 			this.listBox.Width = this.ClientRectangle.Width;
 			this.listBox.Height = this.ClientRectangle.Height;
 			this.listBox.BackColor = parent.BackColor;
-
-			this.listBox.Items.AddRange(listBox.Items);
 
 			this.Controls.Add(this.listBox);
 
