@@ -806,6 +806,16 @@ namespace AlneTia.Controls
       get { return this.dataTable; }
       set
       {
+        if (this.dataTable != null && this.handleDataTableChangedEvents)
+        {
+          this.dataTable.Cleared -= new EventHandler(this.dataTable_Cleared);
+          this.dataTable.RowDeleted -= new DataRowChangeEventHandler(this.dataTable_RowDeleted);
+          this.dataTable.RowDeleting -= new DataRowChangeEventHandler(this.dataTable_RowDeleting);
+          this.dataTable.RowChanging -= new DataRowChangeEventHandler(this.dataTable_RowChanging);
+          this.dataTable.RowChanged -= new DataRowChangeEventHandler(this.dataTable_RowChanged);
+          this.dataTable.RowAdded -= new DataRowEventHandler(this.dataTable_RowAdded);
+        }
+
         // The table is stored and the status reset before the column check, so when the check
         // throws the new table is already assigned with an empty selection.
         this.dataTable = value;
@@ -850,8 +860,8 @@ namespace AlneTia.Controls
           // work on the view.
           this.RenewDataView();
 
-          // Handlers are only attached here; a table assigned earlier is not unsubscribed in this
-          // setter.
+          // Handlers are attached here; those of a table assigned earlier are removed at the
+          // start of this setter.
           if (this.handleDataTableChangedEvents)
           {
             this.dataTable.Cleared += new EventHandler(this.dataTable_Cleared);
@@ -992,7 +1002,7 @@ namespace AlneTia.Controls
 
 			// The selection state is read before clearing so SelectionChanged is raised only when
 			// something was actually deselected.
-			bool hadSelection = (this.SelectedIndex != -1);
+			bool hadSelection = (this.selectedIndices.Count > 0 || this.selectedRows.Count > 0);
 
 			this.selectedRows.Clear();
 			this.selectedIndices.Clear();
