@@ -57,15 +57,11 @@ namespace AlneTia.Controls
 				{
 					selectionChanged = true;
 					selectedRows.RemoveAt(i);
-					// Drops only the first selectedIndices entry equal to the position i in
-					// selectedRows, not a row index in the view.
-					for (int j = 0; j < selectedIndices.Count; j++)
+					// Drops the selectedIndices entry at the same position i as the removed
+					// entry in selectedRows.
+					if (i < selectedIndices.Count)
 					{
-						if (selectedIndices[j] == i)
-						{
-							selectedIndices.RemoveAt(j);
-							break;
-						}
+						selectedIndices.RemoveAt(i);
 					}
 				}
 			}
