@@ -521,8 +521,8 @@ namespace AlneTia.Controls
 
                 case Keys.Right:
 
-                    // Moves to the next visible column to the right. ColumnX is advanced by that
-                    // column's width, so it tracks the horizontal offset of the current column.
+                    // Moves to the next visible column to the right. ColumnX is advanced by the
+                    // width of the column being left, so it tracks the horizontal offset of the current column.
                     if(currentActionColumnInfo != null && currentActionColumnInfo.Column != null)
                     {
                         // naechste sichtbare Spalte finden
@@ -535,7 +535,7 @@ namespace AlneTia.Controls
                                     UpdateCurrentRow();
                                 }
 
-                                currentActionColumnInfo.ColumnX += columns[i].Width ;
+                                currentActionColumnInfo.ColumnX += currentActionColumnInfo.Column.Width ;
                                 currentActionColumnInfo.Index = i;
                                 currentActionColumnInfo.Column = columns[i];
 
@@ -855,7 +855,7 @@ namespace AlneTia.Controls
                 case Keys.Space:
 
                     // Space toggles the check box in the current column of the selected row.
-                    if(SelectedIndex > -1 && this.currentActionColumnInfo.Column is DataListCheckBoxColumn)
+                    if(SelectedIndex > -1 && this.currentActionColumnInfo != null && this.currentActionColumnInfo.Column is DataListCheckBoxColumn)
                     {
                         this.SwapCheckBoxColumnValue(this.currentActionColumnInfo.Column, SelectedIndex);
 
