@@ -733,7 +733,7 @@ namespace AlneTia.Controls
 
 							// In single-line mode, line breaks are shown as " - " so the content
 							// stays on one line.
-							if (this.textRowsPerDataRow == 1)
+							if (this.textRowsPerDataRow == 1 && data != null)
 							{
 								// If there is just suppoesd to be one row per datarow then basically
 								// convert the a Cr + LF back to a -
@@ -825,12 +825,12 @@ namespace AlneTia.Controls
 							else
 							{
 								// workLine is null when the very first word is already too wide,
-								// so no line is added but a row is still counted.
+								// so no line is added and no row is counted.
 								if (workLine != null)
 								{
 									textList.Add(workLine.TrimEnd());	
+									requiredTextRows++;
 								}
-								requiredTextRows++;
 								// Once textRowsPerDataRow rows are reached, the text is cut off
 								// and the rest is dropped.
 								if(includeTextRowsPerDataRowSetting && this.textRowsPerDataRow > 0)
