@@ -323,11 +323,8 @@ namespace AlneTia.Controls
 					catch (RowNotInTableException) {
 						// row was deleted
 						SelectedRows.RemoveAt(i);
-						for (int j = 0; j < selectedIndices.Count; j++) {
-							if (selectedIndices[j] == i) {
-								selectedIndices.RemoveAt(j);
-								break;
-							}
+						if (i < selectedIndices.Count) {
+							selectedIndices.RemoveAt(i);
 						}
 					}
 				}
@@ -376,7 +373,7 @@ namespace AlneTia.Controls
 						}
 					}
 				}
-				if (equals != selectedRows.Count) {
+				if (equals != selectedRows.Count || equals != oldValues.Length) {
 					OnSelectionChanged(new SelectionChangedEventArgs(selectedRows));
 				}
 			}
@@ -393,11 +390,8 @@ namespace AlneTia.Controls
 				if (selectedRows[i].RowState == DataRowState.Deleted || selectedRows[i].RowState == DataRowState.Detached) {
 					retValue = true;
 					SelectedRows.RemoveAt(i);
-					for (int j = 0; j < selectedIndices.Count; j++) {
-						if (selectedIndices[j] == i) {
-							selectedIndices.RemoveAt(j);
-							break;
-						}
+					if (i < selectedIndices.Count) {
+						selectedIndices.RemoveAt(i);
 					}
 				}
 			}
