@@ -191,7 +191,7 @@ namespace AlneTia.Controls
         if (this.scrollByColumns)
           hsbData.Value = columnIndex;
         else
-          hsbData.Value = datacellsXPositionLogical[columnIndex];
+          hsbData.Value = datacellsXPositionPhysical[columnIndex];
         // The column is now at the left edge, so its offset is 0.
         return 0;
       }
@@ -229,7 +229,7 @@ namespace AlneTia.Controls
           }
         }
         else
-          hsbData.Value = (visibleWidth - visibleColumns[columnIndex].Width);
+          hsbData.Value = (datacellsXPositionPhysical[columnIndex] + visibleColumns[columnIndex].Width - visibleWidth);
       }
 
       int xStartOfDataCell = 0;
