@@ -78,6 +78,7 @@ namespace AlneTia.Controls
 		private bool							grayForeColorIfReadOnly = true;
 		private bool							trapTab					= false;
 		private bool							invalidValidation		= false;
+		private bool							validatingRegularExpression = false;
 
 		/// <summary>
 		/// Erforderliche Designervariable.
@@ -525,8 +526,8 @@ namespace AlneTia.Controls
 						// and seconds are always 0.
 						if (showTime)
 						{
-							h = Convert.ToInt32(cboHour.Text);
-							minu = Convert.ToInt32(cboMinute.Text);
+							if (!string.IsNullOrEmpty(cboHour.Text)) h = Convert.ToInt32(cboHour.Text);
+							if (!string.IsNullOrEmpty(cboMinute.Text)) minu = Convert.ToInt32(cboMinute.Text);
 						}
 						if (nullable)
 						{
@@ -1828,11 +1829,21 @@ namespace AlneTia.Controls
 			}
 			else
 			{
-				if (inputValidationRegularExpression != null)
+				if (inputValidationRegularExpression != null && !validatingRegularExpression)
 				{
 					// The regular expression is matched against the string form of Value, not
 					// against the raw combo box texts.
-					if (Regex.IsMatch(Value.ToString(), inputValidationRegularExpression) == false)
+					bool isMatch;
+					validatingRegularExpression = true;
+					try
+					{
+						isMatch = Regex.IsMatch(Value.ToString(), inputValidationRegularExpression);
+					}
+					finally
+					{
+						validatingRegularExpression = false;
+					}
+					if (isMatch == false)
 					{
 						string message = Globals.ResourceHandler.GetString("error_InputInvalidValue", GetNameForMessage());
 						if (errorInfos != null)
