@@ -62,6 +62,8 @@ namespace AlneTia.Controls
 
             // A new popup is built on every click and kept in the field, so the handlers below
             // always act on the one most recently shown.
+            if (popupForm != null)
+                popupForm.Dispose();
             popupForm = new AOMonthCalendarPopup(this, minimumValue, maximumValue);
             popupForm.DateSelected = new DateSelectedEventHandler(popupForm_DateSelected);
             popupForm.KeyDown += new KeyEventHandler(popupForm_KeyDown);

@@ -89,6 +89,8 @@ namespace AlneTia.Controls
                 }
             }
 
+            if (popupForm != null)
+                popupForm.Dispose();
             popupForm = new AODateTimePopup(this, ShowSeconds, true, minuteStep, secondStep, minimumValue, maximumValue);
             popupForm.DateSelected = new DateSelectedEventHandler(popupForm_DateSelected);
             // KeyPreview lets the form see Escape before the child control that has the focus.
