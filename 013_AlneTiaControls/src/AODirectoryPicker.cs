@@ -629,7 +629,11 @@ namespace AlneTia.Controls
 								NodeInfo info = (NodeInfo)nextNode.Tag;
 								// Each level is loaded on demand, which swaps the placeholder for
 								// real children before they are searched.
-								UpdateFolderContent(nextNode);
+								if (!UpdateFolderContent(nextNode))
+								{
+									// nichts gefunden
+									return false;
+								}
 								foreach (TreeNode node in nextNode.Nodes)
 								{
 									NodeInfo subInfo = (NodeInfo)node.Tag;
