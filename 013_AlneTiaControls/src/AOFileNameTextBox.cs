@@ -177,9 +177,8 @@ namespace AlneTia.Controls
 					ofd.FileName = fileInfo.FullName;
 				}
 				DirectoryInfo folderInfo = fileInfo.Directory;
-				// Directory is null for a root such as "C:\"; the resulting NullReferenceException
-				// is not one of the caught types.
-				if (folderInfo.Exists)
+				// Directory is null for a root such as "C:\"; then no initial folder is set.
+				if (folderInfo != null && folderInfo.Exists)
 				{
 					ofd.InitialDirectory = folderInfo.FullName;
 				}
@@ -217,8 +216,8 @@ namespace AlneTia.Controls
 			{
 				if (checkContent)
 				{
-					// nur prüfen, wenn keine Eingabe gefordert ist und ein Text vorhanden ist
-					if (!this.InputRequired && (this.Text != null && this.Text != ""))
+					// nur prüfen, wenn ein Text vorhanden ist
+					if (this.Text != null && this.Text != "")
 					{
 						// wenn nach Existens des Files geforscht wird, dann überprüfen
 						if (this.checkFileExists)
