@@ -482,6 +482,7 @@ namespace AlneTia.Controls
 		protected override void OnResize(EventArgs e)
 		{
 			if(!dontWork) SetSize();
+			base.OnResize (e);
 		}
 		#endregion
 
@@ -603,7 +604,7 @@ namespace AlneTia.Controls
 			{
 				case Keys.Return:
 				case Keys.Space:
-					if(state != State.Pressed)
+					if(!onOffButton && state != State.Pressed)
 					{
 						state = State.Pressed;
 						this.Invalidate();
@@ -625,12 +626,18 @@ namespace AlneTia.Controls
 			{
 				case Keys.Return:
 				case Keys.Space:
-					if(state != State.Normal)
+					if(onOffButton)
+					{
+						if(state != State.Pressed) this.Pressed = true;
+						else if(!radioControl) this.Pressed = false;
+						this.OnClick(new EventArgs());
+					}
+					else if(state != State.Normal)
 					{
 						bool click = (state == State.Pressed);
 						state = State.Normal;
 						this.Invalidate();
-						if(click) base.OnClick(new EventArgs());
+						if(click) this.OnClick(new EventArgs());
 					}
 					e.Handled = true;
 					break;
@@ -683,9 +690,16 @@ namespace AlneTia.Controls
 			}
 		}
 
+		protected override void OnClick(EventArgs e)
+		{
+			Form form = this.FindForm();
+			if(form != null && dialogResult != System.Windows.Forms.DialogResult.None) form.DialogResult = dialogResult;
+			base.OnClick(e);
+		}
+
 		public void PerformClick()
 		{
-            base.OnClick(new EventArgs());
+            this.OnClick(new EventArgs());
 		}
 
 		public void NotifyDefault(bool value)
