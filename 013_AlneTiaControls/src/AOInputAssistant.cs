@@ -217,12 +217,28 @@ namespace AlneTia.Controls
 
 		private void ControlAdded(object sender, ControlEventArgs e)
 		{
-			setValues(e.Control, true);
+			if (e.Control.HasChildren == true && Utils.SkipChildControls(e.Control) == false)
+			{
+				setValues(e.Control, true);
+			}
+			else
+			{
+				e.Control.Enter += new EventHandler(control_Enter);
+				e.Control.Leave += new EventHandler(control_Leave);
+			}
 		}
 
 		private void ControlRemoved(object sender, ControlEventArgs e)
 		{
-			setValues(e.Control, false);
+			if (e.Control.HasChildren == true && Utils.SkipChildControls(e.Control) == false)
+			{
+				setValues(e.Control, false);
+			}
+			else
+			{
+				e.Control.Enter -= new EventHandler(control_Enter);
+				e.Control.Leave -= new EventHandler(control_Leave);
+			}
 		}
 
 		private void DisplayHelp(Control control)
@@ -244,8 +260,8 @@ namespace AlneTia.Controls
 				}
 
 				// helpArgs.HelpText starts as null, so a HelpText subscriber has to set it.
-				// Otherwise Length throws.
-				if (helpArgs.HelpText.Length == 0)
+				// Otherwise no help is shown.
+				if (string.IsNullOrEmpty(helpArgs.HelpText))
 				{
 					return;
 				}
@@ -273,7 +289,7 @@ namespace AlneTia.Controls
 				int pictureBoxAngle = 0;
 
 				//Testing the Y-Coordinate
-				if (mainForm.Bottom - (point.Y + control.Height) < point.Y - mainForm.Top)
+				if (mainForm.ClientSize.Height - (point.Y + control.Height) < point.Y)
 				{
 					// Arrow is above Control 
 					arrowAbove = true;
@@ -300,7 +316,7 @@ namespace AlneTia.Controls
 
 				bool arrowOnLeftSide = false;
 
-				if (point.X - mainForm.Left > mainForm.Right - (point.X + control.Width) || ((point.X - mainForm.Left) < 0))
+				if (point.X > mainForm.ClientSize.Width - (point.X + control.Width) || (point.X < 0))
 				{
 					// Arrow is on left side
 
@@ -339,7 +355,7 @@ namespace AlneTia.Controls
 				// When the label would come too close to the right edge or start left of the
 				// client area, the layout is flipped. On the left side the arrow angle is also
 				// turned by a further 90 degrees to match.
-				if ((mainForm.Right - (point.X + control.Width)) < 50 || (point.X < 0))
+				if ((mainForm.ClientSize.Width - (point.X + control.Width)) < 50 || (point.X < 0))
 				{
 					pictureBoxPoint.X = point.X;
 					point.X = point.X + pictureBox1.Width;
@@ -409,7 +425,7 @@ namespace AlneTia.Controls
 
 					// When the label starts left of the client area it is moved right by half its
 					// width and narrowed in the same way, until it is no longer negative.
-					while (helpLabelX < 0 && arrowOnLeftSide == false)
+					while (helpLabelX < 0 && arrowOnLeftSide == false && helpLabel.Width > 1)
 					{
 						helpLabel.SetBounds(helpLabelX = helpLabelX + helpLabel.Width / 2, helpLabelY, helpLabel.Width / 2, helpLabelHeight = helpLabelHeight + helpLabelHeight);
 					}
