@@ -566,9 +566,9 @@ namespace AlneTia.Controls
 		protected override bool ProcessMnemonic(char charCode)
 		{
 			// The label itself is never selectable (Selectable is turned off in the constructor),
-			// so this check depends on CanSelect; when no sibling qualifies the hotkey is still
-			// reported as handled.
-			if (CanSelect && IsMnemonic(charCode, Text))
+			// so this check uses Enabled and Visible instead of CanSelect; when no sibling
+			// qualifies the hotkey is still reported as handled.
+			if (Enabled && Visible && IsMnemonic(charCode, Text))
 			{
 				if (Parent != null)
 				{
