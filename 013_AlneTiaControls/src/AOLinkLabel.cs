@@ -395,9 +395,10 @@ namespace AlneTia.Controls
             else
             {
                 // The current colour is saved just before the invalid colour is applied, and the
-                // valid branch restores it. Two invalid calls in a row save the invalid colour
-                // itself, so a later valid call cannot bring back the first colour.
-                originalBackColor = this.BackColor;
+                // valid branch restores it. A colour already equal to the invalid colour is not
+                // saved, so repeated invalid calls keep the first colour.
+                if (this.BackColor != this.invalidBackColor)
+                    originalBackColor = this.BackColor;
                 this.BackColor = this.invalidBackColor;
             }
         }
