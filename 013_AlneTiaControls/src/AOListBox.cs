@@ -208,7 +208,6 @@ namespace AlneTia.Controls
 			this.innerListBox.MeasureItem += new System.Windows.Forms.MeasureItemEventHandler(this.innerListBox_MeasureItem);
 			this.innerListBox.DrawItem += new System.Windows.Forms.DrawItemEventHandler(this.innerListBox_DrawItem);
 			this.innerListBox.Click += new System.EventHandler(this.innerListBox_Click);
-			this.innerListBox.SelectedIndexChanged += new System.EventHandler(this.innerListBox_SelectedIndexChanged);
 			this.innerListBox.DoubleClick += new System.EventHandler(this.innerListBox_DoubleClick);
 			this.innerListBox.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.innerListBox_KeyPress);
 			this.innerListBox.KeyDown += new KeyEventHandler(this.innerListBox_KeyDown);
@@ -2456,7 +2455,12 @@ namespace AlneTia.Controls
 					if (keyData == Keys.Tab)
 					{
 						// Tabtaste (ggf. mit Shift- oder Ctrl-Taste)
-						OnKeyDown(new KeyEventArgs(Keys.Tab | ModifierKeys));
+						KeyEventArgs tabArgs = new KeyEventArgs(Keys.Tab | ModifierKeys);
+						OnKeyDown(tabArgs);
+						if (this.KeyDown != null)
+						{
+							this.KeyDown(this, tabArgs);
+						}
 						// Returning true consumes the message, so the form does not move the
 						// focus. The KeyDown handler decides what happens, for example by calling
 						// ProcessTabKey.
