@@ -1069,13 +1069,13 @@ namespace AlneTia.Controls
 				case ValueTypeEnum.Byte :
 					// Non-numeric, non-empty text also starts from startNumber, and no step is
 					// added. Only numeric text gets the increment.
-					byte by = (byte)startNumber; 
+					int by = (byte)startNumber; 
 					// Ist die Zahl im Textfeld wirklich ein Byte?
 					if (StringUtils.IsByte(txtNumber.Text))
 					{
 						// Wenn ja, dann Byte setzen
 						by = Convert.ToByte(txtNumber.Text);
-						by += (byte)incr;
+						by += (int)incr;
 					}
 					// Wenn nicht, dann prüfen, ob das Feld leer ist
 					else if (txtNumber.Text==null || txtNumber.Text=="")
@@ -2247,7 +2247,7 @@ namespace AlneTia.Controls
                         // A format is applied before the value is stored. If formatting throws,
                         // the raw value is stored instead.
                         if (format!=null && format.Length>0)
-                            txtNumber.Value = String.Format("{0: " + format + "}", value);
+                            txtNumber.Value = String.Format("{0:" + format + "}", value);
                         else txtNumber.Value = value;
                     }
                     catch 
