@@ -248,6 +248,7 @@ namespace AlneTia.Controls
 			// Events registrieren
 			animationWorker.DoWork += new DoWorkEventHandler( animationWorker_DoWork );
 			animationWorker.ProgressChanged += new ProgressChangedEventHandler( animationWorker_ProgressChanged );
+			animationWorker.RunWorkerCompleted += new RunWorkerCompletedEventHandler( animationWorker_RunWorkerCompleted );
 		}
 
 		/// <summary>
@@ -259,9 +260,10 @@ namespace AlneTia.Controls
 			// it.
 			CalculateNumberOfAnimationDots();
 			animationRunning = true;
-			// RunWorkerAsync throws if the worker is still busy, so calling StartAnimation twice,
-			// or right after EndAnimation before the loop notices cancellation, fails.
-			animationWorker.RunWorkerAsync();
+			// If the worker is still busy it either keeps running, or it is restarted in
+			// RunWorkerCompleted once a pending cancellation has ended the loop.
+			if (!animationWorker.IsBusy)
+				animationWorker.RunWorkerAsync();
 		}
 		/// <summary>
 		/// Beendet die Animation
@@ -472,6 +474,14 @@ namespace AlneTia.Controls
 			// Control neuzeichnen
 			Invalidate();
             }
+		/// <summary>
+		/// Startet die Animation erneut, falls sie während des Beendens wieder angefordert wurde
+		/// </summary>
+		private void animationWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+		{
+			if (animationRunning && !animationWorker.IsBusy)
+				animationWorker.RunWorkerAsync();
+		}
         #endregion
 
 		#region Reaktionen auf Events der Basisklasse
