@@ -152,7 +152,10 @@ namespace AlneTia.Controls
 				else
 				{
 					// Passing null is like passing -1 to SelectedIndex
-					SelectedIndex = -1;
+					for (int i = 0; i < tabPages.Count; i++)
+						tabPages[i].BaseVisible = false;
+					selectedIndex = -1;
+					Invalidate();
 				}
 			}
 		}
@@ -805,6 +808,7 @@ namespace AlneTia.Controls
 		{
 			Controls.Clear();
 			selectedIndex = -1;
+			highlightedIndex = -1;
 		}
 
 		/// <summary>Listens to the collection's OnInsertedPage event and adjusts the tab pages of the control.</summary>
@@ -831,6 +835,14 @@ namespace AlneTia.Controls
 					break;
 				}
 			}
+
+			highlightedIndex = -1;
+			if (selectedIndex == index)
+				selectedIndex = -1;
+			else if (selectedIndex > index)
+				selectedIndex--;
+			CalculateTabs();
+			Invalidate();
 		}
 
 		#endregion
@@ -1167,7 +1179,13 @@ namespace AlneTia.Controls
 					throw new ArgumentOutOfRangeException("Value", value, Globals.ResourceHandler.GetString("exception_InvalidValueValue_TabControl"));
 				}
 				
-				this.selectedIndex = newValue;
+				if ((newValue < -1) || (newValue >= tabPages.Count))
+					throw new ArgumentOutOfRangeException("Value", value, Globals.ResourceHandler.GetString("exception_InvalidValueValue_TabControl"));
+
+				if (newValue == -1)
+					SelectedTab = null;
+				else
+					ActivateTab(newValue);
 			}
 		}
 
