@@ -444,18 +444,20 @@ namespace AlneTia.Controls
 
 		private void StartNotifyThreadIfNecessary()
 		{
-			// A new thread is started only when none exists or the existing one is not Running. A
-			// thread that is currently inside Thread.Sleep reports WaitSleepJoin rather than
-			// Running, so this check alone does not guarantee a single worker.
-			if (notifyThread == null || notifyThread.ThreadState != System.Threading.ThreadState.Running)
+			// A new thread is started only when none exists or the existing one has ended. The
+			// worker clears the field under the same lock when it decides to stop.
+			lock (messageQueue)
 			{
-				notifyThread = new Thread(new ThreadStart(HandleMessages));
-				// Background so a pending notification never keeps the process alive at exit;
-				// lowest priority so the polling loop does not compete with the UI.
-				notifyThread.IsBackground = true;
-				notifyThread.Priority = ThreadPriority.Lowest;
+				if (notifyThread == null || !notifyThread.IsAlive)
+				{
+					notifyThread = new Thread(new ThreadStart(HandleMessages));
+					// Background so a pending notification never keeps the process alive at exit;
+					// lowest priority so the polling loop does not compete with the UI.
+					notifyThread.IsBackground = true;
+					notifyThread.Priority = ThreadPriority.Lowest;
 
-				notifyThread.Start();
+					notifyThread.Start();
+				}
 			}
 		}
 
@@ -465,16 +467,10 @@ namespace AlneTia.Controls
 		/// </summary>
 		private void HandleMessages()
 		{
-			int count = 0;
-			lock (messageQueue)
-			{
-				count = messageQueue.Count;
-			}
-
 			// The loop keeps running while a form is open even if the queue is empty, so messages
 			// added during display are picked up by this same thread; it ends only when nothing is
 			// queued and no form is showing.
-			while (count > 0 || showingMessage)
+			while (true)
 			{
 				if (!showingMessage)
 				{
@@ -482,13 +478,16 @@ namespace AlneTia.Controls
 					TaskbarNotifierMessage message = null;
 					lock (messageQueue)
 					{
-						// The queue is rechecked under the lock because the count read earlier may
-						// be stale; an empty queue here ends the loop.
+						// An empty queue here ends the loop.
 						if (messageQueue.Count > 0)
 						{
 							message = messageQueue.Dequeue();
 						}
-						else break;
+						else
+						{
+							notifyThread = null;
+							break;
+						}
 					}
 
 					// Display the message...
@@ -505,14 +504,8 @@ namespace AlneTia.Controls
 					notifierForm.TitleClicked += new TaskbarNotifierEventHandler(taskbarNotifierForm_TitleClicked);
 					notifierForm.MessageClicked += new TaskbarNotifierEventHandler(taskbarNotifierForm_MessageClicked);
 					notifierForm.Show();
-					// Short pause after showing the form before the queue count is refreshed.
+					// Short pause after showing the form.
 					Thread.Sleep(200);
-
-					// Update the count...
-					lock (messageQueue)
-					{
-						count = messageQueue.Count;
-					}
 				}
 				// Polling interval: while a form is visible the loop checks every 200 ms whether
 				// it has closed.
