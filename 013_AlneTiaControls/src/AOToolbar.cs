@@ -348,6 +348,7 @@ namespace AlneTia.Controls {
 			// Any change to the list reported by the collection triggers a repaint.
 			buttons.Inserted += new CollectionChange(OnInsertedButton);
 			buttons.Removed  += new CollectionChange(OnRemovedButton);
+			buttons.Cleared  += delegate { highlightedButtonIndex = -1; };
 			
 			// This comes last because it reads the buttons and the Font set above.
 			SetHeight();
@@ -500,6 +501,7 @@ namespace AlneTia.Controls {
 								}
 								using(Pen imageGraphicsPen = new Pen(Color.Black, 1))
 									imageGraphics.DrawRectangle(imageGraphicsPen, 0, 0, buttonWidth+10, imageHeight);
+								imageGraphics.Dispose();
 							}
 							
 							if(image != null) {
@@ -545,6 +547,8 @@ namespace AlneTia.Controls {
 								}
 
 								g.DrawImage(image, xPosition + xOut, yPosition, buttonImageXMargin, imageHeight);
+								if(image != buttons[i].NormalImage && image != buttons[i].DisabledImage)
+									image.Dispose();
 								#endregion
 							}
 
@@ -790,6 +794,10 @@ namespace AlneTia.Controls {
 		///Wird nach dem entfernen eines neuen Elements aufgerufen
 		///</summary>
 		protected virtual void OnRemovedButton(int index, object value) {
+			if(highlightedButtonIndex == index)
+				highlightedButtonIndex = -1;
+			else if(highlightedButtonIndex > index)
+				highlightedButtonIndex--;
 			this.Invalidate();
 		}
 #endregion
