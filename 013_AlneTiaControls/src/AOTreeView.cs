@@ -769,7 +769,7 @@ namespace AlneTia.Controls
 
 
             //Stammlinien wenn gewünscht
-            if (showRootLines)
+            if (showRootLines && startItemIndex < expandedItems.Count)
             {
 
                 // The vertical root line runs through the middle of the reserved column. Example:
@@ -1271,8 +1271,7 @@ namespace AlneTia.Controls
 			{
 				foreach (AOTreeViewItem childItem in item.Items)
 				{
-					layer++;
-					int childWidth = GetMaxItemWidth(childItem, layer) + layer * levelMargin;
+					int childWidth = GetMaxItemWidth(childItem, layer + 1) + levelMargin;
 					width = Math.Max(width, childWidth);
 				}
 			}
