@@ -120,9 +120,11 @@ namespace AlneTia.Controls
 				if (visible != value)
 				{
 					visible = value;
-					// TreeView is not checked for null here, so changing visibility before the
-					// cell is added to a bound collection throws.
-					TreeView.Refresh();
+					// A refresh happens only once the cell has a TreeView.
+					if (TreeView != null)
+					{
+						TreeView.Refresh();
+					}
 				}
 			}
 		}
@@ -134,9 +136,9 @@ namespace AlneTia.Controls
 		[Description("Gibt an, ob die Zelle aktiviert ist")]
 		public bool Enabled
 		{
-			// A cell counts as enabled only when its item is enabled too. The getter reads item
-			// without a null check, so the cell must belong to an item first.
-			get { return enabled && item.Enabled; }
+			// A cell counts as enabled only when its item is enabled too. A cell without an item
+			// uses its own flag alone.
+			get { return enabled && (item == null || item.Enabled); }
 			set
 			{
 				if (enabled != value)
@@ -144,7 +146,10 @@ namespace AlneTia.Controls
 					enabled = value;
 					// Calls Invalidate, which only queues a repaint, while Text and Visible use
 					// Refresh, which repaints at once.
-					TreeView.Invalidate();
+					if (TreeView != null)
+					{
+						TreeView.Invalidate();
+					}
 				}
 			}
 		}
@@ -285,9 +290,10 @@ namespace AlneTia.Controls
 					AOTreeViewCell cell = this[i];
 					if (cell.Name == name)
 					{
-						// The replacement cell is stored without its TreeView and item being set,
-						// unlike with Add and Insert.
+						// The replacement cell receives TreeView and item, as with Add and Insert.
 						this[i] = value;
+						value.TreeView = this.TreeView;
+						value.item = this.ParentItem;
 						return;
 					}
 				}
