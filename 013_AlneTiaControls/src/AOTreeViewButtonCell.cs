@@ -148,9 +148,8 @@ namespace AlneTia.Controls
 			set
 			{
 				this.textOffset = value;
-				// Unlike ButtonSize, this setter does not check TreeView for null, so it must only
-				// be set after the cell has been added to a collection bound to a tree view.
-				this.TreeView.Invalidate();
+				if (this.TreeView != null)
+					this.TreeView.Invalidate();
 			}
 		}
 
@@ -165,7 +164,8 @@ namespace AlneTia.Controls
 			set
 			{
 				this.pressedTextOffset = value;
-				this.TreeView.Invalidate();
+				if (this.TreeView != null)
+					this.TreeView.Invalidate();
 			}
 		}
 
@@ -180,7 +180,8 @@ namespace AlneTia.Controls
 			set
 			{
 				this.textShadow = value;
-				this.TreeView.Invalidate();
+				if (this.TreeView != null)
+					this.TreeView.Invalidate();
 			}
 		}
 

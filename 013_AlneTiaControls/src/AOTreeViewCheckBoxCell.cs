@@ -142,7 +142,8 @@ namespace AlneTia.Controls
 					this.checkState = System.Windows.Forms.CheckState.Checked;
 				else
 					this.checkState = System.Windows.Forms.CheckState.Unchecked;
-				TreeView.Invalidate();
+				if (this.TreeView != null)
+					TreeView.Invalidate();
 			}
 		}
 		
@@ -175,7 +176,8 @@ namespace AlneTia.Controls
 				if (this.checkState != value)
 				{
 					this.checkState = value;
-					TreeView.Invalidate();
+					if (this.TreeView != null)
+						TreeView.Invalidate();
 				}
 			}
 		}
@@ -193,7 +195,8 @@ namespace AlneTia.Controls
 			{
 				// Transparent is the value Draw treats as "no border".
 				this.borderColor = value;
-				TreeView.Invalidate();
+				if (this.TreeView != null)
+					TreeView.Invalidate();
 			}
 		}
 
@@ -211,7 +214,8 @@ namespace AlneTia.Controls
 				if (this.drawFocusRectangle != value)
 				{
 					this.drawFocusRectangle = value;
-					TreeView.Invalidate();
+					if (this.TreeView != null)
+						TreeView.Invalidate();
 				}
 			}
 		}
@@ -228,7 +232,8 @@ namespace AlneTia.Controls
 			set
 			{
 				this.leftPadding = value;
-				TreeView.Invalidate();
+				if (this.TreeView != null)
+					TreeView.Invalidate();
 			}
 		}
 		
@@ -244,7 +249,8 @@ namespace AlneTia.Controls
 			set
 			{
 				this.innerMargin = value;
-				TreeView.Invalidate();
+				if (this.TreeView != null)
+					TreeView.Invalidate();
 			}
 		}
 		
