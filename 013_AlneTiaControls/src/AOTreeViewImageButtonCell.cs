@@ -112,17 +112,18 @@ namespace AlneTia.Controls {
         // Only toggle buttons accept a value; setting it on a normal button throws. CheckedChanged
         // fires only when the state actually changes.
         if (onOffButton) {
+          toggled = value;
           if (value == true) {
             if (state != AOImageButton.State.Pressed) {
               state = AOImageButton.State.Pressed;
-              // TreeView is used without a null check, so the cell must already belong to a tree.
-              TreeView.Invalidate();
+              // The repaint needs a TreeView, which the cell has once it belongs to a tree.
+              if (TreeView != null) TreeView.Invalidate();
               if (CheckedChanged != null) CheckedChanged(this, new EventArgs());
             }
           } else {
             if (state == AOImageButton.State.Pressed) {
               state = AOImageButton.State.Normal;
-              TreeView.Invalidate();
+              if (TreeView != null) TreeView.Invalidate();
               if (CheckedChanged != null) CheckedChanged(this, new EventArgs());
             }
           }
@@ -201,9 +202,9 @@ namespace AlneTia.Controls {
 
     public override void HandleMouseUp(bool mouseIsOverCell) {
       if (Enabled) {
-        // Releasing always returns the look to Normal, and Click fires only if the mouse is still
-        // over the cell.
-        state = AOImageButton.State.Normal;
+        // Releasing returns the look to Normal, or to Pressed for a switched-on toggle button, and
+        // Click fires only if the mouse is still over the cell.
+        state = (onOffButton && toggled) ? AOImageButton.State.Pressed : AOImageButton.State.Normal;
         if (mouseIsOverCell)
           OnClick();
         TreeView.Invalidate();
@@ -224,8 +225,9 @@ namespace AlneTia.Controls {
     }
 
     public override void HandleMouseLeave() {
-      if (state != AOImageButton.State.Normal) {
-        state = AOImageButton.State.Normal;
+      AOImageButton.State restState = (onOffButton && toggled) ? AOImageButton.State.Pressed : AOImageButton.State.Normal;
+      if (state != restState) {
+        state = restState;
         this.TreeView.Invalidate();
       }
     }
@@ -250,6 +252,7 @@ namespace AlneTia.Controls {
     private Bitmap disabledBitmap = null;
 
     private bool onOffButton = false;
+    private bool toggled = false;
 
     private AOImageButton.State state = AOImageButton.State.Normal;
     
