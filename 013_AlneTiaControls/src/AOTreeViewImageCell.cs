@@ -74,7 +74,8 @@ namespace AlneTia.Controls
 				if (value != this.leftPadding)
 				{
 					this.leftPadding = value;
-					TreeView.Invalidate();
+					if (this.TreeView != null)
+						TreeView.Invalidate();
 				}
 			}
 		}
