@@ -79,7 +79,8 @@ namespace AlneTia.Controls
 				if (value != this.leftPadding)
 				{
 					this.leftPadding = value;
-					TreeView.Invalidate();
+					if (this.TreeView != null)
+						TreeView.Invalidate();
 				}
 			}
 		}
@@ -95,7 +96,8 @@ namespace AlneTia.Controls
 				if (value != this.yPadding)
 				{
 					this.yPadding = value;
-					TreeView.Invalidate();
+					if (this.TreeView != null)
+						TreeView.Invalidate();
 				}
 			}
 		}
