@@ -136,7 +136,11 @@ namespace AlneTia.Controls
                 // A control that becomes disabled during a hold never gets the matching MouseUp
                 // handling, so the repeat timer is stopped here. Otherwise it would keep firing
                 // events.
-                if (!value) tmrIncrement.Enabled = false;
+                if (!value)
+                {
+                    tmrIncrement.Enabled = false;
+                    state = State.Normal;
+                }
                 Invalidate();
             }
         }
