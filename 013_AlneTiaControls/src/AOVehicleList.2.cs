@@ -63,6 +63,15 @@ namespace AlneTia.Controls
       // so a failed assignment leaves the new table set but without a view.
       set
       {
+        if (dataTable != null)
+        {
+          dataTable.Cleared -= dataTable_Cleared;
+          dataTable.RowDeleted -= dataTable_RowDeleted;
+          dataTable.RowDeleting -= dataTable_RowDeleting;
+          dataTable.RowChanged -= dataTable_RowChanged;
+          dataTable.RowAdded -= new DataRowEventHandler(dataTable_RowAdded);
+        }
+
         dataTable = value;
 
         ResetStatus();
@@ -1056,9 +1065,9 @@ namespace AlneTia.Controls
                     }
                     else
                     {
-                      // This factor is the inverse of the one used for image columns above, so a
-                      // 200x100 icon in a 100-wide column gives a height of 200 rather than 50.
-                      float fact = (float)img.Width / (float)positionWidth;
+                      // Same factor as for image columns above, so a 200x100 icon in a 100-wide
+                      // column gives a height of 50.
+                      float fact = (float)positionWidth / (float)img.Width;
                       requiredImageHeight = Math.Max(requiredImageHeight, (int)(img.Height * fact));
                     }
                   }
