@@ -762,9 +762,9 @@ namespace AlneTia.Controls
 					}
 				}
 
-				// The event fires only when the number of old keys still selected differs from the
-				// new selection's size.
-				if (count != SelectedRows.Count) 
+				// The event fires when the number of old keys still selected differs from the
+				// new selection's size or from the old selection's size.
+				if (count != SelectedRows.Count || count != oldPrimaryKeyValues.Length) 
 				{
 					OnSelectionChanged(new SelectionChangedEventArgs(SelectedRows));
 				}
