@@ -729,6 +729,7 @@ namespace AlneTia.Controls
 				currentY = VehicleList.CommandIconMargin;
 			}
 
+			int shownEntries = 0;
 			for (int i = 0; i < recordStates.Count; i++)
 			{
 				if (showRecordStates)
@@ -742,9 +743,10 @@ namespace AlneTia.Controls
 					{
 						recordStates[i].Rectangle = new Rectangle(currentX, currentY, width, RowHeight);
 
-						// Wraps to the next row after every columnCount-th entry. For example,
-						// with 3 columns it wraps after indexes 2, 5 and 8.
-						if ((i + 1) % columnCount == 0)
+						// Wraps to the next row after every columnCount-th shown entry. For example,
+						// with 3 columns it wraps after the 3rd, 6th and 9th shown entry.
+						shownEntries++;
+						if (shownEntries % columnCount == 0)
 						{
 							currentX = this.Rectangle.X + leftMargin;
 							currentY += (RowHeight + rowMargin);
