@@ -856,10 +856,10 @@ namespace AlneTia.Controls
 				if (vr.VehiclePackage == this.VehiclePackageList[vehiclePackageIndex])
 				{
 					// Prüfung auf Vehicle
-					// Implizit gültig, wenn das Package überein stimmt
+					// Das referenzierte Fahrzeug muss dem Fahrzeug der Zeile entsprechen
 					foreach (Vehicle v in vr.VehiclePackage.Vehicles)
 					{
-						if (v == this.VehiclePackageList[vehiclePackageIndex].Vehicles[vehicleIndex])
+						if (v == vr.Vehicle && v == this.VehiclePackageList[vehiclePackageIndex].Vehicles[vehicleIndex])
 						{
 							// Prüfung auf doppelte Einträge
 							bool alreadyExists = false;
@@ -920,10 +920,10 @@ namespace AlneTia.Controls
 				if (vr.VehiclePackage == VehiclePackageList[vehiclePackageIndex])
 				{
 					// Prüfung auf Vehicle
-					// Implizit gültig, wenn das Package überein stimmt
+					// Das referenzierte Fahrzeug muss dem Fahrzeug der Zeile entsprechen
 					foreach(Vehicle v in vr.VehiclePackage.Vehicles)
 					{
-						if (v == VehiclePackageList[vehiclePackageIndex].Vehicles[vehicleIndex])
+						if (v == vr.Vehicle && v == VehiclePackageList[vehiclePackageIndex].Vehicles[vehicleIndex])
 						{
 							// duplicate Code, see SelectionChanged
 							DataRow selectedRow = this.DataView[i].Row;
