@@ -480,6 +480,16 @@ namespace AlneTia.Controls
 
 				this.SearchIndex(this.txtSearch.Text);
 			}
+			else
+			{
+				// Text below the threshold has no search, so a running one is ended and its
+				// results are not shown.
+				if (this.searchThread != null && this.searchThread.ThreadState == ThreadState.Running)
+				{
+					this.searchThread.Abort();
+				}
+				this.searchThread = null;
+			}
 		} // txtSearch_TextChanged()
 
 
@@ -1126,7 +1136,7 @@ namespace AlneTia.Controls
 								+ (this.searchAlsoInHiddenColumns || this.Columns["EngineDescription"].Visible ? "EngineVolume: " + searchText + " OR " : null)
 								+ (this.searchAlsoInHiddenColumns || this.Columns["GearboxType"].Visible ? "GearboxType: " + searchText + " OR " : null)
 								+ (this.searchAlsoInHiddenColumns || this.Columns["Platform"].Visible ? "Platform: " + searchText + " OR " : null)
-								+ (this.searchAlsoInHiddenColumns || this.Columns["GearboxName"].Visible ? "Gearbox: " + searchText + " OR " : null)
+								+ (this.searchAlsoInHiddenColumns || this.Columns["GearboxType"].Visible ? "Gearbox: " + searchText + " OR " : null)
 								+ (this.searchAlsoInHiddenColumns || this.Columns["ManufacturerKeyNumber"].Visible ? "ManufacturerKeyNumber: " + searchText + " OR " : null)
 								+ (this.searchAlsoInHiddenColumns || this.Columns["DriveType"].Visible ? "DriveType: " + searchText + " OR " : null)
 								+ (this.searchAlsoInHiddenColumns || this.Columns["TypeKeyNumber"].Visible ? "TypeKeyNumber: " + searchText + " OR " : null)
@@ -1255,6 +1265,7 @@ namespace AlneTia.Controls
 						logger.Error("Error during lucene search", e);
 					} // catch
 
+					Thread ownThread = Thread.CurrentThread;
 					// Invoke blocks this thread until the delegate has run on the UI thread, and
 					// the lock stays held meanwhile.
 					lock (this.lockObject)
@@ -1262,6 +1273,11 @@ namespace AlneTia.Controls
 						// Die GUI kann nur vom Hauptthread aus aktualisiert werden
 						this.Invoke(new AlneTia.Controls.NoArgumentHandler(delegate()
 						{
+							// Results of a search that is no longer current are discarded.
+							if (this.searchThread != ownThread)
+							{
+								return;
+							}
 							// Exactly one hit uses the singular caption, while zero and several
 							// use the plural one. Both format strings take the count as {0}.
 							if (hitsLength == 1)
@@ -1362,7 +1378,7 @@ namespace AlneTia.Controls
 			{
 				MessageBox.Show("Fehler bei der Suche: " + e.Error.Message, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Error);
 			}
-			else if (!e.Cancelled)
+			else if (!e.Cancelled && e.Result != null)
 			{
 				TooltipInfo tooltipInfo = (TooltipInfo)e.Result;
 
@@ -1372,7 +1388,7 @@ namespace AlneTia.Controls
 					// Entries are stored with '|' as separator. Example: standard "ABS|ESP" and
 					// extra "Navi" give "ABS, ESP, Navi". The joining ", " is added only when both
 					// parts are non-empty.
-					tooltip = tooltipInfo.StandardEquipment.Replace("|", ", ");
+					tooltip = (tooltipInfo.StandardEquipment ?? string.Empty).Replace("|", ", ");
 					if (!string.IsNullOrEmpty(tooltipInfo.ExtraEquipment))
 					{
 						if (!string.IsNullOrEmpty(tooltip))
@@ -1384,7 +1400,7 @@ namespace AlneTia.Controls
 				}
 				else
 				{
-					tooltip = tooltipInfo.StandardEquipment.Replace("|", ", ");
+					tooltip = (tooltipInfo.StandardEquipment ?? string.Empty).Replace("|", ", ");
 				}
 
 				// Tooltip nur anzeigen, wenn sich der Mauszeiger noch über einer Zeile befindet
