@@ -455,9 +455,9 @@ namespace AlneTia.Forms
 				foreach (ButtonInfo info in userDefinedButtons)
 				{
 					button = new Button(this);
-					// Only the name and text of the given info are copied. The caller's objects
+					// Only the name, text and location of the given info are copied. The caller's objects
 					// are never changed, including when a location is filled in below.
-					button.ButtonInfo = new ButtonInfo(info.Name, info.Text) { IsUserdefined = true };
+					button.ButtonInfo = new ButtonInfo(info.Name, info.Text, info.Location) { IsUserdefined = true };
 					button.IsCloseButton = false;
 					button.Enabled = true;
 					button.Click += new EventHandler(UserDefinedButton_Click);
@@ -837,6 +837,8 @@ namespace AlneTia.Forms
 										break;
 									}
 								}
+								if (hasChanged)
+									break;
 							}
 							else
 							{
