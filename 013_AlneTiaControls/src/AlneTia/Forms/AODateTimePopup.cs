@@ -127,7 +127,7 @@ namespace AlneTia.Forms
 			// MonthCalendar rejects dates before 1753, so earlier values such as DateTime.MinValue
 			// leave the default lower limit in place.
 			if(minDate.Year >= 1753) this.monthCalendar.MinDate = minDate;
-			this.monthCalendar.MaxDate = maxDate;
+			if(maxDate <= DateTimePicker.MaximumDateTime) this.monthCalendar.MaxDate = maxDate;
 			// Must run after ShowSeconds is set, since it reads showSeconds.
 			initializeControls();
 		}
@@ -353,16 +353,9 @@ namespace AlneTia.Forms
 
 		private void AODateTimePopup_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
 		{			
-			if (e.KeyChar == 13) // ENTER: Auswahl bestaetigen.
+			if (e.KeyChar == 13) // ENTER: Auswahl bestaetigen, ungueltige Zeiten meldet btnOk_Click.
 			{
-				this.selectedDate = new DateTime(
-					monthCalendar.SelectionStart.Year, 
-					monthCalendar.SelectionStart.Month, 
-					monthCalendar.SelectionStart.Day, 
-					Convert.ToInt32(txtHour.Value), 
-					Convert.ToInt32(txtMinute.Value),
-					Convert.ToInt32(txtSecond.Value));
-				this.OnDateSelected(new AlneTia.Controls.DateSelectedEventArgs(this.selectedDate));
+				this.btnOk_Click(sender, EventArgs.Empty);
 			}
 			else if (e.KeyChar == 27) // ESC gedrueckt.
 			{
