@@ -357,6 +357,7 @@ namespace AlneTia.Forms {
 		bool mouseIsOverCloseButton = false;
 		bool mouseIsOverForm = false;
 		bool dontActivateOnShow = true;
+		System.Windows.Forms.FormStartPosition startPosition = System.Windows.Forms.FormStartPosition.Manual;
 
 		#endregion
 
@@ -419,7 +420,7 @@ namespace AlneTia.Forms {
 
 		public new System.Windows.Forms.FormStartPosition StartPosition {
 			get {
-				return base.StartPosition;
+				return base.StartPosition == System.Windows.Forms.FormStartPosition.Manual ? startPosition : base.StartPosition;
 			}
 			set {
 				// Positions are computed once from the current Size and Owner, so set this after
@@ -463,6 +464,8 @@ namespace AlneTia.Forms {
 					case System.Windows.Forms.FormStartPosition.WindowsDefaultBounds:
 						throw new NotSupportedException("Die Startpositionen WindowsDefaultBounds und WindowsDefaultLocation werden nicht unterstützt");
 				}
+				startPosition = value;
+				base.StartPosition = System.Windows.Forms.FormStartPosition.Manual;
 			}
 		}
 
