@@ -173,6 +173,10 @@ namespace AlneTia.Forms
 			// 
 			InitializeComponent();
 			this.btnCancel.Text = Globals.ResourceHandler.GetString("buttonText_Cancel");
+			if (owner != null)
+			{
+				owner.AddOwnedForm(this);
+			}
 			#region Owner-Versuch
 			// Owner-Versuch
 			try
@@ -438,7 +442,18 @@ namespace AlneTia.Forms
 		{
 			// The pause gives ShowDialog time to create the window handle that Invoke needs.
 			Thread.Sleep(50);
-			fadeIn();
+			try
+			{
+				fadeIn();
+			}
+			catch (ObjectDisposedException)
+			{
+				// Form was closed before the fade finished.
+			}
+			catch (InvalidOperationException)
+			{
+				// Window handle no longer exists.
+			}
 		}
 
 		/// <summary>
@@ -575,7 +590,8 @@ namespace AlneTia.Forms
 
 		protected override void OnClosing(CancelEventArgs e)
 		{
-			if (fadeInAndOut)
+			base.OnClosing(e);
+			if (fadeInAndOut && !e.Cancel)
 			{
 				// Blocks the UI thread for the whole fade. Opacity falls from 1 down to 1/steps
 				// before the window closes.
