@@ -295,9 +295,18 @@ namespace AlneTia.Forms
 			{
 				// Year 100, January 1 is a fixed date part so that only the time of day carries
 				// meaning. An hour outside 0..23 or a minute or second outside 0..59 makes the
-				// DateTime constructor throw. Unlike btnOk_Click, this path has no catch.
-				selectedTime			= new DateTime(100, 1, 1, Convert.ToInt32(txtHour.Value), Convert.ToInt32(txtMinute.Value), Convert.ToInt32(txtSecond.Value));
-				OnDateSelected(new AlneTia.Controls.DateSelectedEventArgs(selectedTime));
+				// DateTime constructor throw. As in btnOk_Click, the catch shows the invalid-time message.
+				try
+				{
+					selectedTime			= new DateTime(100, 1, 1, Convert.ToInt32(txtHour.Value), Convert.ToInt32(txtMinute.Value), Convert.ToInt32(txtSecond.Value));
+					OnDateSelected(new AlneTia.Controls.DateSelectedEventArgs(selectedTime));
+				}
+				catch
+				{
+					CloseOnDeactivation		= false;
+					Forms.AOMessageDialog.ShowExclamation(AlneTia.Controls.Globals.ResourceHandler.GetString("heading_TimeInput"), AlneTia.Controls.Globals.ResourceHandler.GetString("error_InvalidTime"), System.Windows.Forms.MessageBoxButtons.OK);
+					CloseOnDeactivation		= true;
+				}
 			}
 			else if (e.KeyChar == (char)27)
 			{
