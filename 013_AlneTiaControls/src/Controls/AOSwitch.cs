@@ -82,6 +82,7 @@ namespace AlneTia.Controls.Controls
         #region private Variablen
         private Color actualForeColor = Color.Empty; // enthält die echte ForeColor-Property, wenn GrayForeColorIfReadOnly aktiv ist und ReadOnly gesetzt wird.
         private bool invalidValidation = false; // bestimmt, ob die Hintergrundfarbe des Steuerelements die gültige oder ungültige Hintergrundfarbe ist
+        private Color validBackColor = Color.Empty; // enthält die Hintergrundfarbe vor dem Setzen der ungültigen Hintergrundfarbe
         private bool mouseOver = false; // ist true, wenn die Maus über dem Control ist, sonst false
         #endregion
 
@@ -997,13 +998,22 @@ namespace AlneTia.Controls.Controls
             {
                 if (this.errorProvider != null)
                 {
-                    // When the state is valid, only the error mark is cleared. InvalidBackColor is
+                    // When the state is valid, the error mark is cleared. InvalidBackColor is
                     // applied only in the invalid branch.
                     this.errorProvider.SetError(this, null);
+                }
+                if (!this.validBackColor.IsEmpty)
+                {
+                    base.BackColor = this.validBackColor;
+                    this.validBackColor = Color.Empty;
                 }
             }
             else
             {
+                if (this.validBackColor.IsEmpty)
+                {
+                    this.validBackColor = base.BackColor;
+                }
                 base.BackColor = invalidBackColor;
             }
             Invalidate();
@@ -1409,10 +1419,22 @@ namespace AlneTia.Controls.Controls
                     // CheckedChanged is marshalled to the UI thread, so handlers run where they
                     // may touch controls. By this time state is already On or Off, so Checked
                     // reports the new value.
-                    Invoke(new NoArgumentHandler(delegate()
+                    try
                     {
-                        OnCheckedChanged();
-                    }));
+                        if (IsHandleCreated && !IsDisposed)
+                        {
+                            Invoke(new NoArgumentHandler(delegate()
+                            {
+                                OnCheckedChanged();
+                            }));
+                        }
+                    }
+                    catch (ObjectDisposedException)
+                    {
+                    }
+                    catch (InvalidOperationException)
+                    {
+                    }
                 });
                 // A background thread does not keep the process alive if the form closes during a
                 // slide.
