@@ -220,6 +220,7 @@ namespace AlneTia.Controls
 				}
 
 				editControl = value;
+				editControlIsAlreadyInitialized = false;
 			}
 		}
 		#endregion
