@@ -875,7 +875,7 @@ namespace AlneTia.Controls
                             // Deselects filters that would be hidden because they have no records,
                             // so no invisible filter keeps filtering.
                             if (filter.isSelected && filter is DataListCountableQuickFilter && 
-                                ((DataListStatusQuickFilter)filter).AbsoluteRecordCount == 0)
+                                ((DataListCountableQuickFilter)filter).AbsoluteRecordCount == 0)
                             {
                                 filter.isSelected = false;
                                 settingsChanged   = true;
