@@ -106,8 +106,8 @@ namespace AlneTia.Controls
                     int  oldStatus   = Convert.ToInt32(oldValues[this.Legend.DataList.Columns.StatusColumn.DataField]);
                     bool oldMatch    = (oldStatus == this.StatusValue);
                     
-                    // A change that keeps the match state leaves the counts alone, even if the row
-                    // entered or left the data view.
+                    // A change that keeps the match state leaves the absolute count alone; the
+                    // filtered count follows the row entering or leaving the data view.
                     if (oldMatch && !newMatch)
                     {
                         this.AbsoluteRecordCount--;
@@ -124,6 +124,17 @@ namespace AlneTia.Controls
                         if (rowIsInDataView)
 						{
 							this.FilteredRecordCount++;
+						}
+                    }
+                    else if (oldMatch && newMatch && rowWasInDataView != rowIsInDataView)
+                    {
+                        if (rowIsInDataView)
+						{
+							this.FilteredRecordCount++;
+						}
+						else
+						{
+							this.FilteredRecordCount--;
 						}
                     }
 					break;
