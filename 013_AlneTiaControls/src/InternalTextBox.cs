@@ -803,13 +803,9 @@ namespace AlneTia.Controls
 					int maxLength;
 					if (int.TryParse(maximumLength.ToString(), out maxLength))
 					{
-						// A length within the limit returns OK at once, so the type, range and
-						// ValidatingInput steps that follow only run when MaximumLength is null.
-						if (input.Length <= maxLength)
-						{
-							return ValidationResult.OK;
-						}
-						else
+						// A length within the limit goes on to the type, range and
+						// ValidatingInput steps that follow.
+						if (input.Length > maxLength)
 						{
 							string errorMessage = Globals.ResourceHandler.GetString("error_InputTooLong", GetNameForMessage(),
 								input.Length, maxLength);
