@@ -66,6 +66,8 @@ namespace AlneTia.Controls
 				// which EM_LINELENGTH needs instead of a line number.
 				long lineStart = SendMessage( textBox.Handle, EM_LINEINDEX, (IntPtr)i, IntPtr.Zero );
 				fchars = SendMessage( textBox.Handle, EM_LINELENGTH, (IntPtr)lineStart, IntPtr.Zero );
+				// A display line not preceded by a line break continues the row typed before it.
+				bool continuesRow = lineStart > 0 && textBox.Text[ (int)lineStart - 1 ] != '\n';
 				if (fchars > 0)
 				{
 					// One extra byte leaves room for the trailing zero that is stripped below.
@@ -87,7 +89,10 @@ namespace AlneTia.Controls
 						// trailing zeros stay.
 						if (s.EndsWith("\0"))
 							s = s.Remove(s.Length - 1, 1);
-						realTextBoxRows.Add( s );
+						if( continuesRow && realTextBoxRows.Count > 0 )
+							realTextBoxRows[ realTextBoxRows.Count - 1 ] += s;
+						else
+							realTextBoxRows.Add( s );
 					}
 					finally
 					{
