@@ -227,22 +227,23 @@ namespace AlneTia.Controls
 			foreach (CheckListItem ci in this.checkList.Items)
 			{
 				if (ci.IsDefault)
-					lastValuatedDefaultItemIndex = ci.index;
+					lastValuatedDefaultItemIndex = this.checkList.Items.IndexOf(ci);
 			}
 
 			// abgewertete Defaulteinträge hinter letzten Default Eintrag setzen
 			foreach (CheckListItem ci in checkListedDefaultItems)
 			{
-				// Each demoted item is removed and reinserted near the last remaining default; the
-				// index is decremented after each insert so later items land in front of earlier
-				// ones.
+				// Each demoted item is removed and reinserted directly after the last remaining
+				// default; the index is decremented when the removed item stood before it, and
+				// later items land in front of earlier ones.
 				int pos = this.checkList.Items.IndexOf(ci);
 				this.checkList.Items.RemoveAt(pos);
+				if (pos < lastValuatedDefaultItemIndex)
+					lastValuatedDefaultItemIndex--;
 				if (lastValuatedDefaultItemIndex < this.checkList.Items.Count - 1)
-					this.checkList.Items.Insert(lastValuatedDefaultItemIndex, ci);
+					this.checkList.Items.Insert(lastValuatedDefaultItemIndex + 1, ci);
 				else
 					this.checkList.Items.Add(ci);
-				lastValuatedDefaultItemIndex--;
 			}
 
 			// die Sortierreihenfolge des Dialogs umsetzen...			
