@@ -77,7 +77,7 @@ namespace AlneTia.Common
 
         public override void Format(TextWriter writer, LoggingEvent loggingEvent)
         {
-            writer.Write(loggingEvent.TimeStamp.ToUniversalTime().ToString("yyyy/MM/dd hh:mm:ss.fff", CultureInfo.InvariantCulture));
+            writer.Write(loggingEvent.TimeStamp.ToUniversalTime().ToString("yyyy/MM/dd HH:mm:ss.fff", CultureInfo.InvariantCulture));
             writer.Write(SEPARATOR);
             writer.Write(loggingEvent.Level);
             writer.Write(SEPARATOR);
