@@ -38,10 +38,10 @@ namespace AlneTia.Utils
 
         public static bool PointInTriangle(Point p, Point triangleA, Point triangleB, Point triangleC)
         {
-            bool x = true;
-            if ((triangleA.X - triangleB.X) * (p.Y - triangleB.Y) < (triangleA.Y - triangleB.Y) * (p.X - triangleB.X)) x = false;
-            if ((triangleB.X - triangleC.X) * (p.Y - triangleC.Y) < (triangleB.Y - triangleC.Y) * (p.X - triangleC.X)) x = false;
-            if ((triangleC.X - triangleA.X) * (p.Y - triangleA.Y) < (triangleC.Y - triangleA.Y) * (p.X - triangleA.X)) x = false;
+            int d1 = (triangleA.X - triangleB.X) * (p.Y - triangleB.Y) - (triangleA.Y - triangleB.Y) * (p.X - triangleB.X);
+            int d2 = (triangleB.X - triangleC.X) * (p.Y - triangleC.Y) - (triangleB.Y - triangleC.Y) * (p.X - triangleC.X);
+            int d3 = (triangleC.X - triangleA.X) * (p.Y - triangleA.Y) - (triangleC.Y - triangleA.Y) * (p.X - triangleA.X);
+            bool x = !((d1 < 0 || d2 < 0 || d3 < 0) && (d1 > 0 || d2 > 0 || d3 > 0));
             return x;
         }
 
@@ -91,9 +91,11 @@ namespace AlneTia.Utils
             ctrdPointsArray[ctrdPointsArray.Length - 1] = points[0];
 
             centroid.X = 0f; centroid.Y = 0f;
+            float signedArea = 0f;
             for (int i = 0; i < pointsLength; i++)
             {
                 float sum = (ctrdPointsArray[i].X * ctrdPointsArray[i + 1].Y) - (ctrdPointsArray[i + 1].X * ctrdPointsArray[i].Y);
+                signedArea += sum;
                 centroid.X = centroid.X + (ctrdPointsArray[i].X + ctrdPointsArray[i + 1].X) * sum;
                 centroid.Y = centroid.Y + (ctrdPointsArray[i].Y + ctrdPointsArray[i + 1].Y) * sum;
             }
@@ -103,8 +105,8 @@ namespace AlneTia.Utils
             centroid.X = (centroid.X / 6 / are);
             centroid.Y = (centroid.Y / 6 / are);
 
-            //if we got a negative value - check and fix it
-            if (centroid.X < 0)
+            //if the winding gave a negative signed area - check and fix the sign
+            if (signedArea < 0)
             {
                 centroid.X = -(centroid.X);
                 centroid.Y = -(centroid.Y);
