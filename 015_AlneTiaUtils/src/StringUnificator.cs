@@ -171,7 +171,7 @@ namespace AlneTia.Utils
         public bool IsEmptyString(string str)
         {
             // string.Length is zero when only '\n' i.e. in text area -> empty row
-            str = str.Trim();
+            if (str != null) str = str.Trim();
             return String.IsNullOrEmpty(str);
         }
     } // StringUnificator
