@@ -78,7 +78,7 @@ namespace AlneTia.Utils
         /// </summary>
         public void Print(string[] text, string pageHeader, string pageFooter)
         {
-            linesToPrint = text;
+            linesToPrint = text ?? new string[0];
             this.pageHeader = pageHeader;
             this.pageFooter = pageFooter;
             currentPrintPageNumber = 1;
@@ -106,6 +106,7 @@ namespace AlneTia.Utils
             SizeF hardUnit = g.MeasureString("X", font, 0, typo);
 
             int linesPrinted = 0;
+            int pageStartIndex = currentPrintLineIndex;
             if (pageHeader != null)
             {
                 yPos = topMargin + linesPrinted * lineHeight;
@@ -126,6 +127,8 @@ namespace AlneTia.Utils
                 {
                     realUnit = g.MeasureString(printLine, font, maxLineWidth, typo);
                     int usedWrapLines = (int)(realUnit.Height / hardUnit.Height);
+                    if (linesPrinted + usedWrapLines > linesOfPage && currentPrintLineIndex > pageStartIndex)
+                        break;
 
                     RectangleF printArea = new RectangleF(leftMargin,
                         yPos, maxLineWidth, Single.MaxValue);
