@@ -227,12 +227,20 @@ namespace AlneTia.VALUEpilot.Pro.UI.Windows.Forms.Forms
         {
             // This reads a "VehicleInfo" column from the service's table. That column is not one
             // of the displayed columns.
+            if (this.HsnTsnSearchForm_vehicleList.SelectedRows.Count == 0)
+            {
+                return;
+            }
             this.vehicleInfo = (VehicleInfo) this.HsnTsnSearchForm_vehicleList.SelectedRows[0]["VehicleInfo"];
             this.Close();
         }
 
         private void HsnTsnSearchForm_btnOk_Click(object sender, EventArgs e)
         {
+            if (this.HsnTsnSearchForm_vehicleList.SelectedRows.Count == 0)
+            {
+                return;
+            }
             this.vehicleInfo = (VehicleInfo) this.HsnTsnSearchForm_vehicleList.SelectedRows[0]["VehicleInfo"];
             this.Close();
         }
