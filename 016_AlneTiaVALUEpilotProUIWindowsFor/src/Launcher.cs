@@ -24,8 +24,8 @@ namespace AlneTia.VALUEpilot.Pro.UI.Windows.Forms
             {
                 AssemblyName assemblyName = new AssemblyName(args.Name);
                 // Only the simple name is used, so any requested version or culture resolves to
-                // the .dll of that name, looked up relative to the current directory.
-                return Assembly.LoadFrom(assemblyName.Name + ".dll");
+                // the .dll of that name, looked up in the application folder.
+                return Assembly.LoadFrom(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, assemblyName.Name + ".dll"));
             }
             catch (FileNotFoundException)
             {
