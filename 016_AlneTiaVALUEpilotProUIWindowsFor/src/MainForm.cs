@@ -82,6 +82,11 @@ namespace AlneTia.VALUEpilot.Pro.UI.Windows.Forms
         /// </summary>
         private string downloadedPdfFileName;
 
+        /// <summary>
+        /// True once the document named by downloadedPdfFileName is available to open.
+        /// </summary>
+        private bool pdfDownloadReady;
+
 
         internal int? ZipCodeLength;
 
@@ -949,7 +954,7 @@ namespace AlneTia.VALUEpilot.Pro.UI.Windows.Forms
             toolbarMain.Buttons["MainForm_Toolbar_tbbHsnTsnSearch"].Visible = false;
             toolbarMain.Buttons["MainForm_Toolbar_tbbNew"].Enabled = ActiveControl.FormState != FormState.WebserviceCalled;
             toolbarMain.Buttons["MainForm_Toolbar_tbbEdit"].Enabled = ActiveControl.FormState == FormState.ResultReceived;
-            toolbarMain.Buttons["MainForm_Toolbar_tbbPDF"].Enabled = ActiveControl.FormState == FormState.ResultReceived && !string.IsNullOrEmpty(downloadedPdfFileName);
+            toolbarMain.Buttons["MainForm_Toolbar_tbbPDF"].Enabled = ActiveControl.FormState == FormState.ResultReceived && !string.IsNullOrEmpty(downloadedPdfFileName) && pdfDownloadReady;
             // The Garvidor import is never offered on the Krad tab.
             toolbarMain.Buttons["MainForm_Toolbar_tbbGarvidorImport"].Enabled = ActiveControl.FormState != FormState.WebserviceCalled && !string.IsNullOrEmpty(ActiveControl.ConfigurationInfo.FolderInfo.GarvidorFolder) && ActiveControl.VehicleType != VehicleType.KRAD;
             toolbarMain.Buttons["MainForm_Toolbar_tbbDATImport"].Enabled = ActiveControl.FormState != FormState.WebserviceCalled && !string.IsNullOrEmpty(ActiveControl.ConfigurationInfo.FolderInfo.DatFolder);
@@ -1136,6 +1141,7 @@ namespace AlneTia.VALUEpilot.Pro.UI.Windows.Forms
 
                     // The download is asynchronous, so the method returns at once. The links are
                     // enabled only from DownloadPdfCompleted, and only when no error was reported.
+                    pdfDownloadReady = false;
                     downloadedPdfFileName = fileService.DownloadPdfFileAsnc(ActiveControl.ConfigurationInfo.ProxyInfo, ActiveControl.Result.DocumentUrl,
                         ActiveControl.ConfigurationInfo.FolderInfo.PdfFolder, ActiveControl.InputInfo.PdfFilename, Settings.Default.AddFilePrefix,
                         DownloadPdfCompleted);
@@ -1162,6 +1168,7 @@ namespace AlneTia.VALUEpilot.Pro.UI.Windows.Forms
         {
             if (!string.IsNullOrEmpty(downloadedPdfFileName))
             {
+                pdfDownloadReady = true;
                 toolbarMain.Buttons["MainForm_Toolbar_tbbPDF"].Enabled = true;
                 ResultAreaControl.EnableDownloadLink(downloadedPdfFileName);
             }
