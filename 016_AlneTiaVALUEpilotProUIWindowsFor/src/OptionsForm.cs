@@ -481,8 +481,9 @@ namespace AlneTia.VALUEpilot.Pro.UI.Windows.Forms
 
         /// <summary>
         /// Writes every control back into the shared ConfigurationInfo in place; nothing is copied
-        /// or rolled back. Both cboData and cboLanguage must hold a LanguageInfo selection here,
-        /// because their CultureCode is read without a null check.
+        /// or rolled back. cboData must hold a LanguageInfo selection here, because its
+        /// CultureCode is read without a null check. Without a language selection, the stored
+        /// language is kept.
         /// </summary>
         private void GetOptionInfo()
         {
@@ -494,8 +495,9 @@ namespace AlneTia.VALUEpilot.Pro.UI.Windows.Forms
                 _mainForm.MakeCountrywiseSettings();
             }
 
-            if (!string.Equals(((LanguageInfo)cboLanguage.SelectedItem).CultureCode, _configurationInfo.InterfaceInfo.Language))
-                _configurationInfo.InterfaceInfo.Language = ((LanguageInfo)cboLanguage.SelectedItem).CultureCode;
+            var languageInfo = cboLanguage.SelectedItem as LanguageInfo;
+            if (languageInfo != null && !string.Equals(languageInfo.CultureCode, _configurationInfo.InterfaceInfo.Language))
+                _configurationInfo.InterfaceInfo.Language = languageInfo.CultureCode;
 
             _configurationInfo.UserInfo.UserID = txtUserID.Text;
             _configurationInfo.UserInfo.UserPassword = txtUserPassword.Text;
