@@ -177,6 +177,9 @@ namespace AlneTia.VALUEpilot.Pro.UI.Windows.Forms.UserControls
             MainForm_gbxMainResponse_lblResultRelevance.Text = resourceHelper.GetRelevanceAsString(responseInfo.Forecast);
             MainForm_gbxMainResponse_lblResultRelevance.Visible = true;
 
+            if (responseInfo.Forecast == null)
+                return;
+
             if (responseInfo.Forecast.IsRelevant.HasValue)
             {
                 pictureBoxTrafficLight.Visible = true;
