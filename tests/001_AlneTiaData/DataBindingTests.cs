@@ -1,6 +1,9 @@
 using System;
+using System.Collections;
+using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
+using AlneTia.Common.NullableTypes;
 using AlneTia.Data;
 using Xunit;
 
@@ -14,6 +17,22 @@ namespace AlneTia.Tests
 		[Minimum(1)]
 		[Maximum(9)]
 		public int Doors { get; set; }
+	}
+
+	public class BoundOffer : DataBindingBase
+	{
+		[Required]
+		public NullableInt32 Mileage { get; set; }
+
+		[ConditionalRequired]
+		public NullableInt32 Seats { get; set; }
+
+		public string Body { get; set; }
+
+		protected override bool IsRequired(string propertyName, Hashtable values, ValueSource source)
+		{
+			return (string)values["BoundOffer.Body"] == "Bus";
+		}
 	}
 
 	/// <summary>
@@ -87,6 +106,30 @@ namespace AlneTia.Tests
 		}
 
 		[Fact]
+		public void ReopenedFormReportsMissingNullableConditionalAndDynamicValues()
+		{
+			Type t = typeof(BoundTextBox);
+			DataBindingBase.DynamicControlTypes = new DynamicControlTypes { LabelType = t, TextBoxType = t, NumberTextBoxType = t,
+				DateTextBoxType = t, DateTimeTextBoxType = t, TimeTextBoxType = t, ComboBoxType = t, CheckBoxType = t };
+			BoundOffer offer = new BoundOffer { Body = "Bus" };
+			for (int open = 0; open < 2; open++)
+			{
+				Form form = new Form();
+				form.Controls.Add(new BoundTextBox { DataObjectClassName = "BoundOffer", DataObjectPropertyName = "Mileage", TabIndex = 0 });
+				form.Controls.Add(new BoundTextBox { DataObjectClassName = "BoundOffer", DataObjectPropertyName = "Seats", TabIndex = 1 });
+				form.Controls.Add(new BoundTextBox { DataObjectClassName = "BoundOffer", DataObjectPropertyName = "Body", TabIndex = 2 });
+				DynamicDataDescription colour = new DynamicDataDescription { BoundControl = new BoundTextBox(), ValueTypeName = "String", Caption = "Colour" };
+				colour.Ids.Add(new IdDefinition { Id = 7 });
+				colour.ValidationRules.Add(new ValidationRule(ValidationRuleKind.Required, null));
+				offer.InitializeDataBinding(form, null, true, false, null, false, true,
+					new List<DynamicDataDescription> { colour }, null, 0, 0, 0, 0, 0, false, false);
+			}
+
+			Assert.False(offer.ValidateData());
+			Assert.Equal(new[] { "'BoundOffer.Mileage' is required.", "'BoundOffer.Seats' is required.", "'Colour' is required." }, offer.DataValidationErrors);
+		}
+
+		[Fact]
 		public void AODataTableRaisesRowEvents()
 		{
 			AODataTable table = new AODataTable();
@@ -104,6 +147,21 @@ namespace AlneTia.Tests
 			table.Clear();
 
 			Assert.Equal("added a;added b;deleting b of 2;cleared 0;", log);
+		}
+
+		[Fact]
+		public void AODataTableCopyKeepsThePrimaryKey()
+		{
+			DataTable source = new DataTable("Cars");
+			source.Columns.Add("Id", typeof(int));
+			source.Columns.Add("Name", typeof(string));
+			source.PrimaryKey = new[] { source.Columns["Id"] };
+			source.Rows.Add(1, "Golf");
+			source.Rows.Add(2, "Polo");
+
+			AODataTable copy = new AODataTable(source);
+
+			Assert.Equal("Polo", copy.Rows.Find(2)["Name"]);
 		}
 	}
 }
