@@ -1339,7 +1339,7 @@ namespace AlneTia.Data
 
 			for (int i = 0; i < classInfo.DataPropertyInfos.Count; i++)
 			{
-				IDataControl controller = ((IDataControl)classInfo.DataControls[i]);
+				IDataControl controller = classInfo.DataControls[i];
 				string name = controller.DataObjectClassName + "." + controller.DataObjectPropertyName;
 				if (!values.ContainsKey(name))
 				{
@@ -1350,7 +1350,7 @@ namespace AlneTia.Data
 			for (int i = 0; i < classInfo.DataPropertyInfos.Count; i++)
 			{
 				ExtendedPropertyInfo extendedPropertyInfo = classInfo.DataPropertyInfos[i];
-				IDataControl controller = ((IDataControl)classInfo.DataControls[i]);
+				IDataControl controller = classInfo.DataControls[i];
 				Object dataValue = extendedPropertyInfo.PropertyInfo.GetValue(this,null);
 				string name = controller.DataObjectClassName + "." + controller.DataObjectPropertyName;
 				if (!values.ContainsKey(name))
@@ -1934,7 +1934,7 @@ namespace AlneTia.Data
 
             for (int i = 0; i < classInfo.DataPropertyInfos.Count; i++)
             {
-                IDataControl dataControl = ((IDataControl)classInfo.DataControls[i]);
+                IDataControl dataControl = classInfo.DataControls[i];
                 // The values are keyed "<class>.<property>". For duplicate bindings, the first
                 // control's value is used.
                 object dataValue = dataControl.Value;
@@ -2140,7 +2140,7 @@ namespace AlneTia.Data
         {
             for (int i = 0; i < classInfo.DataControls.Count; i++)
             {
-                IDataControl controller = (IDataControl)classInfo.DataControls[i];
+                IDataControl controller = classInfo.DataControls[i];
                 // Clears the invalid state and the error text on static controls only. Dynamic
                 // controls keep their state.
                 controller.SetValidationState(true);
@@ -2435,7 +2435,7 @@ namespace AlneTia.Data
 
 			for (int i = 0; i < classInfo.DataControls.Count; i++)
 			{
-				IDataControl controller = ((IDataControl)classInfo.DataControls[i]);
+				IDataControl controller = classInfo.DataControls[i];
 				string name = controller.DataObjectClassName + "." + controller.DataObjectPropertyName;
 				// Hashtable.Add throws on a duplicate key. This means two controls bound to the
 				// same property make input validation throw, whereas ValidateData and the
@@ -2446,7 +2446,7 @@ namespace AlneTia.Data
 
 			for (int i = 0; i < classInfo.DataControls.Count; i++)
 			{
-				IDataControl controller = ((IDataControl)classInfo.DataControls[i]);
+				IDataControl controller = classInfo.DataControls[i];
 				// the resulting bool of the validation
 				bool validationResult = true;
 				if (controller is Control)
