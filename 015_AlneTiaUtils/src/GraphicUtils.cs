@@ -101,9 +101,9 @@ namespace AlneTia.Utils
             }
 
             //apply second part of formula
-            float are = GetPolygonArea(points);
-            centroid.X = (centroid.X / 6 / are);
-            centroid.Y = (centroid.Y / 6 / are);
+            float area = GetPolygonArea(points);
+            centroid.X = (centroid.X / 6 / area);
+            centroid.Y = (centroid.Y / 6 / area);
 
             //if the winding gave a negative signed area - check and fix the sign
             if (signedArea < 0)
