@@ -41,8 +41,7 @@ namespace AlneTia.Utils
             int d1 = (triangleA.X - triangleB.X) * (p.Y - triangleB.Y) - (triangleA.Y - triangleB.Y) * (p.X - triangleB.X);
             int d2 = (triangleB.X - triangleC.X) * (p.Y - triangleC.Y) - (triangleB.Y - triangleC.Y) * (p.X - triangleC.X);
             int d3 = (triangleC.X - triangleA.X) * (p.Y - triangleA.Y) - (triangleC.Y - triangleA.Y) * (p.X - triangleA.X);
-            bool x = !((d1 < 0 || d2 < 0 || d3 < 0) && (d1 > 0 || d2 > 0 || d3 > 0));
-            return x;
+            return !((d1 < 0 || d2 < 0 || d3 < 0) && (d1 > 0 || d2 > 0 || d3 > 0));
         }
 
         /// <summary>
