@@ -1,4 +1,9 @@
 using System;
+using System.Globalization;
+using System.IO;
+using System.Runtime.Serialization.Formatters.Binary;
+using System.Threading;
+using System.Xml;
 using AlneTia.Data.Exchange;
 using AlneTia.Data.Exchange.VALUEcontrol.VALUEpilot.External.v02;
 using Xunit;
@@ -66,6 +71,63 @@ namespace AlneTia.Tests
 			Assert.True(status.HasError(2));
 			Assert.False(status.HasError(3));
 			Assert.Equal(2, status.Errors.Count);
+		}
+
+		[Fact]
+		public void NewBidOnAVehicleIsWrittenAsXml()
+		{
+			StringWriter text = new StringWriter();
+			using (XmlWriter writer = XmlWriter.Create(text, new XmlWriterSettings { OmitXmlDeclaration = true }))
+			{
+				new Data.Exchange.Requests.Bid(null, "V1", new Data.Exchange.Requests.Cost(1500m, "EUR")).WriteXml(writer);
+			}
+
+			Assert.Equal("<Bid><IsCancelled>false</IsCancelled><AlneTiaVehicleID>V1</AlneTiaVehicleID><Value Currency=\"EUR\">1500</Value></Bid>", text.ToString());
+		}
+
+		[Fact]
+		public void EuroAmountWithDecimalPointIsReadAlikeUnderACommaCulture()
+		{
+			CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+			Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+			try
+			{
+				Data.Exchange.Requests.Cost cost = new Data.Exchange.Requests.Cost();
+				cost.EuroValueString = "12.5";
+				Assert.Equal(12.5m, cost.Value);
+			}
+			finally
+			{
+				Thread.CurrentThread.CurrentCulture = culture;
+			}
+		}
+
+		[Fact]
+		public void CopiesKeepTheirOwnValues()
+		{
+			VehiclePackageIdentification identification = new VehiclePackageIdentification("P1", "V1", "12345678", "L1", "F1");
+			VehiclePackageIdentification copy = new VehiclePackageIdentification(identification);
+			Assert.Equal("V1", copy.AlneTiaVehicleID);
+			Assert.Equal(identification, copy);
+
+			Data.Exchange.VALUEcontrol.CorridorRequest request = new Data.Exchange.VALUEcontrol.CorridorRequest();
+			request.Header.UserID = "12345678";
+			Data.Exchange.VALUEcontrol.CorridorRequest clone = (Data.Exchange.VALUEcontrol.CorridorRequest)request.Clone();
+			clone.Header.UserID = "87654321";
+			Assert.Equal("12345678", request.Header.UserID);
+		}
+
+		[Fact]
+		public void ListPackageWithAVehicleIsBinarySerializable()
+		{
+			Data.Exchange.Responses.ListVehiclePackage package = new Data.Exchange.Responses.ListVehiclePackage();
+			package.Vehicles.Add(new Data.Exchange.Responses.ListVehicle());
+			using (MemoryStream stream = new MemoryStream())
+			{
+				new BinaryFormatter().Serialize(stream, package);
+				stream.Position = 0;
+				Assert.Equal(1, ((Data.Exchange.Responses.ListVehiclePackage)new BinaryFormatter().Deserialize(stream)).Vehicles.Count);
+			}
 		}
 	}
 }
