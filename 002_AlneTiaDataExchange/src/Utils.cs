@@ -106,9 +106,9 @@ namespace AlneTia.Data.Exchange
                 xs = new XmlSerializer(targetType, defaultNamespace);
             else
                 xs = new XmlSerializer(targetType);
-            using (StringReader stw = new StringReader(xmlString))
+            using (StringReader reader = new StringReader(xmlString))
             {
-                return xs.Deserialize(stw);
+                return xs.Deserialize(reader);
             }
         }
 
