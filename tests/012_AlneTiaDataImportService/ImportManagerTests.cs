@@ -65,6 +65,37 @@ namespace AlneTia.Tests
 			finally { File.Delete(file); }
 		}
 
+		[Theory]
+		[InlineData("D", 1252)]
+		[InlineData("GR", 1253)]
+		public void DatFileWithUnpaddedCountryCodeIsRead(string land, int codePage)
+		{
+			string file = Write(".dat", string.Format(Dat, "KAKT_LKZ \"" + land + "\"\n"), Encoding.GetEncoding(codePage));
+			try
+			{
+				IParserContext preview = new ImportManager().Import(file, "DAT.Germany", new List<string> { "FileNumber", "Language" }).Single();
+				Assert.Equal("2024-0815", preview.Matches["FileNumber"]);
+				Assert.Equal(land, preview.Matches["Language"]);
+			}
+			finally { File.Delete(file); }
+		}
+
+		[Fact]
+		public void DatTableBetweenRowsOfAnotherTableKeepsItsRow()
+		{
+			string file = Write(".dat",
+				"DATRKAKT-START\nKAKT_LKZ \"D \"\nKAKT_AZ \"2024-0815\"\n" +
+				"DATRKTVI-START\nKTVI_DATEN 0003 abc\nDATRKTVI-END\n" +
+				"DATRKTVF-START\nKTVF_HST \"Volkswagen\"\nDATRKTVF-END\n" +
+				"DATRKTVI-START\nKTVI_DATEN 0003 def\nDATRKTVI-END\nDATRKAKT-END\n", Encoding.GetEncoding(1252));
+			try
+			{
+				IParserContext context = new ImportManager().Import(file, "DAT.Germany", null).Single();
+				Assert.Equal("Volkswagen", context.Matches["Manufacturer"]);
+			}
+			finally { File.Delete(file); }
+		}
+
 		[Fact]
 		public void GarvidorPrintoutBuildsTarget()
 		{
