@@ -22,6 +22,8 @@ namespace AlneTia.Tests
 		private readonly HttpListener listener = new HttpListener();
 		public readonly string Url;
 		public string LastSoapAction;
+		/// <summary>When set, the result element carries a namespace prefix, as some SOAP servers write it.</summary>
+		public bool PrefixResult;
 
 		public LocalSoapService()
 		{
@@ -70,10 +72,11 @@ namespace AlneTia.Tests
 						status = 500;
 						result = null;
 					}
+					string resultTag = (this.PrefixResult ? "w:" : "") + method.LocalName + "Result";
 					answer = "<soap:Envelope xmlns:soap=\"http://schemas.xmlsoap.org/soap/envelope/\"><soap:Body>" +
 						(result == null
 							? "<soap:Fault><faultcode>soap:Server</faultcode><faultstring>No method " + method.LocalName + "</faultstring></soap:Fault>"
-							: "<" + method.LocalName + "Response xmlns=\"" + Ns + "\"><" + method.LocalName + "Result>" + result + "</" + method.LocalName + "Result></" + method.LocalName + "Response>") +
+							: "<" + method.LocalName + "Response xmlns=\"" + Ns + "\"><" + resultTag + (this.PrefixResult ? " xmlns:w=\"" + Ns + "\">" : ">") + result + "</" + resultTag + "></" + method.LocalName + "Response>") +
 						"</soap:Body></soap:Envelope>";
 					context.Response.ContentType = "text/xml; charset=utf-8";
 				}
@@ -119,6 +122,17 @@ namespace AlneTia.Tests
 			Assert.Equal(StatusCode.OK, response.Header.Status.Code);
 			Assert.Equal(12500m, response.ReplacementValue.Amount);
 			Assert.Equal("EUR", response.ReplacementValue.Currency);
+		}
+
+		[Fact]
+		public void SendRequestReadsPrefixedResultElement()
+		{
+			this.service.PrefixResult = true;
+			WebserviceClient client = new WebserviceClient(this.service.Url);
+
+			ValuePilotResponse response = client.SendRequest<ValuePilotResponse>("GetValuePilot", CreateRequest());
+
+			Assert.Equal(12500m, response.ReplacementValue.Amount);
 		}
 
 		[Fact]
