@@ -220,7 +220,7 @@ namespace AlneTia.Net.Utils
             // the test request starts.
             long responseTime = (long)(DateTime.Now - this.webserviceClientBeginTime).TotalMilliseconds;
             object[] asyncState = e.UserState as object[];
-            string responseString;
+            string testRequest;
             DiagnoseAction state = (DiagnoseAction)asyncState[0];
 
             switch (state)
@@ -243,7 +243,7 @@ namespace AlneTia.Net.Utils
                         // outcome, so both never overlap.
                         using (StreamReader reader = new StreamReader(this.testRequestFilePath))
                         {
-                            responseString = reader.ReadToEnd();
+                            testRequest = reader.ReadToEnd();
                         }
 
                         this.webserviceClientBeginTime = DateTime.Now;
@@ -251,7 +251,7 @@ namespace AlneTia.Net.Utils
                         this.webserviceClient.SendRequestAsync(
                             this.testRequestMethodName,
                             null,
-                            responseString,
+                            testRequest,
                             new object[] { DiagnoseAction.TestRequest, asyncState[1] });
                     }
                     catch (Exception ex2)
