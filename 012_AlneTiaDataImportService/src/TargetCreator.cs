@@ -12,11 +12,10 @@ namespace AlneTia.Data.Import.Service
         public T CreateFrom(AlneTia.Data.Processing.Interfaces.IContextMatches matches)
         {
             if (matches == null) throw new System.ArgumentNullException("matches");
-            System.Type type = typeof(T);
             // T needs a public parameterless constructor, or Activator throws.
-            T presult = System.Activator.CreateInstance(type) as T;
-            this.MapContextToTarget(matches, presult);
-            return presult;
+            T result = System.Activator.CreateInstance(typeof(T)) as T;
+            this.MapContextToTarget(matches, result);
+            return result;
         }
 
         /// <summary>
@@ -40,11 +39,11 @@ namespace AlneTia.Data.Import.Service
                     // converter has to accept that object in ConvertFrom.
                     if (converter.CanConvertFrom(context, typeof(string)))
                     {
-                        object valu = converter.ConvertFrom(context, System.Globalization.CultureInfo.InvariantCulture, matches);
+                        object value = converter.ConvertFrom(context, System.Globalization.CultureInfo.InvariantCulture, matches);
                         // A null result leaves the constructor's default value in place instead of
                         // overwriting it.
-                        if (valu != null)
-                            descriptor.SetValue(target, valu);
+                        if (value != null)
+                            descriptor.SetValue(target, value);
                     }
                 }
                 else if (matches.Matches.ContainsKey(attr.PropertyName))
@@ -64,9 +63,9 @@ namespace AlneTia.Data.Import.Service
                             // The invariant culture makes "1.5" parse the same way whatever
                             // culture the service runs under; a badly formatted match throws from
                             // here.
-                            object valu = converter.ConvertFromString(context, System.Globalization.CultureInfo.InvariantCulture, match);
-                            if (valu != null)
-                                descriptor.SetValue(target, valu);
+                            object value = converter.ConvertFromString(context, System.Globalization.CultureInfo.InvariantCulture, match);
+                            if (value != null)
+                                descriptor.SetValue(target, value);
                         }
                     }
                 }
@@ -83,7 +82,7 @@ namespace AlneTia.Data.Import.Service
         /// </returns>
         private System.Collections.Generic.List<System.ComponentModel.PropertyDescriptor> GetImportableProperties(object target)
         {
-            System.Collections.Generic.List<System.ComponentModel.PropertyDescriptor> presult = new System.Collections.Generic.List<System.ComponentModel.PropertyDescriptor>();
+            System.Collections.Generic.List<System.ComponentModel.PropertyDescriptor> result = new System.Collections.Generic.List<System.ComponentModel.PropertyDescriptor>();
             foreach (System.ComponentModel.PropertyDescriptor descriptor in System.ComponentModel.TypeDescriptor.GetProperties(target))
             {
                 // The loop stops at the first ImportAttribute, so a property with several of them
@@ -93,12 +92,12 @@ namespace AlneTia.Data.Import.Service
                     AlneTia.Data.Processing.Interfaces.ImportAttribute importAttribute = attr as AlneTia.Data.Processing.Interfaces.ImportAttribute;
                     if (importAttribute != null)
                     {
-                        presult.Add(descriptor);
+                        result.Add(descriptor);
                         break;
                     }
                 }
             }
-            return presult;
+            return result;
         }
     }
 }
