@@ -84,7 +84,7 @@ namespace AlneTia.Data.Import.Service
             ParserContext context = (ParserContext)Activator.CreateInstance(rules.Context.ParserContext, new object[] { rules.Xml });
             // The scope also limits the chained rules, which the parser alone does not.
             context.CurrentScope = scope;
-            context.Factory.CreateParser().Parse(document, (IList<string>)scope ?? new List<string>());
+            context.Factory.CreateParser().Parse(document, scope ?? new List<string>());
             return context;
         }
     }
