@@ -70,9 +70,7 @@ namespace AlneTia.Data.Import.Garvidor
                 // A number past the last complete page yields empty text.
                 if (PageNumber >= Context.AudaDocument.Pages.Count) return Processing.Text.FreeText.Empty;
 
-                string pg = Context.AudaDocument.Pages[PageNumber].Text;
-
-                return Context.Propagate(this, pg);
+                return Context.Propagate(this, Context.AudaDocument.Pages[PageNumber].Text);
             }
 
             if (!string.IsNullOrEmpty(PageCode))
