@@ -147,8 +147,8 @@ namespace AlneTia.Data.Import.DAT
                                         // property type must have a parameterless constructor or
                                         // this fails and is reported as an invalid value.
                                         object obj = Activator.CreateInstance(keyInfo.PropertyType);
-                                        object result1 = parseMethod.Invoke(obj, new object[] { FormatterOptions[opt] });
-                                        keyInfo.SetValue(tableFormatter.Options, result1, null);
+                                        object parsedValue = parseMethod.Invoke(obj, new object[] { FormatterOptions[opt] });
+                                        keyInfo.SetValue(tableFormatter.Options, parsedValue, null);
                                     }
                                     catch (Exception ex)
                                     {
