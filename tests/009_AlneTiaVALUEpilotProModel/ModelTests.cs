@@ -140,6 +140,22 @@ namespace AlneTia.Tests
 		}
 
 		[Fact]
+		public void FileServiceReadsAnXmlImportWithoutUnitsAndCurrency()
+		{
+			FileService fileService = new FileService(Path.Combine(this.temp, "program.exe"));
+			string xml = Path.Combine(this.temp, "import.xml");
+			File.WriteAllText(xml, "<Corridor><Vehicle><VehicleType>PKW</VehicleType><Mileage>45000</Mileage><Power>140</Power>" +
+				"<Costs><Wage>100</Wage></Costs></Vehicle></Corridor>");
+
+			InputInfo fromXml = fileService.ReadImportFile(CreateConfiguration(), xml);
+
+			Assert.Equal(45000, fromXml.VehicleInfo.Mileage);
+			Assert.Equal("km", fromXml.VehicleInfo.MileageUnit);
+			Assert.Equal("kW", fromXml.VehicleInfo.PowerUnit);
+			Assert.Equal("EUR", fromXml.VehicleInfo.CostInfo.Currency);
+		}
+
+		[Fact]
 		public void ArchivedRequestOpensAgain()
 		{
 			FileService fileService = new FileService(Path.Combine(this.temp, "program.exe"));
@@ -243,6 +259,14 @@ namespace AlneTia.Tests
 
 			Assert.Equal(new[] { "AGE", "KLA", "LED", "NAV", "STH" }, equipment.Items.Select(item => item.Id).OrderBy(id => id));
 			Assert.Empty(new Equipment("", CultureInfo.GetCultureInfo("de-DE")).Items);
+		}
+
+		[Fact]
+		public void FuzzySearchFindsAShortPatternThatMayBeWhollyMistyped()
+		{
+			string text = "Klima";
+
+			Assert.NotNull(FuzzySearch.searchPattern(ref text, "ab", 2, true));
 		}
 
 		[Fact]
