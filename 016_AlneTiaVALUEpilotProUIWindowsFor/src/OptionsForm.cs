@@ -330,7 +330,7 @@ namespace AlneTia.VALUEpilot.Pro.UI.Windows.Forms
         {
             var datamodel = _configurationInfo.InterfaceInfo.DataModel;
             // A null or empty data model selects de-DE, which FillCountryData always adds first.
-            if (string.IsNullOrEmpty(datamodel)) datamodel = "de-DE";
+            if (string.IsNullOrEmpty(datamodel)) datamodel = MainForm.DefaultDataCulture;
             foreach (LanguageInfo item in cboData.Items)
             {
                 if (string.Equals(item.CultureCode, datamodel))
