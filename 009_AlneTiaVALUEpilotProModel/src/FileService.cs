@@ -682,7 +682,7 @@ namespace AlneTia.VALUEpilot.Pro.Model
     /// and download errors are reported only through the handler; exceptions caught here cover only
     /// the setup steps.
     /// </summary>
-    public string DownloadPdfFileAsnc(ProxyInfo proxyInfo, string documentUrl, string folder, string filename, bool addFilePrefix, AsyncCompletedEventHandler downloadFileCompleted)
+    public string DownloadPdfFileAsync(ProxyInfo proxyInfo, string documentUrl, string folder, string filename, bool addFilePrefix, AsyncCompletedEventHandler downloadFileCompleted)
     {
       string filePath;
 

@@ -1142,7 +1142,7 @@ namespace AlneTia.VALUEpilot.Pro.UI.Windows.Forms
                     // The download is asynchronous, so the method returns at once. The links are
                     // enabled only from DownloadPdfCompleted, and only when no error was reported.
                     pdfDownloadReady = false;
-                    downloadedPdfFileName = fileService.DownloadPdfFileAsnc(ActiveControl.ConfigurationInfo.ProxyInfo, ActiveControl.Result.DocumentUrl,
+                    downloadedPdfFileName = fileService.DownloadPdfFileAsync(ActiveControl.ConfigurationInfo.ProxyInfo, ActiveControl.Result.DocumentUrl,
                         ActiveControl.ConfigurationInfo.FolderInfo.PdfFolder, ActiveControl.InputInfo.PdfFilename, Settings.Default.AddFilePrefix,
                         DownloadPdfCompleted);
                     return;
