@@ -37,20 +37,20 @@ namespace AlneTia.VALUEpilot.Pro.Model.EquipmentParser
 			{
 				using (
 					var s = new FileStream(tempPath, FileMode.Open, FileAccess.Read))
-					LoadEquipmenttems(s);
+					LoadEquipmentItems(s);
 			}
 			else
 			{
 				// If the resource is missing, the stream is null and no items load, leaving the
 				// repository empty.
 				using (Stream s = Assembly.GetExecutingAssembly().GetManifestResourceStream("AlneTia.VALUEpilot.Pro.Model.EquipmentParser.EquipmentItems.xml"))
-					LoadEquipmenttems(s);
+					LoadEquipmentItems(s);
 			}
 		}
 
 		#endregion
 
-		private static void LoadEquipmenttems(Stream resourceStream)
+		private static void LoadEquipmentItems(Stream resourceStream)
 		{
 			if (resourceStream != null)
 			{
