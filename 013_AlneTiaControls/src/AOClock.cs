@@ -576,12 +576,12 @@ namespace AlneTia.Controls
 					{
 						// Dividing the minute step by 5 gives the hour on the dial, 0..12. Adding
 						// 12 in the afternoon lets it be compared with the 24 hour value.
-						double temp = (testValue / 5);
+						double hour = (testValue / 5);
 
 						if (timeSpan.Hours >= 12)
-							temp = temp + 12;
+							hour = hour + 12;
 
-						if (temp >= (timeSpan.Hours - 1) && temp <= (timeSpan.Hours + 1))
+						if (hour >= (timeSpan.Hours - 1) && hour <= (timeSpan.Hours + 1))
 						{
 							UserAction = UserActionEnum.HourMove;
 						}

@@ -225,11 +225,11 @@ namespace AlneTia.Controls
 							FileInfo fileInfo = new FileInfo(this.Text);
 							if (!fileInfo.Exists)
 							{
-								string dummy = Globals.ResourceHandler.GetString("error_InputFileNotFound", new object[] {this.GetNameForMessage()});
+								string message = Globals.ResourceHandler.GetString("error_InputFileNotFound", new object[] {this.GetNameForMessage()});
 								// Errors may be null; the FileNotFound result is returned either
 								// way, so callers that pass no collection still see the failure.
 								if (errors != null)
-									errors.Add(dummy);
+									errors.Add(message);
 
 								return ValidationResult.FileNotFound;
 							}
