@@ -1331,18 +1331,18 @@ namespace AlneTia.Controls
 
             // Frame mode needs a wider gap because OnPaint draws its border rectangle 2 pixels
             // inside the edge and PaintHighlightFrame uses the outer ring.
-            int bdist = (highlightMode == HighlightMode.Frame) ? 3 : 1;
+            int borderGap = (highlightMode == HighlightMode.Frame) ? 3 : 1;
 
-            // Any height a designer or caller sets is overwritten here; with bdist 3 the control
+            // Any height a designer or caller sets is overwritten here; with borderGap 3 the control
             // is always 24 pixels high.
-            this.Height = 18 + 2 * bdist;
+            this.Height = 18 + 2 * borderGap;
             if (showButton)
             {
                 innerButton.Visible = true;
                 // Example with Width 150, button width 16, Frame mode: 150 - 16 - 6 - 3 - 2 + 1 =
                 // 124 pixels for the text box, which starts at x = 6 and ends just left of the
                 // button.
-                innerTextBox.Width = Width - innerButton.Width - 2 * bdist - 3 - 2 + 1;
+                innerTextBox.Width = Width - innerButton.Width - 2 * borderGap - 3 - 2 + 1;
             }
             else
             {
@@ -1350,19 +1350,19 @@ namespace AlneTia.Controls
                 // Without the button the text box takes the full width minus both gaps, the left
                 // indent of 3 and 2 pixels of right margin; with Width 150 in Frame mode that is
                 // 150 - 6 - 3 - 2 = 139.
-                innerTextBox.Width = Width - 2 * bdist - 3 - 2;
+                innerTextBox.Width = Width - 2 * borderGap - 3 - 2;
             }
 
             // The text box starts 3 pixels inside the border gap so its text does not touch the
             // painted frame.
-            innerTextBox.Left = bdist + 3;
+            innerTextBox.Left = borderGap + 3;
             // Centred vertically; with a height of 24 and a text box of 20, Top is 2 (integer
             // division rounds down).
             innerTextBox.Top = (this.Height-innerTextBox.Height) / 2;
 
             // The button is pinned to the right border gap regardless of whether it is visible, so
             // switching ShowButton back on needs no further placement.
-            innerButton.Left = Width - innerButton.Width - bdist;
+            innerButton.Left = Width - innerButton.Width - borderGap;
             innerButton.Top = (this.Height - innerButton.Height) / 2;
         }
         finally
