@@ -95,6 +95,33 @@ namespace AlneTia.Tests
 			finally { System.IO.Directory.Delete(index, true); }
 		}
 
+		[Fact]
+		public void VehicleSelectorSearchingOnlyVisibleColumnsFindsVehicles()
+		{
+			string index = WriteIndex();
+			try
+			{
+				using (Form form = new Form())
+				{
+					AOVehicleSelector selector = new AOVehicleSelector { SearchAlsoInHiddenColumns = false };
+					form.Controls.Add(selector);
+					form.Show();
+					selector.IndexDirectoryPath = index;
+					bool completed = false;
+					selector.SearchCompleted += delegate { completed = true; };
+
+					((Control)typeof(AOVehicleSelector).GetField("txtSearch", Any).GetValue(selector)).Text = "vw golf";
+					DateTime until = DateTime.Now.AddSeconds(20);
+					while (!completed && DateTime.Now < until) Application.DoEvents();
+
+					AODataList results = (AODataList)typeof(AOVehicleSelector).GetField("dlVehicleTrimVariants", Any).GetValue(selector);
+					Assert.True(completed);
+					Assert.Equal("Golf", results.DataView[0]["Model"]);
+				}
+			}
+			finally { System.IO.Directory.Delete(index, true); }
+		}
+
 		/// <summary>Writes a small vehicle search index into a new temp folder.</summary>
 		private static string WriteIndex()
 		{
