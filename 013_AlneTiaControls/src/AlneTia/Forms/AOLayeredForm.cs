@@ -237,13 +237,13 @@ namespace AlneTia.Forms {
 				// the bitmap, not to the form's Size.
 				Point formLocation = new Point(this.Left, this.Top);
 				BLENDFUNCTION blend = new BLENDFUNCTION();
-				blend.BlendOp = 0; // AC_SRC_OVER; 
+				blend.BlendOp = AC_SRC_OVER;
 				blend.BlendFlags = 0;
 				// Whole-window alpha applied on top of the per-pixel alpha; 255 leaves the bitmap
 				// as it is.
 				blend.SourceConstantAlpha = currentOpacityWhileFading;
-				blend.AlphaFormat = 1; //AC_SRC_ALPHA;
-				UpdateLayeredWindow(this.Handle, Origin, ref formLocation, ref formSize, DisplayContext, ref displayPoint, 0, ref blend, 2); //ULW_ALPHA
+				blend.AlphaFormat = AC_SRC_ALPHA;
+				UpdateLayeredWindow(this.Handle, Origin, ref formLocation, ref formSize, DisplayContext, ref displayPoint, 0, ref blend, ULW_ALPHA);
 			} finally {
 				ReleaseDC(IntPtr.Zero, Origin);
 				// The previous bitmap is selected back before the new one is deleted, since a GDI
