@@ -153,8 +153,8 @@ namespace AlneTia.Controls
 			{
 				// The resize grip is at least 4 pixels wide and centred on the column's right
 				// edge. With a 2-pixel separator it spans right-2 to right+2.
-				int offsetAdjustment		= columnSeparatorLineWidth < 4 ? 
-					4 : columnSeparatorLineWidth;
+				int offsetAdjustment		= columnSeparatorLineWidth < MINIMAL_VIRTUAL_MOUSE_COLUMN_BORDER_WITDH ? 
+					MINIMAL_VIRTUAL_MOUSE_COLUMN_BORDER_WITDH : columnSeparatorLineWidth;
 				int columnSkipCount			= 0;
 				int columnLeft				= leftMargin;
 	
