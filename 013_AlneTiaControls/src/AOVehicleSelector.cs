@@ -1219,15 +1219,15 @@ namespace AlneTia.Controls
 							}
 							DateTime productionEnd = new DateTime();
 							string productionEndTextValue = doc.Get("ProductionEndYearMonth");
-							bool productionEndOriginalIsNotTrue = false; // Wert des Attributs 'ProductionEndOriginal': true oder (leer/null/andere)
+							bool productionEndOriginalIsTrue = false; // Wert des Attributs 'ProductionEndOriginal': true oder (leer/null/andere)
 							string productionEndOriginal = doc.Get("ProductionEndOriginal");
 							// Nur wenn 'ProductionEndOriginal==true' als Produktionsende bekannt geben
 							// (true wenn Daten aus Antax.xml, false bzw. null wenn Daten aus Fahrzeugkatalog/History)
 							// BUGFIX: (#17880) Letzt gepflegtes Produktionsende wird nicht angezeigt (wenn zwischenzeitlich eine neue ProductionEndId gepflegt wurde)
-							Boolean.TryParse(productionEndOriginal, out productionEndOriginalIsNotTrue);
+							Boolean.TryParse(productionEndOriginal, out productionEndOriginalIsTrue);
 							// The end date is filled only when ProductionEndOriginal is "true" or
 							// absent. With any other value the row keeps the default date.
-							if (productionEndTextValue != null && (productionEndOriginalIsNotTrue || productionEndOriginal == null)) // Sicherstellen, dass Produktion am Anfang angegeben wird
+							if (productionEndTextValue != null && (productionEndOriginalIsTrue || productionEndOriginal == null)) // Sicherstellen, dass Produktion am Anfang angegeben wird
 							{
 								productionEnd = new DateTime(
 									SystemConvert.ToInt32(productionEndTextValue.Substring(0, 4)),
