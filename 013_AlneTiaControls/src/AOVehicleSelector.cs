@@ -1223,7 +1223,6 @@ namespace AlneTia.Controls
 							string productionEndOriginal = doc.Get("ProductionEndOriginal");
 							// Nur wenn 'ProductionEndOriginal==true' als Produktionsende bekannt geben
 							// (true wenn Daten aus Antax.xml, false bzw. null wenn Daten aus Fahrzeugkatalog/History)
-							// BUGFIX: (#17880) Letzt gepflegtes Produktionsende wird nicht angezeigt (wenn zwischenzeitlich eine neue ProductionEndId gepflegt wurde)
 							Boolean.TryParse(productionEndOriginal, out productionEndOriginalIsTrue);
 							// The end date is filled only when ProductionEndOriginal is "true" or
 							// absent. With any other value the row keeps the default date.
