@@ -519,13 +519,13 @@ namespace AlneTia.Controls {
 									buttonWidth = image.Width * newYToXRelation;
 								}
 
-								//Den Horizontalen Rand zwischen dem (evtl. breiteren) Button und dem Bild berechnen
-								float buttonImageXMargin = image.Width * newYToXRelation;
+								//Die Breite des skalierten Bildes berechnen
+								float scaledImageWidth = image.Width * newYToXRelation;
 								
 								// The image is centred in the button. With a 50-wide button and a
 								// 32-wide image, xOut = (50 - 32) / 2 = 9, truncated to a whole
 								// pixel.
-								float xOut = (int)((buttonWidth - buttonImageXMargin) / 2);
+								float xOut = (int)((buttonWidth - scaledImageWidth) / 2);
 							
 								//Wenn der Button aktiv ist, einen Hintergrund zeichnen (wenn es der HighlightButton ist, wird immer ein Hintergrund gezeichnet)
 								if(buttons[i].Enabled) {
@@ -534,7 +534,7 @@ namespace AlneTia.Controls {
 									// It is shifted 2 pixels left and up, leaving a 2-pixel frame.
 									// For a 32x32 image it is 36x36. Only the button's own Enabled
 									// flag is checked here, not the toolbar's.
-									float newBitmapSize = Math.Max(buttonImageXMargin, this.ImageHeight) + 4;
+									float newBitmapSize = Math.Max(scaledImageWidth, this.ImageHeight) + 4;
 									float outOfFocus = (this.ImageHeight - newBitmapSize) / 2;
 									switch(buttons[i].state) {
 										case AOToolbarButton.State.Pressed:
@@ -546,7 +546,7 @@ namespace AlneTia.Controls {
 									}
 								}
 
-								g.DrawImage(image, xPosition + xOut, yPosition, buttonImageXMargin, imageHeight);
+								g.DrawImage(image, xPosition + xOut, yPosition, scaledImageWidth, imageHeight);
 								if(image != buttons[i].NormalImage && image != buttons[i].DisabledImage)
 									image.Dispose();
 								#endregion
