@@ -8,7 +8,6 @@ using AlneTia.Controls.Conditions;
 using AlneTia.Utils;
 using AlneTia.Data;
 using AlneTia.Common;
-using AlneTia.Common;
 
 using System.ComponentModel;
 
