@@ -688,15 +688,9 @@ namespace AlneTia.Controls
 					catch (RowNotInTableException) 
 					{
 						SelectedRows.RemoveAt(i);
-						// Removes the entry whose value equals the position i in SelectedRows, not
-						// a view index.
-						for (int j = 0; j < selectedIndices.Count; j++) 
+						if (i < selectedIndices.Count) 
 						{
-							if (selectedIndices[j] == i) 
-							{
-								selectedIndices.RemoveAt(j);
-								break;
-							}
+							selectedIndices.RemoveAt(i);
 						}
 					}
 				}
@@ -1199,13 +1193,9 @@ namespace AlneTia.Controls
 					SelectedRows.RemoveAt(i);
 					selectionHasChanged = true;
 
-					for (int j = 0; j < selectedIndices.Count; j++) 
+					if (i < selectedIndices.Count) 
 					{
-						if (selectedIndices[j] == i) 
-						{
-							selectedIndices.RemoveAt(j);
-							break;
-						}
+						selectedIndices.RemoveAt(i);
 					}
 				}
 			}
