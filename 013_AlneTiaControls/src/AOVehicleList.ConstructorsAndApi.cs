@@ -15,7 +15,8 @@ namespace AlneTia.Controls
 {
 	/// <summary>
 	/// Fields, constructor, event handlers, nested types and interface members of the vehicle
-	/// list (the counterpart of AODataListBase.2.cs, .3.cs and .8.cs).
+	/// list (the counterpart of AODataListBase.EventsAndProperties.cs, .EventHandlers.cs and
+	/// .EventRaisersAndTypes.cs).
 	/// </summary>
 	public partial class AOVehicleList
 	{
