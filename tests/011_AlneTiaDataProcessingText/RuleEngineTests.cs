@@ -47,5 +47,22 @@ namespace AlneTia.Tests
 			Assert.Equal("AB, CD, EF", context.Matches["Word"]);
 			Assert.Equal("3", context.Matches["Number"]);
 		}
+
+		[Fact]
+		public void ReplaceWithoutReplacementCutsOutHits()
+		{
+			ParserContext transform = Context("<Rule action=\"Replace\" pattern=\"-\" />");
+			Assert.Equal("20240131", transform.Factory.CreateTransformer().Transform(new FreeText("2024-01-31")).Text);
+		}
+
+		[Fact]
+		public void AccumulateAddsDecimalsToWholeNumber()
+		{
+			ParserContext context = Context(
+				"<Rule action=\"Match\" pattern=\"[0-9.]+\" insertAs=\"Sum\" />" +
+				"<Behaviors><IfDuplicateFound for=\"Sum\" behavior=\"Accumulate\" /></Behaviors>");
+			context.Factory.CreateParser().Parse(new FreeText("10 2.5"));
+			Assert.Equal("12.5", context.Matches["Sum"]);
+		}
 	}
 }
