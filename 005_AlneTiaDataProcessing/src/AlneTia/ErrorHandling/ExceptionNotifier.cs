@@ -42,7 +42,7 @@ namespace AlneTia.ErrorHandling
         /// domain check runs.
         /// </summary>
         public ExceptionNotifier(string from, IEnumerable<string> to)
-            : this(new MailAddress(from), (IEnumerable<MailAddress>)new List<string>(to).ConvertAll<MailAddress>(s => new MailAddress(s)))
+            : this(new MailAddress(from), new List<string>(to).ConvertAll<MailAddress>(s => new MailAddress(s)))
         {
         }
 
@@ -97,8 +97,7 @@ namespace AlneTia.ErrorHandling
             }
             // The Mailer uses its default server.
             Mailer mailer = new Mailer(this.From);
-            string body = context.ToString();
-			string allRecipients = string.Join(";",new List<string>(this.recipients.ConvertAll<string>(address => address.Address)).ToArray());
+			string allRecipients = string.Join(";",this.recipients.ConvertAll<string>(address => address.Address).ToArray());
 			// A fixed extra recipient is always added after the configured ones.
 			allRecipients +=";incomingFailure@alnetia.example";
             mailer.SendMail(allRecipients, about, context.ToString());
