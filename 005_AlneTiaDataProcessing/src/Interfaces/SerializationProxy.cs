@@ -20,7 +20,6 @@ namespace AlneTia.Data.Processing.Interfaces
             }
 
             Target = target;
-            Type type = target.GetType();
         }
 
         #region ISerializable Members
