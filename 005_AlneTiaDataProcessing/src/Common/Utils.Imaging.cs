@@ -49,14 +49,14 @@ namespace AlneTia.Data.Processing.Common
                 // Quality 0 is rejected as well as values above 100.
                 if (quality <= 0 || quality > 100) throw new ArgumentOutOfRangeException("quality", "The quality must be between 1 and 100.");
 
-                ImageCodecInfo _jpecCodec = GetCodec(ImageFormat.Jpeg);
+                ImageCodecInfo _jpegCodec = GetCodec(ImageFormat.Jpeg);
                 MemoryStream _mstream = new MemoryStream();
 
                 EncoderParameters _eParams = new EncoderParameters(1);
                 _eParams.Param[0] = new EncoderParameter(Encoder.Quality, quality);
                 // The stream is left positioned at its end after Save, so callers must rewind it
                 // before reading.
-                image.Save(_mstream, _jpecCodec, _eParams);
+                image.Save(_mstream, _jpegCodec, _eParams);
                 return _mstream;
             }
 
