@@ -19,7 +19,7 @@ namespace AlneTia.Data.Processing.Common
             /// <summary>
             /// Receives a 32bpp ARGB pixel and returns the replacement pixel.
             /// </summary>
-            public delegate uint ProcessBitmapCallback(uint color, int offset, int stride, object param);
+            public delegate uint ProcessBitmapCallback(uint color, int x, int y, object param);
 
 
             #endregion
@@ -103,7 +103,6 @@ namespace AlneTia.Data.Processing.Common
                             int _offset = 4 * (y * _data.Width + x);
 
                             uint _color = (uint)Marshal.ReadInt32(_data.Scan0, _offset);
-                            // The callback gets x and y in the offset and stride parameters.
                             Marshal.WriteInt32(_data.Scan0, _offset, unchecked((int)callback.Invoke(_color, x, y, param)));
                         }
                     }
