@@ -88,8 +88,7 @@ namespace AlneTia.Data.Processing.Text.Layout {
 				
 				IEquatable<T> equatable = asItem.Contents as IEquatable<T>;
 				if (null != equatable) {
-					T cnt = Contents;
-					return equatable.Equals(cnt);
+					return equatable.Equals(Contents);
 				}
 				return Contents.Equals(asItem.Contents);
 			}
