@@ -73,7 +73,7 @@ namespace AlneTia.Data.Processing.Text
 				// Distances above the tolerance count as misses and leave the sum; one miss beyond
 				// the allowed number rejects the pair. Example: tolerance 2, misses 1, distances
 				// 1, 5, 2 give sqrt(1+4)≈2.24.
-				if ((double)distance > this.Tolerance)
+				if (distance > this.Tolerance)
 				{
 					if (++num > this.MaximumMissesAllowed)
 					{
@@ -93,7 +93,7 @@ namespace AlneTia.Data.Processing.Text
 			double num2 = 0.0;
 			foreach (int current2 in list)
 			{
-				num2 += (double)(current2 * current2);
+				num2 += current2 * current2;
 			}
 			return Math.Sqrt(num2);
 		}

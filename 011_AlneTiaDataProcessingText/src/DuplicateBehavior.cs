@@ -42,9 +42,8 @@ namespace AlneTia.Data.Processing.Text
 				throw new XmlConfigException(string.Format("The value '{0}' of 'behavior' attribute is invalid.", xmlAttribute.Value));
 			}
 			this.Value = (IfDuplicateFoundBehavior)Enum.Parse(typeof(IfDuplicateFoundBehavior), xmlAttribute.Value);
-			IfDuplicateFoundBehavior value = this.Value;
 			// The delimiter is read only for Append and Prepend; in other modes it stays empty.
-			if (value == IfDuplicateFoundBehavior.Append || value == IfDuplicateFoundBehavior.Prepend)
+			if (this.Value == IfDuplicateFoundBehavior.Append || this.Value == IfDuplicateFoundBehavior.Prepend)
 			{
 				XmlAttribute xmlAttribute2 = xml.Attributes["delimiter"];
 				if (xmlAttribute2 != null)

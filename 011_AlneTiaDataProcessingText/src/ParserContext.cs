@@ -643,7 +643,7 @@ namespace AlneTia.Data.Processing.Text
         /// <returns>The enumerator of children</returns>
         public IEnumerator<IRule> GetEnumerator()
         {
-            return ((IEnumerable<IRule>)TopRules).GetEnumerator();
+            return TopRules.GetEnumerator();
         }
 
         IEnumerator IEnumerable.GetEnumerator()

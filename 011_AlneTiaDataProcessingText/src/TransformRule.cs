@@ -39,7 +39,7 @@ namespace AlneTia.Data.Processing.Text
             {
                 // params are split on ';' with empty entries dropped; the culture transforms read
                 // only the first one.
-                Parameters.AddRange(new List<string>(node.Attributes["params"].Value.Split(new char[] { ';' }, StringSplitOptions.RemoveEmptyEntries)));
+                Parameters.AddRange(node.Attributes["params"].Value.Split(new char[] { ';' }, StringSplitOptions.RemoveEmptyEntries));
             }
         }
 
