@@ -25,21 +25,21 @@ namespace AlneTia.Data.Processing.Text
 
 		public CustomRule(XmlNode node, ParserContext context) : base(node, context)
 		{
-			XmlNode xmlNode = node.Attributes["implementation"];
-			XmlNode xmlNode2 = node.Attributes["assembly"];
-			if (xmlNode == null || string.IsNullOrEmpty(xmlNode.Value) || xmlNode2 == null || string.IsNullOrEmpty(xmlNode2.Value))
+			XmlNode implementationAttr = node.Attributes["implementation"];
+			XmlNode assemblyAttr = node.Attributes["assembly"];
+			if (implementationAttr == null || string.IsNullOrEmpty(implementationAttr.Value) || assemblyAttr == null || string.IsNullOrEmpty(assemblyAttr.Value))
 			{
 				throw new XmlConfigException("Either 'implementation' or 'assembly' is not specified or an empty string");
 			}
-			string text = xmlNode2.Value;
+			string assemblyName = assemblyAttr.Value;
 			// A trailing ".dll" is cut off because Assembly.Load expects an assembly name, not a
 			// file name.
-			if (-1 != text.LastIndexOf(".dll"))
+			if (-1 != assemblyName.LastIndexOf(".dll"))
 			{
-				text = text.Substring(0, text.LastIndexOf(".dll"));
+				assemblyName = assemblyName.Substring(0, assemblyName.LastIndexOf(".dll"));
 			}
-			Assembly assembly = Assembly.Load(text);
-			Type type = assembly.GetType(xmlNode.Value);
+			Assembly assembly = Assembly.Load(assemblyName);
+			Type type = assembly.GetType(implementationAttr.Value);
 			// The implementing type must have a constructor taking (XmlNode, context).
 			this.Implementation = (Activator.CreateInstance(type, new object[]
 			{
@@ -48,10 +48,10 @@ namespace AlneTia.Data.Processing.Text
 			}) as IRule);
 			if (this.Implementation == null)
 			{
-				throw new Exception(string.Format("The class {0} does not implement IRule", xmlNode.Value));
+				throw new Exception(string.Format("The class {0} does not implement IRule", implementationAttr.Value));
 			}
-			XmlNode xmlNode3 = node.Attributes["parameters"];
-			if (xmlNode3 != null && !string.IsNullOrEmpty(xmlNode3.Value))
+			XmlNode parametersAttr = node.Attributes["parameters"];
+			if (parametersAttr != null && !string.IsNullOrEmpty(parametersAttr.Value))
 			{
 				IParametrizable parametrizable = this.Implementation as IParametrizable;
 				if (parametrizable == null)
@@ -60,23 +60,23 @@ namespace AlneTia.Data.Processing.Text
 				}
 				// Parameters have the form "name=value;name2=value2"; empty entries between
 				// semicolons are skipped.
-				string[] array = xmlNode3.Value.Split(new char[]
+				string[] pairs = parametersAttr.Value.Split(new char[]
 				{
 					';'
 				}, StringSplitOptions.RemoveEmptyEntries);
-				for (int i = 0; i < array.Length; i++)
+				for (int i = 0; i < pairs.Length; i++)
 				{
-					string parameter = array[i];
-					string[] array2 = parameter.Split(new char[]
+					string parameter = pairs[i];
+					string[] nameAndValue = parameter.Split(new char[]
 					{
 						'='
 					}, StringSplitOptions.RemoveEmptyEntries);
 					// A pair with a missing side, or with more than one '=' in it, is rejected.
-					if (2 != array2.Length || string.IsNullOrEmpty(array2[0]) || string.IsNullOrEmpty(array2[1]))
+					if (2 != nameAndValue.Length || string.IsNullOrEmpty(nameAndValue[0]) || string.IsNullOrEmpty(nameAndValue[1]))
 					{
 						throw new XmlConfigException(string.Format("Wrong parameter configuration of '{0}'", type.FullName));
 					}
-					parametrizable = parametrizable.WithParameter(array2[0], array2[1]);
+					parametrizable = parametrizable.WithParameter(nameAndValue[0], nameAndValue[1]);
 				}
 			}
 		}

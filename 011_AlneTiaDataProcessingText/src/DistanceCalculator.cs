@@ -37,8 +37,8 @@ namespace AlneTia.Data.Processing.Text
 
 		public double GetDistance(IPropertyMap bound, IPropertyMap generic)
 		{
-			int num = 0;
-			List<int> list = new List<int>();
+			int misses = 0;
+			List<int> distances = new List<int>();
 			// Every key of the bound map is compared; keys present only in the generic map are
 			// ignored.
 			foreach (string current in bound.PropertyMap.Keys)
@@ -75,27 +75,27 @@ namespace AlneTia.Data.Processing.Text
 				// 1, 5, 2 give sqrt(1+4)≈2.24.
 				if (distance > this.Tolerance)
 				{
-					if (++num > this.MaximumMissesAllowed)
+					if (++misses > this.MaximumMissesAllowed)
 					{
 						return double.MaxValue;
 					}
 				}
 				else
 				{
-					list.Add(distance);
+					distances.Add(distance);
 				}
 			}
 			// If every field missed there is nothing to score, so the pair counts as no match.
-			if (list.Count == 0)
+			if (distances.Count == 0)
 			{
 				return double.MaxValue;
 			}
-			double num2 = 0.0;
-			foreach (int current2 in list)
+			double sum = 0.0;
+			foreach (int value in distances)
 			{
-				num2 += current2 * current2;
+				sum += value * value;
 			}
-			return Math.Sqrt(num2);
+			return Math.Sqrt(sum);
 		}
 	}
 }

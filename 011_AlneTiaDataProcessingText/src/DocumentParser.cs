@@ -47,24 +47,24 @@ namespace AlneTia.Data.Processing.Text
 				while (enumerator.MoveNext())
 				{
 					IRule current = enumerator.Current;
-					bool flag = false;
+					bool inScope = false;
 					// A rule runs if it can insert at least one of the scoped names.
 					if (scope.Count > 0)
 					{
-						foreach (string current2 in scope)
+						foreach (string name in scope)
 						{
-							if (current.Insertables.Contains(current2))
+							if (current.Insertables.Contains(name))
 							{
-								flag = true;
+								inScope = true;
 								break;
 							}
 						}
 					}
 					else
 					{
-						flag = true;
+						inScope = true;
 					}
-					if (flag)
+					if (inScope)
 					{
 						// The return value is discarded; parsing works through rule side effects.
 						current.DoAction(document);

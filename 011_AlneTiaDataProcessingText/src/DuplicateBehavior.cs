@@ -31,24 +31,24 @@ namespace AlneTia.Data.Processing.Text
 
 		public DuplicateBehavior(XmlNode xml) : this()
 		{
-			XmlAttribute xmlAttribute = xml.Attributes["behavior"];
-			if (xmlAttribute == null)
+			XmlAttribute behaviorAttr = xml.Attributes["behavior"];
+			if (behaviorAttr == null)
 			{
 				throw new XmlConfigException("The mandatory attribute 'behavior' is missing.");
 			}
 			// The name must match an enum member exactly; IsDefined is case-sensitive.
-			if (!Enum.IsDefined(typeof(IfDuplicateFoundBehavior), xmlAttribute.Value))
+			if (!Enum.IsDefined(typeof(IfDuplicateFoundBehavior), behaviorAttr.Value))
 			{
-				throw new XmlConfigException(string.Format("The value '{0}' of 'behavior' attribute is invalid.", xmlAttribute.Value));
+				throw new XmlConfigException(string.Format("The value '{0}' of 'behavior' attribute is invalid.", behaviorAttr.Value));
 			}
-			this.Value = (IfDuplicateFoundBehavior)Enum.Parse(typeof(IfDuplicateFoundBehavior), xmlAttribute.Value);
+			this.Value = (IfDuplicateFoundBehavior)Enum.Parse(typeof(IfDuplicateFoundBehavior), behaviorAttr.Value);
 			// The delimiter is read only for Append and Prepend; in other modes it stays empty.
 			if (this.Value == IfDuplicateFoundBehavior.Append || this.Value == IfDuplicateFoundBehavior.Prepend)
 			{
-				XmlAttribute xmlAttribute2 = xml.Attributes["delimiter"];
-				if (xmlAttribute2 != null)
+				XmlAttribute delimiterAttr = xml.Attributes["delimiter"];
+				if (delimiterAttr != null)
 				{
-					this.Delimiter = xmlAttribute2.Value;
+					this.Delimiter = delimiterAttr.Value;
 				}
 			}
 		}

@@ -29,35 +29,35 @@ namespace AlneTia.Data.Processing.Text
 		public ExtractRule(XmlNode node, ParserContext context) : base(node, context)
 		{
 			this.Separators = new List<string>();
-			XmlNode xmlNode = node.Attributes["separators"];
-			XmlNode xmlNode2 = node.Attributes["separator"];
+			XmlNode separatorsAttr = node.Attributes["separators"];
+			XmlNode separatorAttr = node.Attributes["separator"];
 			// Exactly one of the two attributes is allowed; both or neither is an error.
-			if (!((xmlNode != null) ^ (xmlNode2 != null)))
+			if (!((separatorsAttr != null) ^ (separatorAttr != null)))
 			{
 				throw new XmlException("Either 'separators' or 'separator' must be specified");
 			}
-			if (xmlNode != null)
+			if (separatorsAttr != null)
 			{
-				if (string.IsNullOrEmpty(xmlNode.Value))
+				if (string.IsNullOrEmpty(separatorsAttr.Value))
 				{
 					throw new XmlException("The array of separators is empty");
 				}
 				// Each character of the unescaped 'separators' value is its own separator, while
 				// 'separator' is one whole string.
-				char[] array = Common.Utils.Text.Unescape(xmlNode.Value).ToCharArray();
+				char[] array = Common.Utils.Text.Unescape(separatorsAttr.Value).ToCharArray();
 				for (int i = 0; i < array.Length; i++)
 				{
 					char value = array[i];
 					this.Separators.Add(char.ToString(value));
 				}
 			}
-			if (xmlNode2 != null)
+			if (separatorAttr != null)
 			{
-				if (string.IsNullOrEmpty(xmlNode2.Value))
+				if (string.IsNullOrEmpty(separatorAttr.Value))
 				{
 					throw new XmlException("The separator value cannot be an empty string");
 				}
-				this.Separators.Add(xmlNode2.Value);
+				this.Separators.Add(separatorAttr.Value);
 			}
 			// 'token' is required and must be an integer; negative values count from the end.
 			this.Token = int.Parse(node.Attributes["token"].Value);
@@ -65,17 +65,17 @@ namespace AlneTia.Data.Processing.Text
 
 		public override ITextProvider DoAction(ITextProvider input)
 		{
-			string[] array = input.Text.Split(this.Separators.ToArray(), StringSplitOptions.RemoveEmptyEntries);
-			if (array.Length < this.Token)
+			string[] tokens = input.Text.Split(this.Separators.ToArray(), StringSplitOptions.RemoveEmptyEntries);
+			if (tokens.Length < this.Token)
 			{
 				return FreeText.Empty;
 			}
 			// Example: 5 tokens and token -1 give index 4; token -6 gives -1, which is rejected
 			// below.
-			int num = (0 <= this.Token) ? this.Token : (array.Length + this.Token);
-			if (num >= 0 && array.Length > num)
+			int index = (0 <= this.Token) ? this.Token : (tokens.Length + this.Token);
+			if (index >= 0 && tokens.Length > index)
 			{
-				return base.Context.Propagate(this, array[num]);
+				return base.Context.Propagate(this, tokens[index]);
 			}
 			return FreeText.Empty;
 		}

@@ -87,7 +87,7 @@ namespace AlneTia.Data.Processing.Text
 			// Parse(string, IFormatProvider).
 			if (typeof(DateTime) == this.Type && !string.IsNullOrEmpty(this.Format))
 			{
-				MethodInfo method = this.Type.GetMethod("ParseExact", new Type[]
+				MethodInfo parseExact = this.Type.GetMethod("ParseExact", new Type[]
 				{
 					typeof(string),
 					typeof(string),
@@ -95,13 +95,13 @@ namespace AlneTia.Data.Processing.Text
 				});
 				try
 				{
-					object obj = method.Invoke(Activator.CreateInstance(this.Type), new object[]
+					object parsed = parseExact.Invoke(Activator.CreateInstance(this.Type), new object[]
 					{
 						input.Text,
 						this.Format,
 						this.Culture
 					});
-					text = this.GetCultureInvariantString(obj);
+					text = this.GetCultureInvariantString(parsed);
 				}
 				catch (TargetInvocationException)
 				{
@@ -109,19 +109,19 @@ namespace AlneTia.Data.Processing.Text
 			}
 			else
 			{
-				MethodInfo method2 = this.Type.GetMethod("Parse", new Type[]
+				MethodInfo parse = this.Type.GetMethod("Parse", new Type[]
 				{
 					typeof(string),
 					typeof(IFormatProvider)
 				});
 				try
 				{
-					object obj2 = method2.Invoke(Activator.CreateInstance(this.Type), new object[]
+					object parsed = parse.Invoke(Activator.CreateInstance(this.Type), new object[]
 					{
 						input.Text,
 						this.Culture
 					});
-					text = this.GetCultureInvariantString(obj2);
+					text = this.GetCultureInvariantString(parsed);
 				}
 				catch (TargetInvocationException)
 				{

@@ -35,15 +35,15 @@ namespace AlneTia.Data.Processing.Text
 			// Capture offsets are absolute in the source string, while the provider's text starts
 			// at the match, so the offset is made relative. Example: match at 10, capture at 14
 			// gives 4.
-			int num = group.Captures[capture].Index - this.Provider.Match.Groups[0].Index;
-			if (num != 0)
+			int offset = group.Captures[capture].Index - this.Provider.Match.Groups[0].Index;
+			if (offset != 0)
 			{
-				stringBuilder.Append(this.Provider.Text.Substring(0, num));
+				stringBuilder.Append(this.Provider.Text.Substring(0, offset));
 			}
 			stringBuilder.Append(replacement);
 			// Assumes the provider's text still has the match's layout up to the capture; a text
 			// whose length has changed can shift or overrun this.
-			stringBuilder.Append(this.Provider.Text.Substring(num + group.Captures[capture].Length));
+			stringBuilder.Append(this.Provider.Text.Substring(offset + group.Captures[capture].Length));
 			return new FreeText(stringBuilder.ToString());
 		}
 
