@@ -110,9 +110,8 @@ namespace AlneTia.Data.Processing.Common
             public static ImageCodecInfo GetCodec(ImageFormat format)
             {
                 if (format == null) throw new ArgumentNullException("format");
-                Encoder _encoder = new Encoder(format.Guid);
                 // Finds the installed encoder whose format id matches the requested format.
-                ImageCodecInfo _codec = new List<ImageCodecInfo>(ImageCodecInfo.GetImageEncoders()).Find(delegate(ImageCodecInfo candidate) { return _encoder.Guid.Equals(candidate.FormatID); });
+                ImageCodecInfo _codec = new List<ImageCodecInfo>(ImageCodecInfo.GetImageEncoders()).Find(delegate(ImageCodecInfo candidate) { return format.Guid.Equals(candidate.FormatID); });
                 // Throws when no encoder exists for the format rather than returning null.
                 if (_codec == null) throw new ArgumentOutOfRangeException("format", "Codec not found.");
                 return _codec;

@@ -46,8 +46,7 @@ namespace AlneTia.Data.Processing.Configuration {
 				if (null == m_Properties) {
 					// GetType() picks up properties declared on derived classes; the map is built
 					// once per instance.
-					var meta = new ConfigurationMeta(GetType());
-					m_Properties = meta.Properties;
+					m_Properties = new ConfigurationMeta(GetType()).Properties;
 				}
 				return m_Properties;
 			}

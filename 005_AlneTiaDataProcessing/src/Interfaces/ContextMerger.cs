@@ -55,8 +55,7 @@ namespace AlneTia.Data.Processing.Interfaces {
 			// mergers, so handlers on this instance are never raised here.
 			var head = contexts[0];
 			contexts.RemoveAt(0);
-			var merger = new ContextMerger(DefaultBehavior);
-			var tail = merger.MergeBatch(contexts);
+			var tail = new ContextMerger(DefaultBehavior).MergeBatch(contexts);
 			return new ContextMerger(DefaultBehavior).Merge(head, tail);
 		}
 
