@@ -23,8 +23,8 @@ namespace AlneTia.Data.Processing.Configuration {
 							if (null == attr) {
 								continue;
 							}
-							var tmp = new Property(entity);
-							m_Properties.Add(tmp.Name, tmp);
+							var property = new Property(entity);
+							m_Properties.Add(property.Name, property);
 							break;
 						}
 					}

@@ -60,12 +60,12 @@ namespace AlneTia.ErrorHandling
                 table.AddRow("user", winUser.Name);
             }
             table.AddRow("station", Environment.MachineName);
-            Assembly ass = Assembly.GetEntryAssembly();
+            Assembly entryAssembly = Assembly.GetEntryAssembly();
             // GetEntryAssembly can return null, for example when the process was started from
             // unmanaged code. In that case the version row is left out.
-            if (null != ass)
+            if (null != entryAssembly)
             {
-                AssemblyName aName = ass.GetName();
+                AssemblyName aName = entryAssembly.GetName();
                 table.AddRow("version", aName.Version.ToString());
             }
 
