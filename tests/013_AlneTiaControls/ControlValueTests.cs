@@ -12,7 +12,7 @@ using Xunit;
 namespace AlneTia.Tests
 {
 	[Collection("WinForms")]
-	public class MendsFirstHalfTests
+	public class ControlValueTests
 	{
 		private const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
 

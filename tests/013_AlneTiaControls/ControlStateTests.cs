@@ -12,7 +12,7 @@ using Xunit;
 namespace AlneTia.Tests
 {
 	[Collection("WinForms")]
-	public class MendsSecondHalfTests
+	public class ControlStateTests
 	{
 		private const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
 
