@@ -225,18 +225,13 @@ namespace AlneTia.VALUEpilot.Pro.UI.Windows.Forms.Forms
 
         private void HsnTsnSearchForm_vehicleList_DoubleClick(object sender, AODataListBase.DoubleClickEventArgs e)
         {
-            // This reads a "VehicleInfo" column from the service's table. That column is not one
-            // of the displayed columns.
-            if (this.HsnTsnSearchForm_vehicleList.SelectedRows.Count == 0)
-            {
-                return;
-            }
-            this.vehicleInfo = (VehicleInfo) this.HsnTsnSearchForm_vehicleList.SelectedRows[0]["VehicleInfo"];
-            this.Close();
+            this.HsnTsnSearchForm_btnOk_Click(sender, EventArgs.Empty);
         }
 
         private void HsnTsnSearchForm_btnOk_Click(object sender, EventArgs e)
         {
+            // This reads a "VehicleInfo" column from the service's table. That column is not one
+            // of the displayed columns.
             if (this.HsnTsnSearchForm_vehicleList.SelectedRows.Count == 0)
             {
                 return;
