@@ -129,5 +129,27 @@ namespace AlneTia.Tests
 				Assert.Equal(1, ((Data.Exchange.Responses.ListVehiclePackage)new BinaryFormatter().Deserialize(stream)).Vehicles.Count);
 			}
 		}
+
+		[Fact]
+		public void UpdateInfoWrittenAsXmlIsReadBackWithItsUpdateAndRestrictions()
+		{
+			Data.Exchange.Responses.UpdateInfo info = new Data.Exchange.Responses.UpdateInfo();
+			info.NewUpdateAvailable = true;
+			info.MinimumVersion = "2.0";
+			info.OnlyForGroupID = "G1";
+			info.Version = "2.1";
+			info.ReleaseDate = new DateTime(2024, 3, 5);
+			StringWriter text = new StringWriter();
+			using (XmlWriter writer = XmlWriter.Create(text))
+			{
+				info.WriteXml(writer);
+			}
+
+			Data.Exchange.Responses.UpdateInfo read = Data.Exchange.Utils.DeserializeFromXml<Data.Exchange.Responses.UpdateInfo>(text.ToString(), null);
+			Assert.True(read.NewUpdateAvailable);
+			Assert.Equal("2.0", read.MinimumVersion);
+			Assert.Equal("G1", read.OnlyForGroupID);
+			Assert.Equal("2.1", read.Version);
+		}
 	}
 }

@@ -125,8 +125,9 @@ namespace AlneTia.Data.Exchange.Responses
 	public class UpdateInfo
 	{
 		/// <summary>
-		/// Its own WriteXml writes only Version, ReleaseDate and the components;
-		/// NewUpdateAvailable, MinimumVersion and OnlyForGroupID are not part of that output.
+		/// Its own WriteXml writes MinimumVersion and OnlyForGroupID as attributes (left out when
+		/// null), then NewUpdateAvailable, Version, ReleaseDate and the components, as XmlSerializer
+		/// reads them.
 		/// </summary>
 		private bool newUpdateAvailable;
 		private string minimumVersion;
@@ -207,6 +208,11 @@ namespace AlneTia.Data.Exchange.Responses
 		public void WriteXml(XmlWriter writer)
 		{
 			writer.WriteStartElement("UpdateInfo");
+			if (minimumVersion != null)
+				writer.WriteAttributeString("MinimumVersion", minimumVersion);
+			if (onlyForGroupID != null)
+				writer.WriteAttributeString("OnlyForGroupID", onlyForGroupID);
+			writer.WriteElementString("NewUpdateAvailable", XmlConvert.ToString(newUpdateAvailable));
 			writer.WriteElementString("Version", version.ToString());
 			// XmlConvert.ToString on a DateTime writes ISO 8601 round-trip form with the offset,
 			// for example 2020-01-02T03:04:05+01:00.
