@@ -81,7 +81,7 @@ namespace AlneTia.Data.Exchange
         /// <param name="stream">Stream</param>
         public static void SerializeToStream(object obj, Stream stream)
         {
-            using (StreamWriter sw = new StreamWriter(stream, Encoding.UTF8))
+            using (StreamWriter sw = new StreamWriter(stream, Encoding.UTF8, 1024, true))
             {
                 XmlSerializer xml = new XmlSerializer(obj.GetType());
                 xml.Serialize(sw, obj);

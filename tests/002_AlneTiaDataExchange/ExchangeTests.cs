@@ -151,5 +151,16 @@ namespace AlneTia.Tests
 			Assert.Equal("G1", read.OnlyForGroupID);
 			Assert.Equal("2.1", read.Version);
 		}
+
+		[Fact]
+		public void StreamIsLeftOpenAfterSerializingIntoIt()
+		{
+			using (MemoryStream stream = new MemoryStream())
+			{
+				Data.Exchange.Utils.SerializeToStream(new Data.Exchange.Requests.Cost(1500m, "EUR"), stream);
+				stream.Position = 0;
+				Assert.Contains("EUR", new StreamReader(stream).ReadToEnd());
+			}
+		}
 	}
 }
