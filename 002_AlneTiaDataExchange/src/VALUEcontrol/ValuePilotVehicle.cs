@@ -64,7 +64,7 @@ namespace AlneTia.Data.Exchange.VALUEcontrol
         /// <param name="engineCapacity">The engine capacity.</param>
         /// <param name="numberOfDoors">The number of doors.</param>
         /// <param name="transmission">The gear category.</param>
-        /// <param name="locationCity">The location city.</param>
+        /// <param name="locationCountry">The location country.</param>
         /// <param name="locationPostCode">The location post code.</param>
         /// <param name="equipment">The equipment.</param>
         public ValuePilotVehicle(string vehicleType, 
@@ -79,7 +79,7 @@ namespace AlneTia.Data.Exchange.VALUEcontrol
             Measure engineCapacity, 
             int numberOfDoors, 
             string transmission, 
-            string locationCity, 
+            string locationCountry, 
             string locationPostCode, 
             string equipment)
         {
@@ -97,7 +97,7 @@ namespace AlneTia.Data.Exchange.VALUEcontrol
             EngineCapacity = engineCapacity;
             NumberOfDoors = numberOfDoors;
             GearCategory = transmission;
-            LocationCountry = locationCity;
+            LocationCountry = locationCountry;
             LocationPostCode = locationPostCode;
             Equipment = equipment;
         }

@@ -55,7 +55,7 @@ namespace AlneTia.Data.Exchange.VALUEcontrol.VALUEpilot.External.v01
             Measure engineCapacity,
             int? numberOfDoors,
             string gearCategory,
-            string locationCity,
+            string locationCountry,
             string locationPostCode,
             string equipment)
         {
@@ -71,7 +71,7 @@ namespace AlneTia.Data.Exchange.VALUEcontrol.VALUEpilot.External.v01
             EngineCapacity = engineCapacity;
             NumberOfDoors = numberOfDoors;
             GearCategory = gearCategory;
-            LocationCountry = locationCity;
+            LocationCountry = locationCountry;
             LocationPostCode = locationPostCode;
             Equipment = equipment;
         }

@@ -30,7 +30,7 @@ namespace AlneTia.Data.Exchange.VALUEcontrol.VALUEpilot.External.v02
 
         public Vehicle(string vehicleType, string manufacturer, string model, string variant, string body,
             DateTimeOffset? firstRegistrationDateOffset, Measure mileage, string engineType, Measure enginePower,
-            Measure engineCapacity, int? numberOfDoors, string gearCategory, string locationCity,
+            Measure engineCapacity, int? numberOfDoors, string gearCategory, string locationCountry,
             string locationPostCode, string equipment)
         {
             VehicleType = vehicleType;
@@ -45,9 +45,7 @@ namespace AlneTia.Data.Exchange.VALUEcontrol.VALUEpilot.External.v02
             EngineCapacity = engineCapacity;
             NumberOfDoors = numberOfDoors;
             GearCategory = gearCategory;
-            // The parameter named locationCity is stored in LocationCountry, so callers must pass
-            // the country here.
-            LocationCountry = locationCity;
+            LocationCountry = locationCountry;
             LocationPostCode = locationPostCode;
             Equipment = equipment;
         }
