@@ -117,7 +117,7 @@ namespace AlneTia.Data.Exchange.VALUEcontrol
         /// <param name="engineCapacity">The engine capacity.</param>
         /// <param name="numberOfDoors">The number of doors.</param>
         /// <param name="transmission">The transmission.</param>
-        /// <param name="locationCity">The location city.</param>
+        /// <param name="locationCountry">The location country.</param>
         /// <param name="locationPostCode">The location post code.</param>
         /// <param name="equipment">The equipment.</param>
         /// <param name="costOfSpareParts">The cost of spare parts.</param>
@@ -138,7 +138,7 @@ namespace AlneTia.Data.Exchange.VALUEcontrol
             Measure engineCapacity,
             int numberOfDoors,
             string transmission,
-            string locationCity,
+            string locationCountry,
             string locationPostCode,
             string equipment,
             Money costOfSpareParts,
@@ -163,7 +163,7 @@ namespace AlneTia.Data.Exchange.VALUEcontrol
             EngineCapacity = engineCapacity;
             NumberOfDoors = numberOfDoors;
             GearCategory = transmission;
-            LocationCountry = locationCity;
+            LocationCountry = locationCountry;
             LocationPostCode = locationPostCode;
             Equipment = equipment;
             CostOfSpareParts = costOfSpareParts;

@@ -94,7 +94,7 @@ namespace AlneTia.Data.Exchange.VALUEcontrol.VALUEpilot.External.v01
             int? numberOfDoors,
             string gearCategory,
             string identificationNumber,
-            string locationCity,
+            string locationCountry,
             string locationPostCode,
             string equipment,
             Money costOfSpareParts,
@@ -120,7 +120,7 @@ namespace AlneTia.Data.Exchange.VALUEcontrol.VALUEpilot.External.v01
             NumberOfDoors = numberOfDoors;
             GearCategory = gearCategory;
             IdentificationNumber = identificationNumber;
-            LocationCountry = locationCity;
+            LocationCountry = locationCountry;
             LocationPostCode = locationPostCode;
             Equipment = equipment;
             CostOfSpareParts = costOfSpareParts;

@@ -57,7 +57,7 @@ namespace AlneTia.Data.Exchange.VALUEcontrol.VALUEpilot.External.v02
         public Vehicle(string vehicleType, string manufacturer, string model, string variant, string body,
             DateTimeOffset? firstRegistrationDateOffset, Measure mileage, string engineType, Measure enginePower,
             Measure engineCapacity, int? numberOfDoors, string gearCategory, string identificationNumber,
-            string locationCity, string locationPostCode, string equipment, Money costOfSpareParts,
+            string locationCountry, string locationPostCode, string equipment, Money costOfSpareParts,
             Money costOfLabor, Money costOfPainting, Money costOfTotalRepairs, Money additionalCosts,
             string calculation, Money replacementValue, Money salvageValue)
         {
@@ -74,8 +74,7 @@ namespace AlneTia.Data.Exchange.VALUEcontrol.VALUEpilot.External.v02
             NumberOfDoors = numberOfDoors;
             GearCategory = gearCategory;
             IdentificationNumber = identificationNumber;
-            // As in the shorter overload, locationCity is stored as the country.
-            LocationCountry = locationCity;
+            LocationCountry = locationCountry;
             LocationPostCode = locationPostCode;
             Equipment = equipment;
             CostOfSpareParts = costOfSpareParts;
