@@ -24,6 +24,7 @@ namespace AlneTia.Utils.Compression
     /// <param name="blockSize">file blocksize</param>
     public void ExtractToFolder(string zipFileName, string folderName, int blockSize) 
     {
+      this.overwriteAllFiles = false;
       using(var fs = File.Open(zipFileName, FileMode.Open, FileAccess.Read)) 
       using(var zipInputStream = new ZipInputStream(fs))
       {
@@ -38,8 +39,7 @@ namespace AlneTia.Utils.Compression
     /// <param name="blockSize">file blocksize</param>
     public void ExtractToFolder(Stream zipStream, string folderName, int blockSize) 
     {
-      // The stream overloads reset the overwrite-all choice; the file-name overload without a
-      // password does not, so an earlier answer carries over to it.
+      // Every overload resets the overwrite-all choice, so an earlier answer does not carry over.
       this.overwriteAllFiles = false;
       var zipInputStream = new ZipInputStream(zipStream);
       this.ExtractToFolderInternal(zipInputStream, folderName, blockSize, null);

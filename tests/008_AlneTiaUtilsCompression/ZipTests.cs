@@ -72,6 +72,27 @@ namespace AlneTia.Tests
 		}
 
 		[Fact]
+		public void ExtractToFolder_ByFileName_AsksAgainAfterAnEarlierOverwriteAll()
+		{
+			string zipFile = MakeZipOfFolder();
+			string outDir = Path.Combine(dir, "out");
+			Directory.CreateDirectory(Path.Combine(outDir, "sub"));
+			File.WriteAllText(Path.Combine(outDir, "a.txt"), "old");
+			var zip = new Zip();
+			bool overwriteAll = true;
+			int asked = 0;
+			zip.Overwrite += (s, e) => { asked++; e.OverwriteAllFiles = overwriteAll; };
+			zip.ExtractToFolder(zipFile, outDir, 4096);
+
+			File.WriteAllText(Path.Combine(outDir, "a.txt"), "old");
+			overwriteAll = false;
+			zip.ExtractToFolder(zipFile, outDir, 4096);
+
+			Assert.Equal(3, asked);
+			Assert.Equal("old", File.ReadAllText(Path.Combine(outDir, "a.txt")));
+		}
+
+		[Fact]
 		public void ExtractToFolder_CorruptLocalHeader_EndsArchive_KeepingEarlierEntries()
 		{
 			var ms = new MemoryStream();
