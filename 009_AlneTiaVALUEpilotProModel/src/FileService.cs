@@ -549,7 +549,7 @@ namespace AlneTia.VALUEpilot.Pro.Model
         configurationFile = GetDefaultConfigFilePath();
 
       if (File.Exists(configurationFile))
-        configurationInfo = AlneTia.Data.Exchange.Utils.DeserializeFromXml<ConfigurationInfo>(File.ReadAllText(configurationFile).Replace("True", "true").Replace("False", "false"), null);
+        configurationInfo = AlneTia.Data.Exchange.Utils.DeserializeFromXml<ConfigurationInfo>(File.ReadAllText(configurationFile).Replace(">True<", ">true<").Replace(">False<", ">false<"), null);
       else
       {
         logger.Warn("LoadConfiguration() throwed an error. Configuration file is missing - DefaultSettings.xml");

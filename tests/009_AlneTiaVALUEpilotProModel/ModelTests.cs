@@ -110,6 +110,25 @@ namespace AlneTia.Tests
 		}
 
 		[Fact]
+		public void FileServiceKeepsTrueAndFalseInsideTextsOfTheConfiguration()
+		{
+			FileService fileService = new FileService(Path.Combine(this.temp, "program.exe"));
+			fileService.InitLog();
+			ConfigurationInfo configuration = CreateConfiguration();
+			configuration.UserInfo.UserPassword = "TrueFalse1";
+			configuration.FolderInfo.ArchiveFolder = Path.Combine(this.temp, "FalseStart");
+			fileService.SaveConfiguration(configuration, null);
+			string userFile = Path.Combine(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), @"AlneTia\VALUEpilot.pro"), "DefaultSettings.xml");
+			File.WriteAllText(userFile, File.ReadAllText(userFile).Replace(">true<", ">True<").Replace(">false<", ">False<"));
+
+			ConfigurationInfo loaded = fileService.LoadConfiguration();
+
+			Assert.Equal("TrueFalse1", loaded.UserInfo.UserPassword);
+			Assert.Equal(Path.Combine(this.temp, "FalseStart"), loaded.FolderInfo.ArchiveFolder);
+			Assert.True(loaded.ProxyInfo.UseDefaultProxy);
+		}
+
+		[Fact]
 		public void FileServiceReadsImportFilesOfEachKind()
 		{
 			FileService fileService = new FileService(Path.Combine(this.temp, "program.exe"));
