@@ -220,9 +220,9 @@ namespace AlneTia.VALUEpilot.Pro.Model
                 return false;
             }			
 
-            // Both "true" and "0" count as mandatory; any other value, or no entry, means not
+            // Both "true" and "1" count as mandatory; any other value, or no entry, means not
             // mandatory.
-            return subtypeMandatory[0].ToLower() == "true" || subtypeMandatory[0].ToLower() == "0"?true:false; 
+            return subtypeMandatory[0].ToLower() == "true" || subtypeMandatory[0].ToLower() == "1"?true:false; 
         }
 
         /// <summary>
