@@ -50,12 +50,11 @@ namespace AlneTia.Data.Processing.Interfaces {
 			if (2 == contexts.Count) {
 				return new ContextMerger(DefaultBehavior).Merge(contexts[0], contexts[1]);
 			}
-			// Longer lists are folded from the right: on each level the first element is removed
-			// from the caller's list, leaving only the last two. Merging goes through fresh
-			// mergers, so handlers on this instance are never raised here.
+			// Longer lists are folded from the right: each level merges the first element with
+			// the merged rest, taken as a copy so the caller's list is left as it was. Merging
+			// goes through fresh mergers, so handlers on this instance are never raised here.
 			var head = contexts[0];
-			contexts.RemoveAt(0);
-			var tail = new ContextMerger(DefaultBehavior).MergeBatch(contexts);
+			var tail = new ContextMerger(DefaultBehavior).MergeBatch(new List<IContextMatches>(contexts).GetRange(1, contexts.Count - 1));
 			return new ContextMerger(DefaultBehavior).Merge(head, tail);
 		}
 
