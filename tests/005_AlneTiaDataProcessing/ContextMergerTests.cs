@@ -19,5 +19,14 @@ namespace AlneTia.Tests
 			Assert.Equal(3, merged.Matches.Count);
 			Assert.Equal("1", contexts[0].Matches["a"]);
 		}
+
+		[Fact]
+		public void MergeBatchAsksThisMergersInquireBehaviorOnConflict()
+		{
+			ContextMerger merger = ContextMerger.Default;
+			merger.InquireBehavior += (sender, e) => e.Value = new KeyMergeBehavior(e.Value.Key, MergeBehavior.RightWins);
+			IContextMatches merged = merger.MergeBatch(new List<IContextMatches> { Context("a", "1"), Context("a", "2") });
+			Assert.Equal("2", merged.Matches["a"]);
+		}
 	}
 }

@@ -48,14 +48,14 @@ namespace AlneTia.Data.Processing.Interfaces {
 				return contexts[0];
 			}
 			if (2 == contexts.Count) {
-				return new ContextMerger(DefaultBehavior).Merge(contexts[0], contexts[1]);
+				return Merge(contexts[0], contexts[1]);
 			}
 			// Longer lists are folded from the right: each level merges the first element with
 			// the merged rest, taken as a copy so the caller's list is left as it was. Merging
-			// goes through fresh mergers, so handlers on this instance are never raised here.
+			// goes through this instance, so its handlers are raised on every level.
 			var head = contexts[0];
-			var tail = new ContextMerger(DefaultBehavior).MergeBatch(new List<IContextMatches>(contexts).GetRange(1, contexts.Count - 1));
-			return new ContextMerger(DefaultBehavior).Merge(head, tail);
+			var tail = MergeBatch(new List<IContextMatches>(contexts).GetRange(1, contexts.Count - 1));
+			return Merge(head, tail);
 		}
 
 		/// <summary>
