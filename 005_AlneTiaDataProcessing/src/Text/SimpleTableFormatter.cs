@@ -152,10 +152,10 @@ namespace AlneTia.Data.Processing.Text
             {
                 case SimpleColumnAlignment.Left:
                     // In composite formatting, {0,w} pads on the left and {0,-w} pads on the
-                    // right. With width 5 and "ab", Left gives "   ab" and Right gives "ab   ".
-                    return String.Format("{0}{{0, {1}}}", prefix, Cache.ColumnWidth[column.Name]);
-                case SimpleColumnAlignment.Right:
+                    // right. With width 5 and "ab", Left gives "ab   " and Right gives "   ab".
                     return String.Format("{0}{{0, -{1}}}", prefix, Cache.ColumnWidth[column.Name]);
+                case SimpleColumnAlignment.Right:
+                    return String.Format("{0}{{0, {1}}}", prefix, Cache.ColumnWidth[column.Name]);
                 default:
                     throw new NotImplementedException(String.Format("The alignment '{0}' is not supported yet.", Enum.GetName(typeof(SimpleColumnAlignment), column.Alignment)));
             }
