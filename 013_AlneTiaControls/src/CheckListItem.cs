@@ -68,10 +68,7 @@ namespace AlneTia.Controls
 		{
 			this.Name = name;
 			this.Group = group;
-			// This constructor alone goes through the Value setter, so a true value raises
-			// OnSelectionChanged on the check list as the item is built. The other constructors
-			// assign the field and raise nothing.
-			this.Value = value;
+			this.value = value;
 			this.isDefault = isDefault;
 			this.id = Guid.NewGuid();
 			this.checkList = checkList;

@@ -74,6 +74,14 @@ namespace AlneTia.Tests
 		}
 
 		[Fact]
+		public void ItemBuiltTickedWithAGroupIsTicked()
+		{
+			var item = new CheckListItem("Klima", "Komfort", true, false, new AOCheckList());
+
+			Assert.True(item.Value);
+		}
+
+		[Fact]
 		public void StandardItemsRemovedFromTheGridButTickedStayAsNormalItems()
 		{
 			var checkList = new AOCheckList { DefaultItemsEditEnabled = true };
