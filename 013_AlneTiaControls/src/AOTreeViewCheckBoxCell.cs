@@ -371,8 +371,8 @@ namespace AlneTia.Controls
 		/// <param name="rowHeight">Die maximale Höhe aller Zeilen</param>
 		public override void Draw(Graphics g, Point p, Brush textBrush, int rowHeight)
 		{
-			// This local shadows the width field and holds the clipped width from GetWidth, not
-			// the configured column width.
+			// This local shadows the width field and holds the width from GetWidth, which is at
+			// least the padding and the box.
 			int width = this.GetWidth();
 			
 			// r keeps the unshifted top of the row for the focus rectangle, so it must be built
@@ -515,11 +515,10 @@ namespace AlneTia.Controls
 		/// <returns>Die aktuelle Breite</returns>
 		public override int GetWidth()
 		{
-			// The reported width covers only the padding and the box, capped at width; the text is
-			// not counted. For example, width 100, padding 2 and a 13-pixel bitmap give 15, so the
-			// next cell starts right after the box.
+			// The reported width is the configured width, but at least the padding and the box.
+			// For example, width 100, padding 2 and a 13-pixel bitmap give 100, width 10 gives 15.
 			if (normalBitmap != null)
-				return Math.Min(width, leftPadding + normalBitmap.Width); // existiert schon nach dem Konstruktor
+				return Math.Max(width, leftPadding + normalBitmap.Width); // existiert schon nach dem Konstruktor
 			else
 				return width;
 		}

@@ -74,6 +74,15 @@ namespace AlneTia.Tests
 		}
 
 		[Fact]
+		public void CheckBoxCellTakesItsConfiguredWidthInTheRow()
+		{
+			var tree = new AOTreeView();
+			var item = new AOTreeViewItem("audi", tree, null, new AOTreeViewCheckBoxCell("c", "Klima", 100), new AOTreeViewTextCell("t", "Audi", 50));
+
+			Assert.Equal(100 + tree.CellMargin + 50, item.GetWidth());
+		}
+
+		[Fact]
 		public void ItemBuiltTickedWithAGroupIsTicked()
 		{
 			var item = new CheckListItem("Klima", "Komfort", true, false, new AOCheckList());
